@@ -1,0 +1,29 @@
+using System.Linq;
+using System.Text;
+using JALVIVIK.IBll;
+using JALVIVIK.IDal;
+using JALVIVIK.Models;
+
+namespace JALVIVIK.Bll
+{
+    public class PostBll : AbsBll<Post_Info, IPostDal>, IPostBll
+    {
+        public PostBll(IPostDal dal) { Channel = dal; }
+
+        private static string SqlInList(string idList)
+        {
+            return string.Join(",", (idList ?? "").Split(',').Select(id => "'" + id.Trim().Trim('\'').Replace("'", "''") + "'"));
+        }
+
+        /// <summary>
+        /// 批量删除数据
+        /// </summary>
+        public bool DeleteList(string IdList)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("delete from  Post_Info");
+            strSql.Append(" where ID in (" + SqlInList(IdList) + ")  ");
+            return db.ExecuteSql(strSql.ToString());
+        }
+    }
+}

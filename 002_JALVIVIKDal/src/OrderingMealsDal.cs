@@ -1,0 +1,12 @@
+using JALVIVIK.IDal;
+using JALVIVIK.Models;
+
+namespace JALVIVIK.Dal
+{
+    /// <summary>
+    /// 订餐表数据制作类
+    /// </summary>
+    public class OrderingMealsDal : AbsDal<OrderingMeals_Info>, IOrderingMealsDal
+    {
+    }
+}

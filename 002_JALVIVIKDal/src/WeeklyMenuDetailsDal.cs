@@ -1,0 +1,12 @@
+using JALVIVIK.IDal;
+using JALVIVIK.Models;
+
+namespace JALVIVIK.Dal
+{
+    /// <summary>
+    /// 周菜谱-数据访问层
+    /// </summary>
+    public class WeeklyMenuDetailsDal : AbsDal<WeeklyMenuDetails_Info>, IWeeklyMenuDetailsDal
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using CP.Common;
+
+namespace JALVIVIK.Pay
+{
+    public class OrdinalComparer : IComparer<string>
+    {
+        public int Compare(string x, string y)
+        {
+            return string.CompareOrdinal(x, y);
+        }
+    }
+}

@@ -1,0 +1,104 @@
+namespace JALVIVIK.WcfClient
+{
+    using System;
+    using System.ServiceModel;
+    using JALVIVIK.IWcfService;
+    using JALVIVIK.Models;
+
+    public class AdminWcfClient : ClientBase<IAdminWcfService>, IAdminWcfService
+    {
+
+        public AdminWcfClient()
+        {
+        }
+
+        public AdminWcfClient(string endpointConfigurationName) : base(endpointConfigurationName)
+        {
+        }
+
+        public AdminWcfClient(string endpointConfigurationName, string remoteAddress) : base(endpointConfigurationName, remoteAddress)
+        {
+        }
+
+        public AdminWcfClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : base(endpointConfigurationName, remoteAddress)
+        {
+        }
+
+        public AdminWcfClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : base(binding, remoteAddress)
+        {
+        }
+        #region IAbsWcfService<Admin_Info> 成员
+
+        public bool Exists(string strWhere)
+        {
+            return ((IAdminWcfService)(this.Channel)).Exists(strWhere);
+        }
+
+        public bool Insert(Admin_Info value)
+        {
+            return ((IAdminWcfService)(this.Channel)).Insert(value);
+        }
+
+        public bool Update(Admin_Info value)
+        {
+            return ((IAdminWcfService)(this.Channel)).Update(value);
+        }
+
+        public bool Delete(string value)
+        {
+            return ((IAdminWcfService)(this.Channel)).Delete(value);
+        }
+
+        public Admin_Info GetModel(string strWhere)
+        {
+            return ((IAdminWcfService)(this.Channel)).GetModel(strWhere);
+        }
+
+        public int GetRecordCount(string strWhere)
+        {
+            return ((IAdminWcfService)(this.Channel)).GetRecordCount(strWhere);
+        }
+
+        public System.Data.DataTable GetDataTable(string strWhere, string queryField = "")
+        {
+            return ((IAdminWcfService)(this.Channel)).GetDataTable(strWhere, queryField);
+        }
+
+        public System.Tuple<int, System.Data.DataTable> GetDataTable(string strWhere, string orderby, string groupby, int offset, int limit, bool bpage = true, string queryField = "")
+        {
+            return ((IAdminWcfService)(this.Channel)).GetDataTable(strWhere, orderby, groupby, offset, limit, bpage, queryField);
+        }
+
+        public bool ExecuteSql(string sql)
+        {
+            return ((IAdminWcfService)(this.Channel)).ExecuteSql(sql);
+        }
+
+        public System.Data.DataTable GetList(string strSql)
+        {
+            return ((IAdminWcfService)(this.Channel)).GetList(strSql);
+        }
+
+        public System.Data.DataTable GetListTree(string queryField, string tableName, string strWhere, string nodeName= "Node", string parentNodeName= "ParentNode")
+        {
+            return ((IAdminWcfService)(this.Channel)).GetListTree(queryField, tableName, strWhere, nodeName, parentNodeName);
+        }
+
+        public bool ExecuteNonQueryByTrans(System.Collections.Generic.List<string> listSql)
+        {
+            return ((IAdminWcfService)(this.Channel)).ExecuteNonQueryByTrans(listSql);
+        }
+
+        #endregion
+
+        public System.Data.DataTable GetDataTableRecursiveTree(string strWhere, string queryField, string queryFieldTree, string tableNameTree, string strWhereTree, string nodeNameTree, string parentNodeNameTree)
+        {
+            return base.Channel.GetDataTableRecursiveTree(strWhere, queryField, queryFieldTree, tableNameTree, strWhereTree, nodeNameTree, parentNodeNameTree);
+        }
+
+        public System.Tuple<int, System.Data.DataTable> GetDataTableRecursiveTreeByPage(string strWhere, string orderby, string groupby, int offset, int limit, bool bpage, string queryField, string queryFieldTree, string tableNameTree, string strWhereTree, string nodeNameTree, string parentNodeNameTree)
+        {
+            return base.Channel.GetDataTableRecursiveTreeByPage(strWhere, orderby, groupby, offset, limit, bpage, queryField, queryFieldTree, tableNameTree, strWhereTree, nodeNameTree, parentNodeNameTree);
+        }
+    }
+}

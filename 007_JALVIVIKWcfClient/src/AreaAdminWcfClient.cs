@@ -1,0 +1,99 @@
+namespace JALVIVIK.WcfClient
+{
+    using System;
+    using System.ServiceModel;
+    using JALVIVIK.IWcfService;
+    using JALVIVIK.Models;
+
+    public class AreaAdminWcfClient : ClientBase<IAreaAdminWcfService>, IAreaAdminWcfService
+    {
+
+        public AreaAdminWcfClient()
+        {
+        }
+
+        public AreaAdminWcfClient(string endpointConfigurationName) : base(endpointConfigurationName)
+        {
+        }
+
+        public AreaAdminWcfClient(string endpointConfigurationName, string remoteAddress) : base(endpointConfigurationName, remoteAddress)
+        {
+        }
+
+        public AreaAdminWcfClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : base(endpointConfigurationName, remoteAddress)
+        {
+        }
+
+        public AreaAdminWcfClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : base(binding, remoteAddress)
+        {
+        }
+        #region IAbsWcfService<AreaAdmin_Info> 成员
+
+        public bool Exists(string strWhere)
+        {
+            return ((IAreaAdminWcfService)(this.Channel)).Exists(strWhere);
+        }
+
+        public bool Insert(AreaAdmin_Info value)
+        {
+            return ((IAreaAdminWcfService)(this.Channel)).Insert(value);
+        }
+
+        public bool Update(AreaAdmin_Info value)
+        {
+            return ((IAreaAdminWcfService)(this.Channel)).Update(value);
+        }
+
+        public bool Delete(string value)
+        {
+            return ((IAreaAdminWcfService)(this.Channel)).Delete(value);
+        }
+
+        public AreaAdmin_Info GetModel(string strWhere)
+        {
+            return ((IAreaAdminWcfService)(this.Channel)).GetModel(strWhere);
+        }
+
+        public int GetRecordCount(string strWhere)
+        {
+            return ((IAreaAdminWcfService)(this.Channel)).GetRecordCount(strWhere);
+        }
+
+        public System.Data.DataTable GetDataTable(string strWhere, string queryField = "")
+        {
+            return ((IAreaAdminWcfService)(this.Channel)).GetDataTable(strWhere, queryField);
+        }
+
+        public System.Tuple<int, System.Data.DataTable> GetDataTable(string strWhere, string orderby, string groupby, int offset, int limit, bool bpage = true, string queryField = "")
+        {
+            return ((IAreaAdminWcfService)(this.Channel)).GetDataTable(strWhere, orderby, groupby, offset, limit, bpage, queryField);
+        }
+
+        public bool ExecuteSql(string sql)
+        {
+            return ((IAreaAdminWcfService)(this.Channel)).ExecuteSql(sql);
+        }
+
+        public System.Data.DataTable GetList(string strSql)
+        {
+            return ((IAreaAdminWcfService)(this.Channel)).GetList(strSql);
+        }
+
+        public System.Data.DataTable GetListTree(string queryField, string tableName, string strWhere, string nodeName= "Node", string parentNodeName= "ParentNode")
+        {
+            return ((IAreaAdminWcfService)(this.Channel)).GetListTree(queryField, tableName, strWhere, nodeName, parentNodeName);
+        }
+
+        public bool ExecuteNonQueryByTrans(System.Collections.Generic.List<string> listSql)
+        {
+            return ((IAreaAdminWcfService)(this.Channel)).ExecuteNonQueryByTrans(listSql);
+        }
+
+        #endregion
+
+        public System.Data.DataTable GetMemberList(string areaID)
+        {
+            return base.Channel.GetMemberList(areaID);
+        }
+    }
+}

@@ -1,0 +1,99 @@
+namespace JALVIVIK.WcfClient
+{
+    using System;
+    using System.ServiceModel;
+    using JALVIVIK.IWcfService;
+    using JALVIVIK.Models;
+
+    public class BWListWcfClient : ClientBase<IBWListWcfService>, IBWListWcfService
+    {
+
+        public BWListWcfClient()
+        {
+        }
+
+        public BWListWcfClient(string endpointConfigurationName) : base(endpointConfigurationName)
+        {
+        }
+
+        public BWListWcfClient(string endpointConfigurationName, string remoteAddress) : base(endpointConfigurationName, remoteAddress)
+        {
+        }
+
+        public BWListWcfClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : base(endpointConfigurationName, remoteAddress)
+        {
+        }
+
+        public BWListWcfClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : base(binding, remoteAddress)
+        {
+        }
+        #region IAbsWcfService<BWList_Info> 成员
+
+        public bool Exists(string strWhere)
+        {
+            return ((IBWListWcfService)(this.Channel)).Exists(strWhere);
+        }
+
+        public bool Insert(BWList_Info value)
+        {
+            return ((IBWListWcfService)(this.Channel)).Insert(value);
+        }
+
+        public bool Update(BWList_Info value)
+        {
+            return ((IBWListWcfService)(this.Channel)).Update(value);
+        }
+
+        public bool Delete(string value)
+        {
+            return ((IBWListWcfService)(this.Channel)).Delete(value);
+        }
+
+        public BWList_Info GetModel(string strWhere)
+        {
+            return ((IBWListWcfService)(this.Channel)).GetModel(strWhere);
+        }
+
+        public int GetRecordCount(string strWhere)
+        {
+            return ((IBWListWcfService)(this.Channel)).GetRecordCount(strWhere);
+        }
+
+        public System.Data.DataTable GetDataTable(string strWhere, string queryField = "")
+        {
+            return ((IBWListWcfService)(this.Channel)).GetDataTable(strWhere, queryField);
+        }
+
+        public System.Tuple<int, System.Data.DataTable> GetDataTable(string strWhere, string orderby, string groupby, int offset, int limit, bool bpage = true, string queryField = "")
+        {
+            return ((IBWListWcfService)(this.Channel)).GetDataTable(strWhere, orderby, groupby, offset, limit, bpage, queryField);
+        }
+
+        public bool ExecuteSql(string sql)
+        {
+            return ((IBWListWcfService)(this.Channel)).ExecuteSql(sql);
+        }
+
+        public System.Data.DataTable GetList(string strSql)
+        {
+            return ((IBWListWcfService)(this.Channel)).GetList(strSql);
+        }
+
+        public System.Data.DataTable GetListTree(string queryField, string tableName, string strWhere, string nodeName= "Node", string parentNodeName= "ParentNode")
+        {
+            return ((IBWListWcfService)(this.Channel)).GetListTree(queryField, tableName, strWhere, nodeName, parentNodeName);
+        }
+
+        public bool ExecuteNonQueryByTrans(System.Collections.Generic.List<string> listSql)
+        {
+            return ((IBWListWcfService)(this.Channel)).ExecuteNonQueryByTrans(listSql);
+        }
+
+        #endregion
+
+        public bool IniBWList(string terminalNo, string terminalCode)
+        {
+            return base.Channel.IniBWList(terminalNo, terminalCode);
+        }
+    }
+}

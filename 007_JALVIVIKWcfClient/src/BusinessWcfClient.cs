@@ -1,0 +1,99 @@
+namespace JALVIVIK.WcfClient
+{
+    using System;
+    using System.ServiceModel;
+    using JALVIVIK.IWcfService;
+    using JALVIVIK.Models;
+
+    public class BusinessWcfClient : ClientBase<IBusinessWcfService>, IBusinessWcfService
+    {
+
+        public BusinessWcfClient()
+        {
+        }
+
+        public BusinessWcfClient(string endpointConfigurationName) : base(endpointConfigurationName)
+        {
+        }
+
+        public BusinessWcfClient(string endpointConfigurationName, string remoteAddress) : base(endpointConfigurationName, remoteAddress)
+        {
+        }
+
+        public BusinessWcfClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : base(endpointConfigurationName, remoteAddress)
+        {
+        }
+
+        public BusinessWcfClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : base(binding, remoteAddress)
+        {
+        }
+        #region IAbsWcfService<Business_Info> 成员
+
+        public bool Exists(string strWhere)
+        {
+            return ((IBusinessWcfService)(this.Channel)).Exists(strWhere);
+        }
+
+        public bool Insert(Business_Info value)
+        {
+            return ((IBusinessWcfService)(this.Channel)).Insert(value);
+        }
+
+        public bool Update(Business_Info value)
+        {
+            return ((IBusinessWcfService)(this.Channel)).Update(value);
+        }
+
+        public bool Delete(string value)
+        {
+            return ((IBusinessWcfService)(this.Channel)).Delete(value);
+        }
+
+        public Business_Info GetModel(string strWhere)
+        {
+            return ((IBusinessWcfService)(this.Channel)).GetModel(strWhere);
+        }
+
+        public int GetRecordCount(string strWhere)
+        {
+            return ((IBusinessWcfService)(this.Channel)).GetRecordCount(strWhere);
+        }
+
+        public System.Data.DataTable GetDataTable(string strWhere, string queryField = "")
+        {
+            return ((IBusinessWcfService)(this.Channel)).GetDataTable(strWhere, queryField);
+        }
+
+        public System.Tuple<int, System.Data.DataTable> GetDataTable(string strWhere, string orderby, string groupby, int offset, int limit, bool bpage = true, string queryField = "")
+        {
+            return ((IBusinessWcfService)(this.Channel)).GetDataTable(strWhere, orderby, groupby, offset, limit, bpage, queryField);
+        }
+
+        public bool ExecuteSql(string sql)
+        {
+            return ((IBusinessWcfService)(this.Channel)).ExecuteSql(sql);
+        }
+
+        public System.Data.DataTable GetList(string strSql)
+        {
+            return ((IBusinessWcfService)(this.Channel)).GetList(strSql);
+        }
+
+        public System.Data.DataTable GetListTree(string queryField, string tableName, string strWhere, string nodeName= "Node", string parentNodeName= "ParentNode")
+        {
+            return ((IBusinessWcfService)(this.Channel)).GetListTree(queryField, tableName, strWhere, nodeName, parentNodeName);
+        }
+
+        public bool ExecuteNonQueryByTrans(System.Collections.Generic.List<string> listSql)
+        {
+            return ((IBusinessWcfService)(this.Channel)).ExecuteNonQueryByTrans(listSql);
+        }
+
+        #endregion
+
+        public bool DeleteList(string IdList)
+        {
+            return base.Channel.DeleteList(IdList);
+        }
+    }
+}

@@ -1,0 +1,94 @@
+namespace JALVIVIK.WcfClient
+{
+    using System;
+    using System.ServiceModel;
+    using JALVIVIK.IWcfService;
+    using JALVIVIK.Models;
+
+    public class CanteenMenuUserlistWcfClient : ClientBase<ICanteenMenuUserlistWcfService>, ICanteenMenuUserlistWcfService
+    {
+
+        public CanteenMenuUserlistWcfClient()
+        {
+        }
+
+        public CanteenMenuUserlistWcfClient(string endpointConfigurationName) : base(endpointConfigurationName)
+        {
+        }
+
+        public CanteenMenuUserlistWcfClient(string endpointConfigurationName, string remoteAddress) : base(endpointConfigurationName, remoteAddress)
+        {
+        }
+
+        public CanteenMenuUserlistWcfClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : base(endpointConfigurationName, remoteAddress)
+        {
+        }
+
+        public CanteenMenuUserlistWcfClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : base(binding, remoteAddress)
+        {
+        }
+        #region IAbsWcfService<CanteenMenuUserlist_Info> 成员
+
+        public bool Exists(string strWhere)
+        {
+            return ((ICanteenMenuUserlistWcfService)(this.Channel)).Exists(strWhere);
+        }
+
+        public bool Insert(CanteenMenuUserlist_Info value)
+        {
+            return ((ICanteenMenuUserlistWcfService)(this.Channel)).Insert(value);
+        }
+
+        public bool Update(CanteenMenuUserlist_Info value)
+        {
+            return ((ICanteenMenuUserlistWcfService)(this.Channel)).Update(value);
+        }
+
+        public bool Delete(string value)
+        {
+            return ((ICanteenMenuUserlistWcfService)(this.Channel)).Delete(value);
+        }
+
+        public CanteenMenuUserlist_Info GetModel(string strWhere)
+        {
+            return ((ICanteenMenuUserlistWcfService)(this.Channel)).GetModel(strWhere);
+        }
+
+        public int GetRecordCount(string strWhere)
+        {
+            return ((ICanteenMenuUserlistWcfService)(this.Channel)).GetRecordCount(strWhere);
+        }
+
+        public System.Data.DataTable GetDataTable(string strWhere, string queryField = "")
+        {
+            return ((ICanteenMenuUserlistWcfService)(this.Channel)).GetDataTable(strWhere, queryField);
+        }
+
+        public System.Tuple<int, System.Data.DataTable> GetDataTable(string strWhere, string orderby, string groupby, int offset, int limit, bool bpage = true, string queryField = "")
+        {
+            return ((ICanteenMenuUserlistWcfService)(this.Channel)).GetDataTable(strWhere, orderby, groupby, offset, limit, bpage, queryField);
+        }
+
+        public bool ExecuteSql(string sql)
+        {
+            return ((ICanteenMenuUserlistWcfService)(this.Channel)).ExecuteSql(sql);
+        }
+
+        public System.Data.DataTable GetList(string strSql)
+        {
+            return ((ICanteenMenuUserlistWcfService)(this.Channel)).GetList(strSql);
+        }
+
+        public System.Data.DataTable GetListTree(string queryField, string tableName, string strWhere, string nodeName= "Node", string parentNodeName= "ParentNode")
+        {
+            return ((ICanteenMenuUserlistWcfService)(this.Channel)).GetListTree(queryField, tableName, strWhere, nodeName, parentNodeName);
+        }
+
+        public bool ExecuteNonQueryByTrans(System.Collections.Generic.List<string> listSql)
+        {
+            return ((ICanteenMenuUserlistWcfService)(this.Channel)).ExecuteNonQueryByTrans(listSql);
+        }
+
+        #endregion
+    }
+}

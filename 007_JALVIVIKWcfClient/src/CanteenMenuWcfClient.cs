@@ -1,0 +1,109 @@
+namespace JALVIVIK.WcfClient
+{
+    using System;
+    using System.ServiceModel;
+    using JALVIVIK.IWcfService;
+    using JALVIVIK.Models;
+
+    public class CanteenMenuWcfClient : ClientBase<ICanteenMenuWcfService>, ICanteenMenuWcfService
+    {
+
+        public CanteenMenuWcfClient()
+        {
+        }
+
+        public CanteenMenuWcfClient(string endpointConfigurationName) : base(endpointConfigurationName)
+        {
+        }
+
+        public CanteenMenuWcfClient(string endpointConfigurationName, string remoteAddress) : base(endpointConfigurationName, remoteAddress)
+        {
+        }
+
+        public CanteenMenuWcfClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : base(endpointConfigurationName, remoteAddress)
+        {
+        }
+
+        public CanteenMenuWcfClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : base(binding, remoteAddress)
+        {
+        }
+        #region IAbsWcfService<CanteenMenu_Info> 成员
+
+        public bool Exists(string strWhere)
+        {
+            return ((ICanteenMenuWcfService)(this.Channel)).Exists(strWhere);
+        }
+
+        public bool Insert(CanteenMenu_Info value)
+        {
+            return ((ICanteenMenuWcfService)(this.Channel)).Insert(value);
+        }
+
+        public bool Update(CanteenMenu_Info value)
+        {
+            return ((ICanteenMenuWcfService)(this.Channel)).Update(value);
+        }
+
+        public bool Delete(string value)
+        {
+            return ((ICanteenMenuWcfService)(this.Channel)).Delete(value);
+        }
+
+        public CanteenMenu_Info GetModel(string strWhere)
+        {
+            return ((ICanteenMenuWcfService)(this.Channel)).GetModel(strWhere);
+        }
+
+        public int GetRecordCount(string strWhere)
+        {
+            return ((ICanteenMenuWcfService)(this.Channel)).GetRecordCount(strWhere);
+        }
+
+        public System.Data.DataTable GetDataTable(string strWhere, string queryField = "")
+        {
+            return ((ICanteenMenuWcfService)(this.Channel)).GetDataTable(strWhere, queryField);
+        }
+
+        public System.Tuple<int, System.Data.DataTable> GetDataTable(string strWhere, string orderby, string groupby, int offset, int limit, bool bpage = true, string queryField = "")
+        {
+            return ((ICanteenMenuWcfService)(this.Channel)).GetDataTable(strWhere, orderby, groupby, offset, limit, bpage, queryField);
+        }
+
+        public bool ExecuteSql(string sql)
+        {
+            return ((ICanteenMenuWcfService)(this.Channel)).ExecuteSql(sql);
+        }
+
+        public System.Data.DataTable GetList(string strSql)
+        {
+            return ((ICanteenMenuWcfService)(this.Channel)).GetList(strSql);
+        }
+
+        public System.Data.DataTable GetListTree(string queryField, string tableName, string strWhere, string nodeName= "Node", string parentNodeName= "ParentNode")
+        {
+            return ((ICanteenMenuWcfService)(this.Channel)).GetListTree(queryField, tableName, strWhere, nodeName, parentNodeName);
+        }
+
+        public bool ExecuteNonQueryByTrans(System.Collections.Generic.List<string> listSql)
+        {
+            return ((ICanteenMenuWcfService)(this.Channel)).ExecuteNonQueryByTrans(listSql);
+        }
+
+        #endregion
+
+        public string SaveImageFile(string fileName, string fileContext)
+        {
+            return base.Channel.SaveImageFile(fileName, fileContext);
+        }
+
+        public string GetImageFile(string filePath)
+        {
+            return base.Channel.GetImageFile(filePath);
+        }
+
+        public bool DeleteList(string IdList)
+        {
+            return base.Channel.DeleteList(IdList);
+        }
+    }
+}

@@ -1,0 +1,109 @@
+namespace JALVIVIK.WcfClient
+{
+    using System.Data;
+    using JALVIVIK.IWcfService;
+    using JALVIVIK.Models;
+    using System;
+
+    public class HomeworkWcfClient : System.ServiceModel.ClientBase<IHomeworkWcfService>, IHomeworkWcfService
+    {
+        public HomeworkWcfClient()
+        {
+        }
+
+        public HomeworkWcfClient(string endpointConfigurationName)
+            : base(endpointConfigurationName)
+        {
+        }
+
+        public HomeworkWcfClient(string endpointConfigurationName, string remoteAddress)
+            : base(endpointConfigurationName, remoteAddress)
+        {
+        }
+
+        public HomeworkWcfClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress)
+            : base(endpointConfigurationName, remoteAddress)
+        {
+        }
+
+        public HomeworkWcfClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress)
+            : base(binding, remoteAddress)
+        {
+        }
+
+        public bool Exists(string strWhere)
+        {
+            return base.Channel.Exists(strWhere);
+        }
+
+        public bool Insert(Homework_Info value)
+        {
+            return base.Channel.Insert(value);
+        }
+
+        public bool Update(Homework_Info value)
+        {
+            return base.Channel.Update(value);
+        }
+
+        public bool Delete(string value)
+        {
+            return base.Channel.Delete(value);
+        }
+
+        public Homework_Info GetModel(string strWhere)
+        {
+            return base.Channel.GetModel(strWhere);
+        }
+
+        public int GetRecordCount(string strWhere)
+        {
+            return base.Channel.GetRecordCount(strWhere);
+        }
+
+        public DataTable GetDataTable(string strWhere, string queryField = "")
+        {
+            return base.Channel.GetDataTable(strWhere, queryField);
+        }
+
+        public Tuple<int,DataTable> GetDataTable(string strWhere, string orderby, string groupby, int offset, int limit, bool bpage =true, string queryField = "")
+        {
+            return base.Channel.GetDataTable(strWhere, orderby, groupby, offset, limit, bpage, queryField);
+        }
+
+        public bool ExecuteSql(string sql)
+        {
+            return base.Channel.ExecuteSql(sql);
+        }
+
+        public DataTable GetList(string strSql)
+        {
+            return base.Channel.GetList(strSql);
+        }
+
+        public DataTable GetListTree(string queryField, string tableName, string strWhere, string nodeName = "Node", string parentNodeName = "ParentNode")
+        {
+            return base.Channel.GetListTree(queryField, tableName, strWhere, nodeName, parentNodeName);
+        }
+
+        public bool ExecuteNonQueryByTrans(System.Collections.Generic.List<string> listSql)
+        {
+            return base.Channel.ExecuteNonQueryByTrans(listSql);
+        }
+
+        public string SaveImageFile(string fileName, string fileContext)
+        {
+            return base.Channel.SaveImageFile(fileName, fileContext);
+        }
+
+        public string GetImageFile(string filePath)
+        {
+            return base.Channel.GetImageFile(filePath);
+        }
+
+        public bool DeleteList(string IdList)
+        {
+            return base.Channel.DeleteList(IdList);
+        }
+    }
+}

@@ -1,0 +1,64 @@
+namespace JALVIVIK.WcfClient {
+    
+    
+    /// <summary>
+    /// 客户端接口调用方法
+    /// </summary>
+    public class MenuPermissionsWcfClient : System.ServiceModel.ClientBase<JALVIVIK.IWcfService.IMenuPermissionsWcfService>,JALVIVIK.IWcfService.IMenuPermissionsWcfService,JALVIVIK.IWcfService.IAbsWcfService<JALVIVIK.Models.MenuPermissions_Info> {
+        public MenuPermissionsWcfClient() {
+        }
+        
+        public MenuPermissionsWcfClient(string endpointConfigurationName) : 
+                base(endpointConfigurationName) {
+        }
+        
+        public MenuPermissionsWcfClient(string endpointConfigurationName, string remoteAddress) : 
+                base(endpointConfigurationName, remoteAddress) {
+        }
+        
+        public MenuPermissionsWcfClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
+                base(endpointConfigurationName, remoteAddress) {
+        }
+        
+        public MenuPermissionsWcfClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
+                base(binding, remoteAddress) {
+        }
+
+        public bool Exists(string strWhere) {
+            return base.Channel.Exists(strWhere);
+        }
+        public bool Insert(JALVIVIK.Models.MenuPermissions_Info value) {
+            return base.Channel.Insert(value);
+        }
+        public bool Update(JALVIVIK.Models.MenuPermissions_Info value) {
+            return base.Channel.Update(value);
+        }
+        public bool Delete(string value) {
+            return base.Channel.Delete(value);
+        }
+        public JALVIVIK.Models.MenuPermissions_Info GetModel(string strWhere) {
+            return base.Channel.GetModel(strWhere);
+        }
+        public int GetRecordCount(string strWhere) {
+            return base.Channel.GetRecordCount(strWhere);
+        }
+        public System.Data.DataTable GetDataTable(string strWhere, string queryField="") {
+            return base.Channel.GetDataTable(strWhere,queryField);
+        }
+        public System.Tuple<int, System.Data.DataTable> GetDataTable(string strWhere, string orderby, string groupby, int offset, int limit, bool bpage=true, string queryField="") {
+            return base.Channel.GetDataTable(strWhere,orderby,groupby,offset,limit,bpage,queryField);
+        }
+        public bool ExecuteSql(string sql) {
+            return base.Channel.ExecuteSql(sql);
+        }
+        public System.Data.DataTable GetList(string strSql) {
+            return base.Channel.GetList(strSql);
+        }
+        public System.Data.DataTable GetListTree(string queryField, string tableName, string strWhere, string nodeName="Node", string parentNodeName="ParentNode") {
+            return base.Channel.GetListTree(queryField,tableName,strWhere,nodeName,parentNodeName);
+        }
+        public bool ExecuteNonQueryByTrans(System.Collections.Generic.List<string> listSql) {
+            return base.Channel.ExecuteNonQueryByTrans(listSql);
+        }
+    }
+}

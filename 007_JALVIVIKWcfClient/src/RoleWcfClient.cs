@@ -1,0 +1,116 @@
+using JALVIVIK.IWcfService;
+using JALVIVIK.Models;
+using System.Collections.Generic;
+using System.Data;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+
+namespace JALVIVIK.WcfClient
+{
+    public class RoleWcfClient : ClientBase<IRoleWcfService>, IRoleWcfService
+    {
+        public RoleWcfClient()
+        {
+        }
+
+        public RoleWcfClient(string endpointConfigurationName)
+            : base(endpointConfigurationName)
+        {
+        }
+
+        public RoleWcfClient(string endpointConfigurationName, string remoteAddress)
+            : base(endpointConfigurationName, remoteAddress)
+        {
+        }
+
+        public RoleWcfClient(string endpointConfigurationName, EndpointAddress remoteAddress)
+            : base(endpointConfigurationName, remoteAddress)
+        {
+        }
+
+        public RoleWcfClient(Binding binding, EndpointAddress remoteAddress)
+            : base(binding, remoteAddress)
+        {
+        }
+
+        public bool Exists(string strWhere)
+        {
+            return Channel.Exists(strWhere);
+        }
+
+        public bool Insert(Role_Info value)
+        {
+            return Channel.Insert(value);
+        }
+
+        public bool Update(Role_Info value)
+        {
+            return Channel.Update(value);
+        }
+
+        public bool Delete(string value)
+        {
+            return Channel.Delete(value);
+        }
+
+        public Role_Info GetModel(string strWhere)
+        {
+            return Channel.GetModel(strWhere);
+        }
+
+        public int GetRecordCount(string strWhere)
+        {
+            return Channel.GetRecordCount(strWhere);
+        }
+
+        public DataTable GetDataTable(string strWhere, string queryField = "")
+        {
+            return Channel.GetDataTable(strWhere, queryField);
+        }
+
+        public System.Tuple<int, DataTable> GetDataTable(string strWhere, string orderby, string groupby, int offset, int limit, bool bpage = true, string queryField = "")
+        {
+            return Channel.GetDataTable(strWhere, orderby, groupby, offset, limit, bpage, queryField);
+        }
+
+        public bool ExecuteSql(string sql)
+        {
+            return Channel.ExecuteSql(sql);
+        }
+
+        public DataTable GetList(string strSql)
+        {
+            return Channel.GetList(strSql);
+        }
+
+        public DataTable GetListTree(string queryField, string tableName, string strWhere, string nodeName = "Node", string parentNodeName = "ParentNode")
+        {
+            return Channel.GetListTree(queryField, tableName, strWhere, nodeName, parentNodeName);
+        }
+
+        public bool ExecuteNonQueryByTrans(List<string> listSql)
+        {
+            return Channel.ExecuteNonQueryByTrans(listSql);
+        }
+
+        public bool CheckRoleIsUseState(string roleId)
+        {
+            return Channel.CheckRoleIsUseState(roleId);
+        }
+
+        public DataTable GetRoleMenuList(string roleId)
+        {
+            return Channel.GetRoleMenuList(roleId);
+        }
+
+        public DataTable GetRoleMenuAuthorityList(string roleId)
+        {
+            return Channel.GetRoleMenuAuthorityList(roleId);
+        }
+
+        public bool InsertMenupermissionsList(MenuPermissions_Info model, List<string> listMenuId)
+        {
+            return Channel.InsertMenupermissionsList(model, listMenuId);
+        }
+    }
+}

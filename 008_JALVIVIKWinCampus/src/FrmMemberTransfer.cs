@@ -1,0 +1,545 @@
+using JALVIVIK.Common;
+using JALVIVIK.IWcfService;
+using JALVIVIK.Models;
+using JALVIVIK.WinUtils;
+using Sunny.UI;
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Windows.Forms;
+using EVRIREX.DriveLib;
+
+namespace JALVIVIK.WinCampus
+{
+    public class FrmMemberTransfer : FrmTransfer
+    {
+        public FrmMemberTransfer()
+        {
+            InitializeComponent();
+            dateStart.Value = QueryStartDate;
+            dateEnd.Value = QueryEndDate;
+            BindingDataToComboBox(cbQueryDate, new List<KeyValuePair<string, string>>()
+            {
+                new KeyValuePair<string, string>("", "禁用"),
+                new KeyValuePair<string, string>("AccountTime", "开户时间"),
+                new KeyValuePair<string, string>("ModifyDate", "操作时间")
+            }, "key", "value");
+            cbQueryDate.SelectedIndex = 0;
+            BindingDataToComboBox(cbKeyWord, new List<KeyValuePair<string, string>>()
+            {
+                new KeyValuePair<string, string>("MemberCardNo", "卡号"),
+                new KeyValuePair<string, string>("MemberCardSN", "卡序列号"),
+                new KeyValuePair<string, string>("MemberNo", "人员编号"),
+                new KeyValuePair<string, string>("MemberName", "人员姓名"),
+                new KeyValuePair<string, string>("IDNO", "证件号")
+            }, "key", "value");
+            cbKeyWord.SelectedIndex = 0;
+            cbKeyWordSec.SelectedIndex = 0;
+
+            btnReadCard.Click += (s, e) =>
+            {
+                try
+                {
+                    this.Cursor = Cursors.WaitCursor;
+                    btnReadCard.Enabled = false;
+                    SetXFCardFactoryParameters();
+                    XFCardFactory.Instance.InitData();
+                    bool result = XFCardFactory.Instance.ReadCard(SysParameters?.HLReverse ?? 0);
+                    if (result)
+                    {
+                        XFCardFactory.Instance.Beep(1);
+                        if ("MemberCardNo".Equals(cbKeyWord.SelectedValue.ToStringEx(), StringComparison.OrdinalIgnoreCase))
+                            this.txtKeyWord.Text = XFCardFactory.Instance.CardNO;
+                        else if ("MemberCardSN".Equals(cbKeyWord.SelectedValue.ToStringEx(), StringComparison.OrdinalIgnoreCase))
+                            this.txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                        else if ("MemberName".Equals(cbKeyWord.SelectedValue.ToStringEx(), StringComparison.OrdinalIgnoreCase))
+                            this.txtKeyWord.Text = XFCardFactory.Instance.UserName;
+                        else
+                        {
+                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            this.txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                        }
+                    }
+                    else
+                    {
+                        if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
+                        {
+                            XFCardFactory.Instance.Beep(1);
+                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            this.txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                        }
+                        else
+                        {
+                            ShowErrorTip(this, this.btnReadCard.Text + "失败", 1000, true);
+
+                            this.txtKeyWord.Focus();
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    this.ShowException(s, ex);
+                }
+                finally
+                {
+                    this.Cursor = Cursors.Default;
+                    btnReadCard.Enabled = true;
+                }
+            };
+
+
+            pnlOrgID.Visible = true;
+
+            cbtOrgID.TagString = "OrgID";
+
+            if (CurrentUser.UserModel?.PermissionsType == 0)
+                Util.BindingDataToComboBox(cbtOrgID, Create<IOrgWcfService>().GetDataTable("IsEnabled=1 order by Node asc", "ID,OrgName,Node,ParentNode"), "ID", "OrgName", "Node", "ParentNode");
+            else if (CurrentUser.UserModel?.PermissionsType == 2)
+                Util.BindingDataToComboBox(cbtOrgID, Create<IOrgWcfService>().GetListTree("ID,Node,ParentNode,OrgName", "Org_Info", $"ID='{CurrentUser.UserModel?.OrgID}'", "Node", "ParentNode"), "ID", "OrgName", "Node", "ParentNode");
+            else
+                Util.BindingDataToComboBox(cbtOrgID, Create<IOrgWcfService>().GetDataTable($"IsEnabled=1 and ID='{CurrentUser.UserModel?.OrgID}' order by Node asc", "ID,OrgName,Node,ParentNode"), "ID", "OrgName", "Node", "ParentNode");
+            this.Load += FrmMemberTransfer_Load;
+        }
+
+        private void FrmMemberTransfer_Load(object sender, EventArgs e)
+        {
+            IniGridColumn(gridLeft);
+            IniGridColumn(gridRight);
+            GetList(OffsetLeft, LimitLeft);
+            GetListLeft(OffsetLeft, LimitLeft);
+        }
+
+        public override void Initialize()
+        {
+            base.Initialize();
+            this.FieldList = new List<FieldInfo>();
+            FieldList.Add(new FieldInfo() { Field = "RowIndex", Title = "", Width = 40, Frozen = true, ReadOnly = false });
+            FieldList.Add(new FieldInfo() { Field = "RowCheck", Title = "", Width = 35, IsCheckBoxCol = true, Frozen = true, ReadOnly = false });
+            FieldList.Add(new FieldInfo() { Field = "OrgName", Title = "所属组织", Width = 150 });
+            FieldList.Add(new FieldInfo() { Field = "MemberNo", Title = "人员编号", Width = 150 });
+            FieldList.Add(new FieldInfo() { Field = "MemberName", Title = "人员姓名", Width = 150 });
+            FieldList.Add(new FieldInfo() { Field = "Sex", Title = "性别", Width = 100 });
+            FieldList.Add(new FieldInfo() { Field = "IDNO", Title = "证件号码", Width = 180 });
+            FieldList.Add(new FieldInfo() { Field = "Phone", Title = "联系方式", Width = 150 });
+        }
+
+        protected override void GetList(int offset, int limit)
+        {
+            try
+            {
+                StringBuilder whereCondition = new StringBuilder();
+                whereCondition.Append("1=1");
+                string sortParameter = "t.MemberNo asc";
+
+                if (!cbQueryDate.SelectedValue.IsNullOrEmptyEx())
+                {
+                    whereCondition.AppendFormat(" and (t.{2} between {0} and {1})", Create<IReportWcfService>().ConvertDateValueFormat(dateStart.Text, ""), Create<IReportWcfService>().ConvertDateValueFormat(dateEnd.Text, ""), cbQueryDate.SelectedValue);
+                    sortParameter = string.Format("t.{0} desc", cbQueryDate.SelectedValue);
+                }
+                if (!string.IsNullOrEmpty(txtKeyWord.Text))
+                {
+                    string keyWord = txtKeyWord.Text.Replace("'", "''");
+                    if (cbKeyWordSec.SelectedIndex == 1)
+                    {
+                        whereCondition.AppendFormat(" and t.{0} like '%{1}%'", cbKeyWord.SelectedValue, keyWord);
+                    }
+                    else
+                    {
+                        whereCondition.AppendFormat(" and t.{0}='{1}'", cbKeyWord.SelectedValue, keyWord);
+                    }
+                }
+                if (pnlOrgID.Visible && this.CheckOrgID.Checked)
+                {
+                    if (string.IsNullOrEmpty(cbtOrgID.Text))
+                    {
+                        Sunny.UI.UIMessageTip.ShowWarning(this, $"请选择{this.CheckOrgID.Text}", 1000, false);
+                        return;
+                    }
+                    if (this.CheckOrgIDSub.Checked)
+                    {
+                        whereCondition = GetPermissionsListByOrg(whereCondition, cbtOrgID.SelectedNode.Tag.ToStringEx(), string.Format("t.{0}", "OrgID"));
+                    }
+                    else
+                    {
+                        whereCondition.AppendFormat(" and t.{0}='{1}'", "OrgID", cbtOrgID.SelectedNode.Tag.ToStringEx());
+                    }
+                }
+                if (!whereCondition.ToString().Contains("OrgID"))
+                {
+                    whereCondition = this.GetPermissionsListByOrgAuth(whereCondition, "","t.OrgID");
+                }
+
+                if (!whereCondition.ToString().Contains("BusinessID"))
+                {
+                    whereCondition = this.GetPermissionsList(whereCondition, "");
+                }
+                var queryResult = Create<IMemberWcfService>().GetDataTable(whereCondition.ToString(), sortParameter, "", offset, limit, true);
+
+                var data = queryResult.Item2.ToList<JALVIVIK.Models.Member_Info>();
+
+                foreach (var item in data)
+                {
+                    if (DataListLeft.Find(m => m.GetPropertyValue(PrimaryKey) == item.GetPropertyValue(PrimaryKey)) == null)
+                    {
+                        DataListLeft?.Add(item);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                this.ShowException(this, ex);
+                DataListLeft?.Clear();
+                this.PagingLeft.CurrPage = 1;
+                this.PagingLeft.Count = 0;
+                bindingSourceLeft.DataSource = null;
+            }
+            GetListLeft(OffsetLeft, LimitLeft);
+        }
+
+
+        #region 窗口设计============================
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+        private void InitializeComponent()
+        {
+            this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
+            this.pnlDate = new System.Windows.Forms.Panel();
+            this.cbQueryDate = new Sunny.UI.UIComboBox();
+            this.dateEnd = new Sunny.UI.UIDatetimePicker();
+            this.dateStart = new Sunny.UI.UIDatetimePicker();
+            this.label4 = new System.Windows.Forms.Label();
+            this.pnlKeyWord = new System.Windows.Forms.Panel();
+            this.btnReadCard = new Sunny.UI.UIButton();
+            this.cbKeyWordSec = new Sunny.UI.UIComboBox();
+            this.cbKeyWord = new Sunny.UI.UIComboBox();
+            this.txtKeyWord = new Sunny.UI.UITextBox();
+            this.pnlOrgID = new System.Windows.Forms.Panel();
+            this.CheckOrgIDSub = new Sunny.UI.UICheckBox();
+            this.CheckOrgID = new Sunny.UI.UICheckBox();
+            this.cbtOrgID = new Sunny.UI.UIComboTreeView();
+            this.pnlTop.SuspendLayout();
+            this.pnlRight.SuspendLayout();
+            this.pnlLeft.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSourceRight)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSourceLeft)).BeginInit();
+            this.pnlMain.SuspendLayout();
+            this.flowLayoutPanel1.SuspendLayout();
+            this.pnlDate.SuspendLayout();
+            this.pnlKeyWord.SuspendLayout();
+            this.pnlOrgID.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // pnlTop
+            // 
+            this.pnlTop.Controls.Add(this.flowLayoutPanel1);
+            this.pnlTop.Size = new System.Drawing.Size(1038, 68);
+            // 
+            // pnlMiddle
+            // 
+            this.pnlMiddle.Location = new System.Drawing.Point(476, 157);
+            // 
+            // pnlRight
+            // 
+            this.pnlRight.Location = new System.Drawing.Point(564, 110);
+            this.pnlRight.Size = new System.Drawing.Size(475, 279);
+            // 
+            // pnlLeft
+            // 
+            this.pnlLeft.Location = new System.Drawing.Point(1, 110);
+            this.pnlLeft.Size = new System.Drawing.Size(475, 279);
+            // 
+            // pnlTopBtn
+            // 
+            this.pnlTopBtn.Location = new System.Drawing.Point(1, 69);
+            // 
+            // PagingLeft
+            // 
+            this.PagingLeft.ShowPageSize = true;
+            this.PagingLeft.ShowTotalCount = true;
+            this.PagingLeft.Size = new System.Drawing.Size(475, 35);
+            // 
+            // PagingRight
+            // 
+            this.PagingRight.ShowPageSize = true;
+            this.PagingRight.ShowTotalCount = true;
+            this.PagingRight.Size = new System.Drawing.Size(475, 35);
+            // 
+            // pnlMain
+            // 
+            this.pnlMain.Size = new System.Drawing.Size(1040, 390);
+            // 
+            // flowLayoutPanel1
+            // 
+            this.flowLayoutPanel1.Controls.Add(this.pnlDate);
+            this.flowLayoutPanel1.Controls.Add(this.pnlKeyWord);
+            this.flowLayoutPanel1.Controls.Add(this.pnlOrgID);
+            this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.flowLayoutPanel1.Location = new System.Drawing.Point(1, 0);
+            this.flowLayoutPanel1.Name = "flowLayoutPanel1";
+            this.flowLayoutPanel1.Size = new System.Drawing.Size(1036, 68);
+            this.flowLayoutPanel1.TabIndex = 3;
+            // 
+            // pnlDate
+            // 
+            this.pnlDate.Controls.Add(this.cbQueryDate);
+            this.pnlDate.Controls.Add(this.dateEnd);
+            this.pnlDate.Controls.Add(this.dateStart);
+            this.pnlDate.Controls.Add(this.label4);
+            this.pnlDate.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.pnlDate.Location = new System.Drawing.Point(3, 3);
+            this.pnlDate.Name = "pnlDate";
+            this.pnlDate.Padding = new System.Windows.Forms.Padding(2);
+            this.pnlDate.Size = new System.Drawing.Size(450, 28);
+            this.pnlDate.TabIndex = 142;
+            // 
+            // cbQueryDate
+            // 
+            this.cbQueryDate.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.cbQueryDate.FillColor = System.Drawing.Color.White;
+            this.cbQueryDate.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cbQueryDate.Location = new System.Drawing.Point(1, 1);
+            this.cbQueryDate.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.cbQueryDate.MinimumSize = new System.Drawing.Size(63, 0);
+            this.cbQueryDate.Name = "cbQueryDate";
+            this.cbQueryDate.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.cbQueryDate.Size = new System.Drawing.Size(86, 26);
+            this.cbQueryDate.Style = Sunny.UI.UIStyle.Custom;
+            this.cbQueryDate.StyleCustomMode = true;
+            this.cbQueryDate.TabIndex = 5;
+            this.cbQueryDate.Text = "查询日期";
+            this.cbQueryDate.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // dateEnd
+            // 
+            this.dateEnd.FillColor = System.Drawing.Color.White;
+            this.dateEnd.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.dateEnd.Location = new System.Drawing.Point(279, 1);
+            this.dateEnd.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.dateEnd.MaxLength = 19;
+            this.dateEnd.MinimumSize = new System.Drawing.Size(63, 0);
+            this.dateEnd.Name = "dateEnd";
+            this.dateEnd.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.dateEnd.Size = new System.Drawing.Size(168, 26);
+            this.dateEnd.SymbolDropDown = 61555;
+            this.dateEnd.SymbolNormal = 61555;
+            this.dateEnd.TabIndex = 4;
+            this.dateEnd.Text = "2021-01-27 17:08:00";
+            this.dateEnd.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.dateEnd.Value = new System.DateTime(2021, 1, 27, 17, 8, 0, 0);
+            // 
+            // dateStart
+            // 
+            this.dateStart.FillColor = System.Drawing.Color.White;
+            this.dateStart.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.dateStart.Location = new System.Drawing.Point(89, 1);
+            this.dateStart.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.dateStart.MaxLength = 19;
+            this.dateStart.MinimumSize = new System.Drawing.Size(63, 0);
+            this.dateStart.Name = "dateStart";
+            this.dateStart.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.dateStart.Size = new System.Drawing.Size(168, 26);
+            this.dateStart.SymbolDropDown = 61555;
+            this.dateStart.SymbolNormal = 61555;
+            this.dateStart.TabIndex = 1;
+            this.dateStart.Text = "2021-01-27 17:08:00";
+            this.dateStart.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.dateStart.Value = new System.DateTime(2021, 1, 27, 17, 8, 0, 0);
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label4.Location = new System.Drawing.Point(260, 6);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(17, 17);
+            this.label4.TabIndex = 3;
+            this.label4.Text = "~";
+            this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // pnlKeyWord
+            // 
+            this.pnlKeyWord.Controls.Add(this.btnReadCard);
+            this.pnlKeyWord.Controls.Add(this.cbKeyWordSec);
+            this.pnlKeyWord.Controls.Add(this.cbKeyWord);
+            this.pnlKeyWord.Controls.Add(this.txtKeyWord);
+            this.pnlKeyWord.Location = new System.Drawing.Point(459, 3);
+            this.pnlKeyWord.Name = "pnlKeyWord";
+            this.pnlKeyWord.Padding = new System.Windows.Forms.Padding(2);
+            this.pnlKeyWord.Size = new System.Drawing.Size(355, 28);
+            this.pnlKeyWord.TabIndex = 141;
+            // 
+            // btnReadCard
+            // 
+            this.btnReadCard.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnReadCard.FillColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(155)))), ((int)(((byte)(40)))));
+            this.btnReadCard.FillHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(223)))), ((int)(((byte)(174)))), ((int)(((byte)(86)))));
+            this.btnReadCard.FillPressColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(137)))), ((int)(((byte)(43)))));
+            this.btnReadCard.FillSelectedColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(137)))), ((int)(((byte)(43)))));
+            this.btnReadCard.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnReadCard.Location = new System.Drawing.Point(287, 0);
+            this.btnReadCard.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.btnReadCard.MinimumSize = new System.Drawing.Size(1, 1);
+            this.btnReadCard.Name = "btnReadCard";
+            this.btnReadCard.RectColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(155)))), ((int)(((byte)(40)))));
+            this.btnReadCard.RectHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(223)))), ((int)(((byte)(174)))), ((int)(((byte)(86)))));
+            this.btnReadCard.RectPressColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(137)))), ((int)(((byte)(43)))));
+            this.btnReadCard.RectSelectedColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(137)))), ((int)(((byte)(43)))));
+            this.btnReadCard.Size = new System.Drawing.Size(64, 26);
+            this.btnReadCard.Style = Sunny.UI.UIStyle.Orange;
+            this.btnReadCard.StyleCustomMode = true;
+            this.btnReadCard.TabIndex = 144;
+            this.btnReadCard.Text = "读卡";
+            // 
+            // cbKeyWordSec
+            // 
+            this.cbKeyWordSec.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.cbKeyWordSec.FillColor = System.Drawing.Color.White;
+            this.cbKeyWordSec.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cbKeyWordSec.Items.AddRange(new object[] {
+            "精确",
+            "模糊"});
+            this.cbKeyWordSec.Location = new System.Drawing.Point(97, 0);
+            this.cbKeyWordSec.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.cbKeyWordSec.MinimumSize = new System.Drawing.Size(63, 0);
+            this.cbKeyWordSec.Name = "cbKeyWordSec";
+            this.cbKeyWordSec.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.cbKeyWordSec.Size = new System.Drawing.Size(63, 26);
+            this.cbKeyWordSec.Style = Sunny.UI.UIStyle.Custom;
+            this.cbKeyWordSec.StyleCustomMode = true;
+            this.cbKeyWordSec.TabIndex = 5;
+            this.cbKeyWordSec.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // cbKeyWord
+            // 
+            this.cbKeyWord.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.cbKeyWord.FillColor = System.Drawing.Color.White;
+            this.cbKeyWord.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cbKeyWord.Location = new System.Drawing.Point(1, 0);
+            this.cbKeyWord.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.cbKeyWord.MinimumSize = new System.Drawing.Size(63, 0);
+            this.cbKeyWord.Name = "cbKeyWord";
+            this.cbKeyWord.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.cbKeyWord.Size = new System.Drawing.Size(95, 26);
+            this.cbKeyWord.Style = Sunny.UI.UIStyle.Custom;
+            this.cbKeyWord.StyleCustomMode = true;
+            this.cbKeyWord.TabIndex = 3;
+            this.cbKeyWord.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // txtKeyWord
+            // 
+            this.txtKeyWord.CanEmpty = true;
+            this.txtKeyWord.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.txtKeyWord.FillColor = System.Drawing.Color.White;
+            this.txtKeyWord.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.txtKeyWord.Location = new System.Drawing.Point(161, 0);
+            this.txtKeyWord.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.txtKeyWord.Maximum = 2147483647;
+            this.txtKeyWord.Minimum = -2147483648;
+            this.txtKeyWord.MinimumSize = new System.Drawing.Size(1, 1);
+            this.txtKeyWord.Name = "txtKeyWord";
+            this.txtKeyWord.Padding = new System.Windows.Forms.Padding(5);
+            this.txtKeyWord.Size = new System.Drawing.Size(122, 26);
+            this.txtKeyWord.TabIndex = 4;
+            this.txtKeyWord.Watermark = "请输入";
+            // 
+            // pnlOrgID
+            // 
+            this.pnlOrgID.Controls.Add(this.CheckOrgIDSub);
+            this.pnlOrgID.Controls.Add(this.CheckOrgID);
+            this.pnlOrgID.Controls.Add(this.cbtOrgID);
+            this.pnlOrgID.Location = new System.Drawing.Point(3, 37);
+            this.pnlOrgID.Name = "pnlOrgID";
+            this.pnlOrgID.Padding = new System.Windows.Forms.Padding(2);
+            this.pnlOrgID.Size = new System.Drawing.Size(306, 28);
+            this.pnlOrgID.TabIndex = 143;
+            this.pnlOrgID.Visible = false;
+            // 
+            // CheckOrgIDSub
+            // 
+            this.CheckOrgIDSub.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.CheckOrgIDSub.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.CheckOrgIDSub.Location = new System.Drawing.Point(218, 2);
+            this.CheckOrgIDSub.MinimumSize = new System.Drawing.Size(1, 1);
+            this.CheckOrgIDSub.Name = "CheckOrgIDSub";
+            this.CheckOrgIDSub.Padding = new System.Windows.Forms.Padding(22, 0, 0, 0);
+            this.CheckOrgIDSub.Size = new System.Drawing.Size(81, 22);
+            this.CheckOrgIDSub.TabIndex = 2;
+            this.CheckOrgIDSub.Text = "包含子级";
+            // 
+            // CheckOrgID
+            // 
+            this.CheckOrgID.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.CheckOrgID.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.CheckOrgID.Location = new System.Drawing.Point(1, 3);
+            this.CheckOrgID.MinimumSize = new System.Drawing.Size(1, 1);
+            this.CheckOrgID.Name = "CheckOrgID";
+            this.CheckOrgID.Padding = new System.Windows.Forms.Padding(22, 0, 0, 0);
+            this.CheckOrgID.Size = new System.Drawing.Size(81, 22);
+            this.CheckOrgID.TabIndex = 1;
+            this.CheckOrgID.Text = "所属组织";
+            // 
+            // cbtOrgID
+            // 
+            this.cbtOrgID.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.cbtOrgID.FillColor = System.Drawing.Color.White;
+            this.cbtOrgID.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cbtOrgID.Location = new System.Drawing.Point(89, 0);
+            this.cbtOrgID.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.cbtOrgID.MinimumSize = new System.Drawing.Size(63, 0);
+            this.cbtOrgID.Name = "cbtOrgID";
+            this.cbtOrgID.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.cbtOrgID.Size = new System.Drawing.Size(122, 26);
+            this.cbtOrgID.TabIndex = 0;
+            this.cbtOrgID.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // FrmMemberTransfer
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(10F, 21F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ButtonOKVisible = true;
+            this.CheckSaveAndContinueVisible = true;
+            this.ClientSize = new System.Drawing.Size(1040, 469);
+            this.Name = "FrmMemberTransfer";
+            this.Text = "FrmMemberTransfer";
+            this.pnlTop.ResumeLayout(false);
+            this.pnlRight.ResumeLayout(false);
+            this.pnlLeft.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSourceRight)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSourceLeft)).EndInit();
+            this.pnlMain.ResumeLayout(false);
+            this.flowLayoutPanel1.ResumeLayout(false);
+            this.pnlDate.ResumeLayout(false);
+            this.pnlDate.PerformLayout();
+            this.pnlKeyWord.ResumeLayout(false);
+            this.pnlOrgID.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        private System.ComponentModel.IContainer components = null;
+
+        #endregion
+        private FlowLayoutPanel flowLayoutPanel1;
+        private Panel pnlDate;
+        private UIComboBox cbQueryDate;
+        private UIDatetimePicker dateEnd;
+        private UIDatetimePicker dateStart;
+        private Label label4;
+        private Panel pnlKeyWord;
+        private UIButton btnReadCard;
+        private UIComboBox cbKeyWordSec;
+        private UIComboBox cbKeyWord;
+        private UITextBox txtKeyWord;
+        private Panel pnlOrgID;
+        private UICheckBox CheckOrgIDSub;
+        private UICheckBox CheckOrgID;
+        private UIComboTreeView cbtOrgID;
+    }
+}

@@ -1,0 +1,78 @@
+namespace JALVIVIK.WinForms
+{
+    partial class FrmOrg
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
+            this.splitContainer1.Panel1.SuspendLayout();
+            this.splitContainer1.Panel2.SuspendLayout();
+            this.splitContainer1.SuspendLayout();
+            this.pnlRight.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // myPagination
+            // 
+            this.myPagination.ShowJumpButton = true;
+            this.myPagination.ShowPageSize = true;
+            this.myPagination.ShowTotalCount = true;
+            this.myPagination.Size = new System.Drawing.Size(596, 35);
+            // 
+            // pnlTool
+            // 
+            this.pnlTool.Size = new System.Drawing.Size(700, 41);
+            // 
+            // pnlTop
+            // 
+            this.pnlTop.Size = new System.Drawing.Size(596, 50);
+            this.pnlTop.Visible = false;
+            // 
+            // splitContainer1
+            // 
+            this.splitContainer1.Size = new System.Drawing.Size(800, 450);
+            // 
+            // pnlRight
+            // 
+            this.pnlRight.Size = new System.Drawing.Size(596, 450);
+            // 
+            // FrmOrg
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(10F, 21F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(800, 450);
+            this.Name = "FrmOrg";
+            this.Text = "FrmOrg";
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();
+            this.splitContainer1.Panel1.ResumeLayout(false);
+            this.splitContainer1.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).EndInit();
+            this.splitContainer1.ResumeLayout(false);
+            this.pnlRight.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

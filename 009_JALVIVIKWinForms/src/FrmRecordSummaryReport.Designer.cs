@@ -1,0 +1,318 @@
+namespace JALVIVIK.WinForms
+{
+    partial class FrmRecordSummaryReport
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
+            this.pnlDate = new System.Windows.Forms.Panel();
+            this.cbQueryDate = new Sunny.UI.UIComboBox();
+            this.dateEnd = new Sunny.UI.UIDatetimePicker();
+            this.dateStart = new Sunny.UI.UIDatetimePicker();
+            this.label4 = new System.Windows.Forms.Label();
+            this.pnlKeyWord = new System.Windows.Forms.Panel();
+            this.btnReadCard = new Sunny.UI.UIButton();
+            this.cbKeyWordSec = new Sunny.UI.UIComboBox();
+            this.cbKeyWord = new Sunny.UI.UIComboBox();
+            this.txtKeyWord = new Sunny.UI.UITextBox();
+            this.pnlQC_01 = new System.Windows.Forms.Panel();
+            this.lbQC_01 = new System.Windows.Forms.Label();
+            this.cbQC_01 = new Sunny.UI.UIComboBox();
+            this.pnlTop.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
+            this.flowLayoutPanel1.SuspendLayout();
+            this.pnlDate.SuspendLayout();
+            this.pnlKeyWord.SuspendLayout();
+            this.pnlQC_01.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // myPagination
+            // 
+            this.myPagination.ShowJumpButton = true;
+            this.myPagination.ShowPageSize = true;
+            this.myPagination.ShowTotalCount = true;
+            this.myPagination.Size = new System.Drawing.Size(1098, 35);
+            // 
+            // pnlTop
+            // 
+            this.pnlTop.Controls.Add(this.flowLayoutPanel1);
+            this.pnlTop.Size = new System.Drawing.Size(1098, 34);
+            this.pnlTop.Controls.SetChildIndex(this.flowLayoutPanel1, 0);
+            // 
+            // TabC_Report
+            // 
+            this.TabC_Report.Size = new System.Drawing.Size(1098, 340);
+            // 
+            // flowLayoutPanel1
+            // 
+            this.flowLayoutPanel1.Controls.Add(this.pnlDate);
+            this.flowLayoutPanel1.Controls.Add(this.pnlKeyWord);
+            this.flowLayoutPanel1.Controls.Add(this.pnlQC_01);
+            this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.flowLayoutPanel1.Location = new System.Drawing.Point(0, 0);
+            this.flowLayoutPanel1.Name = "flowLayoutPanel1";
+            this.flowLayoutPanel1.Size = new System.Drawing.Size(1038, 34);
+            this.flowLayoutPanel1.TabIndex = 5;
+            // 
+            // pnlDate
+            // 
+            this.pnlDate.Controls.Add(this.cbQueryDate);
+            this.pnlDate.Controls.Add(this.dateEnd);
+            this.pnlDate.Controls.Add(this.dateStart);
+            this.pnlDate.Controls.Add(this.label4);
+            this.pnlDate.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.pnlDate.Location = new System.Drawing.Point(3, 3);
+            this.pnlDate.Name = "pnlDate";
+            this.pnlDate.Padding = new System.Windows.Forms.Padding(2);
+            this.pnlDate.Size = new System.Drawing.Size(450, 28);
+            this.pnlDate.TabIndex = 139;
+            // 
+            // cbQueryDate
+            // 
+            this.cbQueryDate.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.cbQueryDate.FillColor = System.Drawing.Color.White;
+            this.cbQueryDate.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cbQueryDate.Location = new System.Drawing.Point(1, 1);
+            this.cbQueryDate.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.cbQueryDate.MinimumSize = new System.Drawing.Size(63, 0);
+            this.cbQueryDate.Name = "cbQueryDate";
+            this.cbQueryDate.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.cbQueryDate.Size = new System.Drawing.Size(86, 26);
+            this.cbQueryDate.Style = Sunny.UI.UIStyle.Custom;
+            this.cbQueryDate.StyleCustomMode = true;
+            this.cbQueryDate.TabIndex = 5;
+            this.cbQueryDate.Text = "查询日期";
+            this.cbQueryDate.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // dateEnd
+            // 
+            this.dateEnd.FillColor = System.Drawing.Color.White;
+            this.dateEnd.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.dateEnd.Location = new System.Drawing.Point(279, 1);
+            this.dateEnd.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.dateEnd.MaxLength = 19;
+            this.dateEnd.MinimumSize = new System.Drawing.Size(63, 0);
+            this.dateEnd.Name = "dateEnd";
+            this.dateEnd.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.dateEnd.Size = new System.Drawing.Size(168, 26);
+            this.dateEnd.SymbolDropDown = 61555;
+            this.dateEnd.SymbolNormal = 61555;
+            this.dateEnd.TabIndex = 4;
+            this.dateEnd.Text = "2021-01-27 17:08:00";
+            this.dateEnd.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.dateEnd.Value = new System.DateTime(2021, 1, 27, 17, 8, 0, 0);
+            // 
+            // dateStart
+            // 
+            this.dateStart.FillColor = System.Drawing.Color.White;
+            this.dateStart.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.dateStart.Location = new System.Drawing.Point(89, 1);
+            this.dateStart.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.dateStart.MaxLength = 19;
+            this.dateStart.MinimumSize = new System.Drawing.Size(63, 0);
+            this.dateStart.Name = "dateStart";
+            this.dateStart.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.dateStart.Size = new System.Drawing.Size(168, 26);
+            this.dateStart.SymbolDropDown = 61555;
+            this.dateStart.SymbolNormal = 61555;
+            this.dateStart.TabIndex = 1;
+            this.dateStart.Text = "2021-01-27 17:08:00";
+            this.dateStart.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.dateStart.Value = new System.DateTime(2021, 1, 27, 17, 8, 0, 0);
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label4.Location = new System.Drawing.Point(260, 6);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(17, 17);
+            this.label4.TabIndex = 3;
+            this.label4.Text = "~";
+            this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // pnlKeyWord
+            // 
+            this.pnlKeyWord.Controls.Add(this.btnReadCard);
+            this.pnlKeyWord.Controls.Add(this.cbKeyWordSec);
+            this.pnlKeyWord.Controls.Add(this.cbKeyWord);
+            this.pnlKeyWord.Controls.Add(this.txtKeyWord);
+            this.pnlKeyWord.Location = new System.Drawing.Point(459, 3);
+            this.pnlKeyWord.Name = "pnlKeyWord";
+            this.pnlKeyWord.Padding = new System.Windows.Forms.Padding(2);
+            this.pnlKeyWord.Size = new System.Drawing.Size(355, 28);
+            this.pnlKeyWord.TabIndex = 146;
+            // 
+            // btnReadCard
+            // 
+            this.btnReadCard.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnReadCard.FillColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(155)))), ((int)(((byte)(40)))));
+            this.btnReadCard.FillHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(223)))), ((int)(((byte)(174)))), ((int)(((byte)(86)))));
+            this.btnReadCard.FillPressColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(137)))), ((int)(((byte)(43)))));
+            this.btnReadCard.FillSelectedColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(137)))), ((int)(((byte)(43)))));
+            this.btnReadCard.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnReadCard.Location = new System.Drawing.Point(287, 0);
+            this.btnReadCard.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.btnReadCard.MinimumSize = new System.Drawing.Size(1, 1);
+            this.btnReadCard.Name = "btnReadCard";
+            this.btnReadCard.RectColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(155)))), ((int)(((byte)(40)))));
+            this.btnReadCard.RectHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(223)))), ((int)(((byte)(174)))), ((int)(((byte)(86)))));
+            this.btnReadCard.RectPressColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(137)))), ((int)(((byte)(43)))));
+            this.btnReadCard.RectSelectedColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(137)))), ((int)(((byte)(43)))));
+            this.btnReadCard.Size = new System.Drawing.Size(64, 26);
+            this.btnReadCard.Style = Sunny.UI.UIStyle.Orange;
+            this.btnReadCard.StyleCustomMode = true;
+            this.btnReadCard.TabIndex = 144;
+            this.btnReadCard.Text = "读卡";
+            // 
+            // cbKeyWordSec
+            // 
+            this.cbKeyWordSec.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.cbKeyWordSec.FillColor = System.Drawing.Color.White;
+            this.cbKeyWordSec.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cbKeyWordSec.Items.AddRange(new object[] {
+            "精确",
+            "模糊"});
+            this.cbKeyWordSec.Location = new System.Drawing.Point(97, 0);
+            this.cbKeyWordSec.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.cbKeyWordSec.MinimumSize = new System.Drawing.Size(63, 0);
+            this.cbKeyWordSec.Name = "cbKeyWordSec";
+            this.cbKeyWordSec.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.cbKeyWordSec.Size = new System.Drawing.Size(63, 26);
+            this.cbKeyWordSec.Style = Sunny.UI.UIStyle.Custom;
+            this.cbKeyWordSec.StyleCustomMode = true;
+            this.cbKeyWordSec.TabIndex = 5;
+            this.cbKeyWordSec.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // cbKeyWord
+            // 
+            this.cbKeyWord.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.cbKeyWord.FillColor = System.Drawing.Color.White;
+            this.cbKeyWord.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cbKeyWord.Location = new System.Drawing.Point(1, 0);
+            this.cbKeyWord.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.cbKeyWord.MinimumSize = new System.Drawing.Size(63, 0);
+            this.cbKeyWord.Name = "cbKeyWord";
+            this.cbKeyWord.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.cbKeyWord.Size = new System.Drawing.Size(95, 26);
+            this.cbKeyWord.Style = Sunny.UI.UIStyle.Custom;
+            this.cbKeyWord.StyleCustomMode = true;
+            this.cbKeyWord.TabIndex = 3;
+            this.cbKeyWord.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // txtKeyWord
+            // 
+            this.txtKeyWord.CanEmpty = true;
+            this.txtKeyWord.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.txtKeyWord.FillColor = System.Drawing.Color.White;
+            this.txtKeyWord.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.txtKeyWord.Location = new System.Drawing.Point(161, 0);
+            this.txtKeyWord.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.txtKeyWord.Maximum = 2147483647D;
+            this.txtKeyWord.Minimum = -2147483648D;
+            this.txtKeyWord.MinimumSize = new System.Drawing.Size(1, 1);
+            this.txtKeyWord.Name = "txtKeyWord";
+            this.txtKeyWord.Padding = new System.Windows.Forms.Padding(5);
+            this.txtKeyWord.Size = new System.Drawing.Size(122, 26);
+            this.txtKeyWord.TabIndex = 4;
+            this.txtKeyWord.Watermark = "请输入";
+            // 
+            // pnlQC_01
+            // 
+            this.pnlQC_01.Controls.Add(this.lbQC_01);
+            this.pnlQC_01.Controls.Add(this.cbQC_01);
+            this.pnlQC_01.Location = new System.Drawing.Point(820, 3);
+            this.pnlQC_01.Name = "pnlQC_01";
+            this.pnlQC_01.Padding = new System.Windows.Forms.Padding(2);
+            this.pnlQC_01.Size = new System.Drawing.Size(214, 28);
+            this.pnlQC_01.TabIndex = 144;
+            this.pnlQC_01.Visible = false;
+            // 
+            // lbQC_01
+            // 
+            this.lbQC_01.AutoSize = true;
+            this.lbQC_01.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lbQC_01.Location = new System.Drawing.Point(2, 3);
+            this.lbQC_01.Name = "lbQC_01";
+            this.lbQC_01.Size = new System.Drawing.Size(65, 20);
+            this.lbQC_01.TabIndex = 1;
+            this.lbQC_01.Text = "交易时段";
+            this.lbQC_01.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // cbQC_01
+            // 
+            this.cbQC_01.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.cbQC_01.FillColor = System.Drawing.Color.White;
+            this.cbQC_01.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cbQC_01.Location = new System.Drawing.Point(89, 0);
+            this.cbQC_01.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.cbQC_01.MaxDropDownItems = 5;
+            this.cbQC_01.MinimumSize = new System.Drawing.Size(63, 0);
+            this.cbQC_01.Name = "cbQC_01";
+            this.cbQC_01.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.cbQC_01.Size = new System.Drawing.Size(122, 26);
+            this.cbQC_01.TabIndex = 0;
+            this.cbQC_01.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // FrmRecordSummaryReport
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(10F, 21F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1098, 450);
+            this.Name = "FrmRecordSummaryReport";
+            this.ShowMoreQuery = true;
+            this.Text = "FrmRecordSummaryReport";
+            this.pnlTop.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();
+            this.flowLayoutPanel1.ResumeLayout(false);
+            this.pnlDate.ResumeLayout(false);
+            this.pnlDate.PerformLayout();
+            this.pnlKeyWord.ResumeLayout(false);
+            this.pnlQC_01.ResumeLayout(false);
+            this.pnlQC_01.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
+        private System.Windows.Forms.Panel pnlDate;
+        private Sunny.UI.UIComboBox cbQueryDate;
+        private Sunny.UI.UIDatetimePicker dateEnd;
+        private Sunny.UI.UIDatetimePicker dateStart;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Panel pnlQC_01;
+        private System.Windows.Forms.Label lbQC_01;
+        private Sunny.UI.UIComboBox cbQC_01;
+        private System.Windows.Forms.Panel pnlKeyWord;
+        private Sunny.UI.UIButton btnReadCard;
+        private Sunny.UI.UIComboBox cbKeyWordSec;
+        private Sunny.UI.UIComboBox cbKeyWord;
+        private Sunny.UI.UITextBox txtKeyWord;
+    }
+}

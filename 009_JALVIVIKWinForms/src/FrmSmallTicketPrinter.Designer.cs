@@ -1,0 +1,197 @@
+namespace JALVIVIK.WinForms
+{
+    partial class FrmSmallTicketPrinter
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.pnlKeyWord = new System.Windows.Forms.Panel();
+            this.cbKeyWordSec = new Sunny.UI.UIComboBox();
+            this.cbKeyWord = new Sunny.UI.UIComboBox();
+            this.txtKeyWord = new Sunny.UI.UITextBox();
+            this.pnlPrinterType = new System.Windows.Forms.Panel();
+            this.cbPrinterType = new Sunny.UI.UIComboBox();
+            this.lbPrinterType = new System.Windows.Forms.Label();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
+            this.pnlTop.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
+            this.splitContainer1.Panel1.SuspendLayout();
+            this.splitContainer1.SuspendLayout();
+            this.pnlRight.SuspendLayout();
+            this.pnlKeyWord.SuspendLayout();
+            this.pnlPrinterType.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // myPagination
+            // 
+            this.myPagination.ShowJumpButton = true;
+            this.myPagination.ShowPageSize = true;
+            this.myPagination.ShowTotalCount = true;
+            this.myPagination.Size = new System.Drawing.Size(800, 35);
+            // 
+            // pnlTool
+            // 
+            this.pnlTool.Location = new System.Drawing.Point(0, 34);
+            this.pnlTool.Size = new System.Drawing.Size(800, 41);
+            // 
+            // pnlTop
+            // 
+            this.pnlTop.Controls.Add(this.pnlPrinterType);
+            this.pnlTop.Controls.Add(this.pnlKeyWord);
+            this.pnlTop.Size = new System.Drawing.Size(800, 34);
+            this.pnlTop.Controls.SetChildIndex(this.pnlKeyWord, 0);
+            this.pnlTop.Controls.SetChildIndex(this.pnlPrinterType, 0);
+            // 
+            // splitContainer1
+            // 
+            this.splitContainer1.Size = new System.Drawing.Size(800, 450);
+            // 
+            // pnlRight
+            // 
+            this.pnlRight.Size = new System.Drawing.Size(800, 450);
+            // 
+            // pnlKeyWord
+            // 
+            this.pnlKeyWord.Controls.Add(this.cbKeyWordSec);
+            this.pnlKeyWord.Controls.Add(this.cbKeyWord);
+            this.pnlKeyWord.Controls.Add(this.txtKeyWord);
+            this.pnlKeyWord.Location = new System.Drawing.Point(12, 3);
+            this.pnlKeyWord.Name = "pnlKeyWord";
+            this.pnlKeyWord.Padding = new System.Windows.Forms.Padding(2);
+            this.pnlKeyWord.Size = new System.Drawing.Size(286, 28);
+            this.pnlKeyWord.TabIndex = 144;
+            // 
+            // cbKeyWordSec
+            // 
+            this.cbKeyWordSec.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.cbKeyWordSec.FillColor = System.Drawing.Color.White;
+            this.cbKeyWordSec.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cbKeyWordSec.Items.AddRange(new object[] {
+            "精确",
+            "模糊"});
+            this.cbKeyWordSec.Location = new System.Drawing.Point(97, 0);
+            this.cbKeyWordSec.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.cbKeyWordSec.MinimumSize = new System.Drawing.Size(63, 0);
+            this.cbKeyWordSec.Name = "cbKeyWordSec";
+            this.cbKeyWordSec.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.cbKeyWordSec.Size = new System.Drawing.Size(63, 26);
+            this.cbKeyWordSec.Style = Sunny.UI.UIStyle.Custom;
+            this.cbKeyWordSec.StyleCustomMode = true;
+            this.cbKeyWordSec.TabIndex = 5;
+            this.cbKeyWordSec.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // cbKeyWord
+            // 
+            this.cbKeyWord.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.cbKeyWord.FillColor = System.Drawing.Color.White;
+            this.cbKeyWord.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cbKeyWord.Location = new System.Drawing.Point(1, 0);
+            this.cbKeyWord.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.cbKeyWord.MinimumSize = new System.Drawing.Size(63, 0);
+            this.cbKeyWord.Name = "cbKeyWord";
+            this.cbKeyWord.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.cbKeyWord.Size = new System.Drawing.Size(95, 26);
+            this.cbKeyWord.Style = Sunny.UI.UIStyle.Custom;
+            this.cbKeyWord.StyleCustomMode = true;
+            this.cbKeyWord.TabIndex = 3;
+            this.cbKeyWord.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // txtKeyWord
+            // 
+            this.txtKeyWord.CanEmpty = true;
+            this.txtKeyWord.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.txtKeyWord.FillColor = System.Drawing.Color.White;
+            this.txtKeyWord.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.txtKeyWord.Location = new System.Drawing.Point(161, 0);
+            this.txtKeyWord.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.txtKeyWord.Maximum = 2147483647D;
+            this.txtKeyWord.Minimum = -2147483648D;
+            this.txtKeyWord.MinimumSize = new System.Drawing.Size(1, 1);
+            this.txtKeyWord.Name = "txtKeyWord";
+            this.txtKeyWord.Padding = new System.Windows.Forms.Padding(5);
+            this.txtKeyWord.Size = new System.Drawing.Size(122, 26);
+            this.txtKeyWord.TabIndex = 4;
+            this.txtKeyWord.Watermark = "请输入";
+            // 
+            // pnlPrinterType
+            // 
+            this.pnlPrinterType.Controls.Add(this.lbPrinterType);
+            this.pnlPrinterType.Controls.Add(this.cbPrinterType);
+            this.pnlPrinterType.Location = new System.Drawing.Point(304, 3);
+            this.pnlPrinterType.Name = "pnlPrinterType";
+            this.pnlPrinterType.Padding = new System.Windows.Forms.Padding(2);
+            this.pnlPrinterType.Size = new System.Drawing.Size(221, 28);
+            this.pnlPrinterType.TabIndex = 145;
+            // 
+            // cbPrinterType
+            // 
+            this.cbPrinterType.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.cbPrinterType.FillColor = System.Drawing.Color.White;
+            this.cbPrinterType.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cbPrinterType.Location = new System.Drawing.Point(77, 1);
+            this.cbPrinterType.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.cbPrinterType.MinimumSize = new System.Drawing.Size(63, 0);
+            this.cbPrinterType.Name = "cbPrinterType";
+            this.cbPrinterType.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.cbPrinterType.Size = new System.Drawing.Size(140, 26);
+            this.cbPrinterType.Style = Sunny.UI.UIStyle.Custom;
+            this.cbPrinterType.StyleCustomMode = true;
+            this.cbPrinterType.TabIndex = 3;
+            this.cbPrinterType.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // lbPrinterType
+            // 
+            this.lbPrinterType.AutoSize = true;
+            this.lbPrinterType.Location = new System.Drawing.Point(5, 2);
+            this.lbPrinterType.Name = "lbPrinterType";
+            this.lbPrinterType.Size = new System.Drawing.Size(65, 20);
+            this.lbPrinterType.TabIndex = 4;
+            this.lbPrinterType.Text = "设备类型";
+            // 
+            // FrmSmallTicketPrinter
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(10F, 21F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(800, 450);
+            this.Name = "FrmSmallTicketPrinter";
+            this.ShowMoreQuery = true;
+            this.Text = "FrmSmallTicketPrinter";
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();
+            this.pnlTop.ResumeLayout(false);
+            this.splitContainer1.Panel1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).EndInit();
+            this.splitContainer1.ResumeLayout(false);
+            this.pnlRight.ResumeLayout(false);
+            this.pnlKeyWord.ResumeLayout(false);
+            this.pnlPrinterType.ResumeLayout(false);
+            this.pnlPrinterType.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

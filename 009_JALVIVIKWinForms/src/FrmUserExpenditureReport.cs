@@ -1,0 +1,860 @@
+using JALVIVIK.Common;
+using JALVIVIK.IWcfService;
+using JALVIVIK.Models;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using JALVIVIK.WinUtils;
+
+namespace JALVIVIK.WinForms
+{
+    public class FrmUserExpenditureReport : PageReport
+    {
+        public FrmUserExpenditureReport()
+        {
+            InitializeComponent();
+            Text = "用户支出明细表";
+            ShowMoreQuery = true;
+            dateStart.Value = QueryStartDate;
+            dateEnd.Value = QueryEndDate;
+            SizeChanged += (s, e) =>
+            {
+                //自适应换行
+                if (pnlDate.Location.X == pnlAmount.Location.X)
+                {
+                    pnlTop.Height = pnlTop.MinimumSize.Height * 2;
+                }
+                else if (pnlDate.Location.X == pnlKeyWord.Location.X)
+                {
+                    pnlTop.Height = pnlTop.MinimumSize.Height * 3;
+                }
+                else
+                {
+                    pnlTop.Height = pnlTop.MinimumSize.Height;
+                }
+            };
+        }
+
+        public override void InitializeData()
+        {
+            ///绑定自定义时间
+            BindingDataToComboBox(cbQueryDate, new List<KeyValuePair<string, string>>()
+            {
+                new KeyValuePair<string, string>("ConsumeTime","消费时间"),
+                new KeyValuePair<string, string>("RequestTime","刷卡时间"),
+                new KeyValuePair<string, string>("CreateDate","记录时间")
+            }, "key", "value");
+            cbQueryDate.SelectedIndex = 0;
+            //绑定关键字搜索下拉框
+            BindingDataToComboBox(cbKeyWord,
+                new List<KeyValuePair<string, string>>()
+                {
+                    new KeyValuePair<string,string>("MemberCardNo", "卡号"),
+                    new KeyValuePair<string,string>("MemberCardSN", "卡序列号"),
+                    new KeyValuePair<string,string>("MemberNo", "人员编号"),
+                    new KeyValuePair<string,string>("MemberName","人员姓名"),
+                    new KeyValuePair<string,string>("IDNO","证件号"),
+                    new KeyValuePair<string,string>("TerminalNo","终端号")
+                }, "key", "value");
+            cbKeyWord.SelectedIndex = 0;
+            //用于精确查询和模糊查询
+            cbKeyWordSec.SelectedIndex = 0;
+            //绑定读卡查询按钮事件
+            btnReadCard.Click += BtnReadCard_Click;
+            //初始化基类查询
+            base.InitializeData();
+            //初始化表格列
+            FieldList.Clear();
+            FieldList.Add(new FieldInfo() { Field = "RowIndex", Title = "", Width = 40, Frozen = true });
+            FieldList.Add(new FieldInfo() { Field = "BusinessName", Title = "所属区域", Width = 145, Frozen = true });
+            FieldList.Add(new FieldInfo() { Field = "OrgName", Title = "所属组织", Width = 100 });
+            FieldList.Add(new FieldInfo() { Field = "FullPath", Title = "组织全路径", Width = 200 });
+            FieldList.Add(new FieldInfo() { Field = "MemberNo", Title = "人员编号", Width = 100 });
+            FieldList.Add(new FieldInfo() { Field = "MemberName", Title = "人员姓名", Width = 100 });
+            FieldList.Add(new FieldInfo() { Field = "MemberCardNo", Title = "卡号", Width = 120 });
+            FieldList.Add(new FieldInfo() { Field = "MemberCardSN", Title = "卡序列号", Width = 120 });
+            FieldList.Add(new FieldInfo() { Field = "TerminalNo", Title = "终端号", Width = 120 });
+            FieldList.Add(new FieldInfo() { Field = "ConsumeTime", Title = "消费时间", Width = 165, Format = "yyyy-MM-dd HH:mm:ss" });
+            FieldList.Add(new FieldInfo() { Field = "ConsumeAmount", Title = "消费金额", Width = 100, Format = "N2" });
+            FieldList.Add(new FieldInfo() { Field = "Amount", Title = "消费现金", Width = 100, Format = "N2" });
+            FieldList.Add(new FieldInfo() { Field = "SubsidiesAmount", Title = "消费补贴", Width = 100, Format = "N2" });
+            FieldList.Add(new FieldInfo() { Field = "GiftAmount", Title = "消费赠送", Width = 100, Format = "N2" });
+            FieldList.Add(new FieldInfo() { Field = "Times", Title = "消费次数", Width = 100 });
+            FieldList.Add(new FieldInfo() { Field = "Balance", Title = "现金钱包", Width = 100, Format = "N2" });
+            FieldList.Add(new FieldInfo() { Field = "Subsidies", Title = "补贴钱包", Width = 100, Format = "N2" });
+            FieldList.Add(new FieldInfo() { Field = "GiftBalance", Title = "赠送钱包", Width = 100, Format = "N2" });
+            FieldList.Add(new FieldInfo() { Field = "SurplusTimes", Title = "次数钱包", Width = 100 });
+            FieldList.Add(new FieldInfo() { Field = "CompanyExpenditure", Title = "公司支出", Width = 100, Format = "N2" });
+            FieldList.Add(new FieldInfo() { Field = "UserExpenditure", Title = "用户支出", Width = 100, Format = "N2" });
+            FieldList.Add(new FieldInfo() { Field = "ConsumeModel", Title = "消费模式", Width = 100 });
+            FieldList.Add(new FieldInfo() { Field = "ChargingModel", Title = "扣费模式", Width = 100 });
+            FieldList.Add(new FieldInfo() { Field = "IncDec", Title = "增减模式", Width = 100 });
+            FieldList.Add(new FieldInfo() { Field = "SerialNo", Title = "流水号", Width = 100 });
+            FieldList.Add(new FieldInfo() { Field = "PayTypeText", Title = "支付方式", Width = 100 });
+            FieldList.Add(new FieldInfo() { Field = "IsGreyRecord", Title = "记录类型", Width = 100 });
+            FieldList.Add(new FieldInfo() { Field = "IDNO", Title = "证件号码", Width = 150 });
+            FieldList.Add(new FieldInfo() { Field = "CardsName", Title = "卡级别", Width = 100 });
+            FieldList.Add(new FieldInfo() { Field = "CollectionType", Title = "采集方式", Width = 100 });
+            FieldList.Add(new FieldInfo() { Field = "RequestTime", Title = "刷卡时间", Width = 165, Format = "yyyy-MM-dd HH:mm:ss" });
+            FieldList.Add(new FieldInfo() { Field = "CreateDate", Title = "记录时间", Width = 165, Format = "yyyy-MM-dd HH:mm:ss" });
+            FieldList.Add(new FieldInfo() { Field = "Remarks", Title = "备注" });
+        }
+
+        protected override void BtnMore_MouseEnter(object sender, EventArgs e)
+        {
+            base.BtnMore_MouseEnter(sender, e);
+            if (M_frmAnchor == null)
+            {
+                if (M_frmAnchor == null)
+                {
+                    QueryConditions frmQueryConditions = new QueryConditions(2);
+                    frmQueryConditions.DoQuery += (s, ev) =>
+                    {
+                        if (M_frmAnchor?.Visible == true)
+                            M_frmAnchor?.Hide();
+                        MoreCondition.Clear();
+                        if (s is Dictionary<string, string> dic)
+                        {
+                            MoreCondition = MoreCondition.Union(dic).ToDictionary(k => k.Key, v => v.Value);
+                        }
+                        BtnQuery_Click(sender, e);
+                    };
+                    M_frmAnchor = new FrmAnchor(flowLayoutPanel1, frmQueryConditions, showAllParents: true);
+                    M_frmAnchor.KeyPreview = true;
+                    M_frmAnchor.BackColor = flowLayoutPanel1.BackColor;
+                    M_frmAnchor.Width = flowLayoutPanel1.Width;
+                    M_frmAnchor.VisibleChanged += (s, ve) =>
+                    {
+                        if (!M_frmAnchor.Visible)
+                        {
+                            BtnMore_MouseLeave(sender, e);
+                        }
+                    };
+                }
+            }
+            if (M_frmAnchor?.Visible == false)
+            {
+                M_frmAnchor.Width = Width;
+                M_frmAnchor.Show();
+            }
+        }
+
+        protected override object GetList(int offset, int limit)
+        {
+            try
+            {
+                QueryField.Clear();
+                ///转换列
+                bool isPage = true;
+                DataTable dt;
+                if (!string.IsNullOrEmpty(FileType) || !string.IsNullOrEmpty(PrintFileType))
+                {
+                    ///导出Excel或打印全部数据
+                    if ((RecordType == 2 || RecordType == 3))
+                    {
+                        offset = IndexMin;
+                        limit = IndexMax;
+                        isPage = false;
+                    }
+                    foreach (FieldInfo dc in FieldList)
+                    {
+                        if ("RowIndex".Equals(dc.Field, StringComparison.OrdinalIgnoreCase) || "RowCheck".Equals(dc.Field, StringComparison.OrdinalIgnoreCase)) continue;
+                        ///判断列是否不想显示
+                        if (!dc.Visible) continue;
+                        if ("ChargingModel".Equals(dc.Field, StringComparison.OrdinalIgnoreCase))
+                        {
+                            QueryField.AppendFormat("case t.{0} when 0 then '扣现' when 1 then '扣次' end as '{1}',", dc.Field, dc.Title);
+                            continue;
+                        }
+                        else if ("IncDec".Equals(dc.Field, StringComparison.OrdinalIgnoreCase))
+                        {
+                            QueryField.AppendFormat("case t.{0} when 0 then '减款' when 1 then '增款' end as '{1}',", dc.Field, dc.Title);
+                            continue;
+                        }
+                        else if ("CollectionType".Equals(dc.Field, StringComparison.OrdinalIgnoreCase))
+                        {
+                            QueryField.AppendFormat("case t.{0} when 0 then '实时' when 1 then '自动采集' when 2 then '232采集' when 3 then 'TCP人工采集' end as '{1}',", dc.Field, dc.Title);
+                            continue;
+                        }
+                        else if ("IsGreyRecord".Equals(dc.Field, StringComparison.OrdinalIgnoreCase))
+                        {
+                            QueryField.AppendFormat("case t.{0} when 0 then '正常记录' when 1 then '灰记录' when -1 then '废记录' end as '{1}',", dc.Field, dc.Title);
+                            continue;
+                        }
+                        else if ("ConsumeModel".Equals(dc.Field, StringComparison.OrdinalIgnoreCase))
+                        {
+                            QueryField.AppendFormat("case t.{0} ", dc.Field);
+                            foreach (var item in Util.GetConsumptionModel())
+                            {
+                                QueryField.AppendFormat("when {0} then '{1}' ", item.Key, item.Value);
+                            }
+                            QueryField.AppendFormat("when 99 then '因错退还' end as '{0}',", dc.Title);
+                            continue;
+                        }
+                        QueryField.AppendFormat("t.{0} as '{1}',", dc.Field, dc.Title);
+                    }
+                }
+                else
+                {
+                    foreach (FieldInfo dc in FieldList)
+                    {
+                        if ("RowIndex".Equals(dc.Field, StringComparison.OrdinalIgnoreCase) || "RowCheck".Equals(dc.Field, StringComparison.OrdinalIgnoreCase)) continue;
+                        ///判断列是否不想显示
+                        if (!dc.Visible) continue;
+                        ///查询字段
+                        QueryField.AppendFormat("t.{0},", dc.Field);
+                    }
+                }
+                queryWhere.Clear();
+                queryWhereEx.Clear();
+                queryWhere.Append("1=1");
+                queryWhereEx.Append("1=1");
+                //默认排序
+                Orderby = "t.ConsumeTime desc";
+                ///默认日期条件
+                if (!cbQueryDate.SelectedValue.IsNullOrEmptyEx())
+                {
+                    queryWhere.AppendFormat(" and ({2} between {0} and {1})",
+                        Create<IReportWcfService>().ConvertDateValueFormat(dateStart.Text),
+                        Create<IReportWcfService>().ConvertDateValueFormat(dateEnd.Text),
+                        Create<IReportWcfService>().ConvertDateFormat("t." + cbQueryDate.SelectedValue));
+                    Orderby = string.Format("t.{0} desc", cbQueryDate.SelectedValue);
+                }
+                ///关键字条件
+                if (!string.IsNullOrEmpty(txtKeyWord.Text))
+                {
+                    if (cbKeyWordSec.SelectedIndex == 1)
+                    {
+                        queryWhere.AppendFormat(" and t.{0} like '%{1}%'", cbKeyWord.SelectedValue, txtKeyWord.Text.Replace("'", "''"));
+                    }
+                    else
+                    {///精确查询
+                        queryWhere.AppendFormat(" and t.{0}='{1}'", cbKeyWord.SelectedValue, txtKeyWord.Text.Replace("'", "''"));
+                    }
+                }
+                ///条件金额搜索
+                if (!string.IsNullOrEmpty(txtAmount.Text))
+                {
+                    string amountOperator = cbAmount.SelectedText;
+                    if (string.IsNullOrEmpty(amountOperator) || !cbAmount.Items.Contains(amountOperator))
+                        amountOperator = "=";
+                    queryWhere.AppendFormat(" and t.{0}{1}'{2}'", "ConsumeAmount", amountOperator, txtAmount.Text.Replace("'", "''"));
+                }
+                ///更多查询
+                foreach (string key in MoreCondition.Keys)
+                {
+                    //不需要权限过滤的
+                    if (key == "CardType" || key == "ConsumeModel" || key == "IsGreyRecord" || key == "IncDec" || key == "CollectionType")
+                    {
+                        queryWhereEx.AppendFormat(" and {0}='{1}'", key, MoreCondition[key]?.Replace("'", "''"));
+                        continue;
+                    }
+                    else if (key == "OrgID")
+                    {
+                        if (MoreCondition[key + "Sub"] == "1")
+                        {
+                            queryWhere = this.GetPermissionsListByOrg(queryWhere, MoreCondition[key], string.Format("t.{0}", key));
+                        }
+                        else
+                        {
+                            queryWhere.AppendFormat(" and t.{0}='{1}'", key, MoreCondition[key]?.Replace("'", "''"));
+                        }
+                        continue;
+                    }
+                    else if (key == "BusinessID")
+                    {
+                        if (MoreCondition[key].Contains(","))
+                        {
+                            queryWhere.AppendFormat(" and t.{0} in ({1})", key, ToSqlValueList(MoreCondition[key]));
+                        }
+                        else
+                        {
+                            queryWhere.AppendFormat(" and t.{0}={1}", key, ToSqlValueList(MoreCondition[key]));
+                        }
+                        continue;
+                    }
+                    if (key == "OperatorName")
+                    {
+                        queryWhere.AppendFormat(" and t.{0}='{1}'", "CreateBy", MoreCondition[key]?.Replace("'", "''"));
+                        continue;
+                    }
+                }
+                ///如果未选择业务区域,加上业务区域权限的过滤
+                if (!MoreCondition.Keys.Contains("BusinessID"))
+                    queryWhere = GetPermissionsList(queryWhere);
+                dt = Create<IReportWcfService>().GetReportByPage("GetConsumeRecord", dateStart.Value, dateEnd.Value, queryWhereEx.ToString()
+                    , QueryField.ToString().Trim(','), queryWhere.ToString(),
+                    Orderby, Groupby, offset, limit, ref RecordCount, isPage);
+                if (dt != null && dt.Rows.Count > 0)
+                {
+                    DataRow dr = dt.NewRow();
+                    bool add = false;
+                    foreach (DataColumn dc in dt.Columns)
+                    {
+                        if (!add && "String".Equals(dc.DataType.Name, StringComparison.OrdinalIgnoreCase))
+                        {
+                            add = true;
+                            dr[dc.ColumnName] = "合计";
+                        }
+                        if ("Amount".Equals(dc.ColumnName, StringComparison.OrdinalIgnoreCase)
+                            || "SubsidiesAmount".Equals(dc.ColumnName, StringComparison.OrdinalIgnoreCase)
+                            || "GiftAmount".Equals(dc.ColumnName, StringComparison.OrdinalIgnoreCase)
+                            || "Times".Equals(dc.ColumnName, StringComparison.OrdinalIgnoreCase)
+                            || "ConsumeAmount".Equals(dc.ColumnName, StringComparison.OrdinalIgnoreCase)
+                            || "消费现金".Equals(dc.ColumnName, StringComparison.OrdinalIgnoreCase)
+                            || "消费补贴".Equals(dc.ColumnName, StringComparison.OrdinalIgnoreCase)
+                            || "消费赠送".Equals(dc.ColumnName, StringComparison.OrdinalIgnoreCase)
+                            || "消费次数".Equals(dc.ColumnName, StringComparison.OrdinalIgnoreCase)
+                            || "消费金额".Equals(dc.ColumnName, StringComparison.OrdinalIgnoreCase)
+                            )
+                            dr[dc.ColumnName] = dt.Compute(string.Format("sum({0})", dc.ColumnName), "");
+                    }
+                    dt.Rows.Add(dr);
+                    dt.AcceptChanges();
+                }
+                ///导出Excel
+                if (!string.IsNullOrEmpty(FileType))
+                {
+                    string queryInfo = cbQueryDate.SelectedValue.IsNullOrEmptyEx() ? "查询日期：||" :
+                        string.Format("查询日期：{0:yyyy-MM-dd HH:mm:ss}~{1:yyyy-MM-dd HH:mm:ss}||", dateStart.Value, dateEnd.Value);
+
+                    LoadingDataToFile(dt, Text, operatorInfo: "", fileType: FileType, queryInfo: queryInfo);
+                }
+                else if (!string.IsNullOrEmpty(PrintFileType))
+                {
+                    if (dt == null || dt.Rows.Count == 0)
+                    {
+                        ShowWarningTip(this, "打印失败【无数据】", 1000, true);
+                        return null;
+                    }
+                    dt.TableName = "ReportData";
+                    Dictionary<string, string> reportInfo = new Dictionary<string, string>
+                    {
+                        ["ReportName"] = Text,
+                        ["QueryDate"] = cbQueryDate.SelectedValue.IsNullOrEmptyEx() ? "查询日期：" :
+                         string.Format("查询日期：{0:yyyy-MM-dd HH:mm:ss}~{1:yyyy-MM-dd HH:mm:ss}", dateStart.Value, dateEnd.Value),
+                        ["CountType"] = "",
+                        ["OperatorName"] = "制表人：" + CurrentUser.UserModel?.UserName
+                    };
+                    PrintReport(PrintFileTemplate, PrintFileType, dt, reportInfo);
+                }
+                else
+                {
+                    myPagination.CurrPage = offset;
+                    myPagination.Count = RecordCount;
+                    bindingSource.DataSource = dt;
+                }
+                return dt;
+            }
+            catch (Exception ex)
+            {
+                ShowException(this, ex);
+            }
+            finally
+            {
+                PrintFileType = "";
+                FileType = "";
+            }
+            return null;
+        }
+
+        private static string ToSqlValueList(string value)
+        {
+            return string.Join(",", (value ?? "").Split(',').Select(v => v.Trim()).Select(v =>
+                long.TryParse(v, NumberStyles.Integer, CultureInfo.InvariantCulture, out long n)
+                    ? n.ToString(CultureInfo.InvariantCulture)
+                    : "'" + v.Replace("'", "''") + "'"));
+        }
+
+        protected override void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            base.Grid_CellFormatting(sender, e);
+            if (!object.Equals(e.Value, null) && !Equals(e.Value, DBNull.Value))
+            {
+                if (grid.Columns[e.ColumnIndex].DataPropertyName == "ConsumeModel")
+                {
+                    int state = Convert.ToInt32(e.Value);
+                    switch (state)
+                    {
+                        case 99:
+                            e.Value = "因错退还";
+                            break;
+                        default:
+                            e.Value = "";
+                            foreach (var item in Util.GetConsumptionModel())
+                            {
+                                if (item.Key == state)
+                                {
+                                    e.Value = item.Value;
+                                    break;
+                                }
+                            }
+                            break;
+                    }
+                }
+                else if (grid.Columns[e.ColumnIndex].DataPropertyName == "ChargingModel")
+                {
+                    int state = Convert.ToInt32(e.Value);
+                    switch (state)
+                    {
+                        case 0:
+                            e.Value = "扣现";
+                            break;
+                        case 1:
+                            e.Value = "扣次";
+                            break;
+                        default:
+                            e.Value = "";
+                            break;
+                    }
+                }
+                else if (grid.Columns[e.ColumnIndex].DataPropertyName == "IncDec")
+                {
+                    int state = Convert.ToInt32(e.Value);
+                    switch (state)
+                    {
+                        case 0:
+                            e.Value = "减款";
+                            break;
+                        case 1:
+                            e.Value = "增款";
+                            break;
+                        default:
+                            e.Value = "";
+                            break;
+                    }
+                }
+                else if (grid.Columns[e.ColumnIndex].DataPropertyName == "CollectionType")
+                {
+                    int state = Convert.ToInt32(e.Value);
+                    switch (state)
+                    {
+                        case 0:
+                            e.Value = "实时";
+                            break;
+                        case 1:
+                            e.Value = "自动采集";
+                            break;
+                        case 2:
+                            e.Value = "232采集";
+                            break;
+                        case 3:
+                            e.Value = "TCP人工采集";
+                            break;
+                        default:
+                            e.Value = "";
+                            break;
+                    }
+                }
+                else if (grid.Columns[e.ColumnIndex].DataPropertyName == "IsGreyRecord")
+                {
+                    int state = Convert.ToInt32(e.Value);
+                    switch (state)
+                    {
+                        case 0:
+                            e.Value = "正常记录";
+                            break;
+                        case 1:
+                            e.Value = "灰记录";
+                            break;
+                        case -1:
+                            e.Value = "废记录";
+                            break;
+                        default:
+                            e.Value = "";
+                            break;
+                    }
+                }
+            }
+        }
+
+
+        /// <summary> 
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 设计器面板
+
+        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
+        private System.Windows.Forms.Panel pnlDate;
+        private Sunny.UI.UIComboBox cbQueryDate;
+        private Sunny.UI.UIDatetimePicker dateEnd;
+        private Sunny.UI.UIDatetimePicker dateStart;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Panel pnlKeyWord;
+        private Sunny.UI.UIComboBox cbKeyWordSec;
+        private Sunny.UI.UIComboBox cbKeyWord;
+        private Sunny.UI.UITextBox txtKeyWord;
+        private System.Windows.Forms.Panel pnlAmount;
+        private Sunny.UI.UIComboBox cbAmount;
+        private Sunny.UI.UITextBox txtAmount;
+        private System.Windows.Forms.Label lbAmount;
+        private Sunny.UI.UIButton btnReadCard;
+        private System.ComponentModel.IContainer components = null;
+        #endregion
+        private void InitializeComponent()
+        {
+            this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
+            this.pnlDate = new System.Windows.Forms.Panel();
+            this.cbQueryDate = new Sunny.UI.UIComboBox();
+            this.dateEnd = new Sunny.UI.UIDatetimePicker();
+            this.dateStart = new Sunny.UI.UIDatetimePicker();
+            this.label4 = new System.Windows.Forms.Label();
+            this.pnlKeyWord = new System.Windows.Forms.Panel();
+            this.btnReadCard = new Sunny.UI.UIButton();
+            this.cbKeyWordSec = new Sunny.UI.UIComboBox();
+            this.cbKeyWord = new Sunny.UI.UIComboBox();
+            this.txtKeyWord = new Sunny.UI.UITextBox();
+            this.pnlAmount = new System.Windows.Forms.Panel();
+            this.cbAmount = new Sunny.UI.UIComboBox();
+            this.txtAmount = new Sunny.UI.UITextBox();
+            this.lbAmount = new System.Windows.Forms.Label();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
+            this.pnlTop.SuspendLayout();
+            this.flowLayoutPanel1.SuspendLayout();
+            this.pnlDate.SuspendLayout();
+            this.pnlKeyWord.SuspendLayout();
+            this.pnlAmount.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // myPagination
+            // 
+            this.myPagination.ShowJumpButton = true;
+            this.myPagination.ShowPageSize = true;
+            this.myPagination.ShowTotalCount = true;
+            this.myPagination.Size = new System.Drawing.Size(1144, 35);
+            // 
+            // pnlTop
+            // 
+            this.pnlTop.Controls.Add(this.flowLayoutPanel1);
+            this.pnlTop.Size = new System.Drawing.Size(1144, 34);
+            this.pnlTop.Controls.SetChildIndex(this.flowLayoutPanel1, 0);
+            // 
+            // flowLayoutPanel1
+            // 
+            this.flowLayoutPanel1.Controls.Add(this.pnlDate);
+            this.flowLayoutPanel1.Controls.Add(this.pnlKeyWord);
+            this.flowLayoutPanel1.Controls.Add(this.pnlAmount);
+            this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.flowLayoutPanel1.Location = new System.Drawing.Point(0, 0);
+            this.flowLayoutPanel1.Name = "flowLayoutPanel1";
+            this.flowLayoutPanel1.Size = new System.Drawing.Size(1084, 34);
+            this.flowLayoutPanel1.TabIndex = 2;
+            // 
+            // pnlDate
+            // 
+            this.pnlDate.Controls.Add(this.cbQueryDate);
+            this.pnlDate.Controls.Add(this.dateEnd);
+            this.pnlDate.Controls.Add(this.dateStart);
+            this.pnlDate.Controls.Add(this.label4);
+            this.pnlDate.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.pnlDate.Location = new System.Drawing.Point(3, 3);
+            this.pnlDate.Name = "pnlDate";
+            this.pnlDate.Padding = new System.Windows.Forms.Padding(2);
+            this.pnlDate.Size = new System.Drawing.Size(450, 28);
+            this.pnlDate.TabIndex = 139;
+            // 
+            // cbQueryDate
+            // 
+            this.cbQueryDate.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.cbQueryDate.FillColor = System.Drawing.Color.White;
+            this.cbQueryDate.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cbQueryDate.Location = new System.Drawing.Point(1, 1);
+            this.cbQueryDate.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.cbQueryDate.MinimumSize = new System.Drawing.Size(63, 0);
+            this.cbQueryDate.Name = "cbQueryDate";
+            this.cbQueryDate.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.cbQueryDate.Size = new System.Drawing.Size(86, 26);
+            this.cbQueryDate.Style = Sunny.UI.UIStyle.Custom;
+            this.cbQueryDate.StyleCustomMode = true;
+            this.cbQueryDate.TabIndex = 5;
+            this.cbQueryDate.Text = "查询日期";
+            this.cbQueryDate.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // dateEnd
+            // 
+            this.dateEnd.FillColor = System.Drawing.Color.White;
+            this.dateEnd.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.dateEnd.Location = new System.Drawing.Point(279, 1);
+            this.dateEnd.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.dateEnd.MaxLength = 19;
+            this.dateEnd.MinimumSize = new System.Drawing.Size(63, 0);
+            this.dateEnd.Name = "dateEnd";
+            this.dateEnd.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.dateEnd.Size = new System.Drawing.Size(168, 26);
+            this.dateEnd.SymbolDropDown = 61555;
+            this.dateEnd.SymbolNormal = 61555;
+            this.dateEnd.TabIndex = 4;
+            this.dateEnd.Text = "2021-01-27 17:08:00";
+            this.dateEnd.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.dateEnd.Value = new System.DateTime(2021, 1, 27, 17, 8, 0, 0);
+            // 
+            // dateStart
+            // 
+            this.dateStart.FillColor = System.Drawing.Color.White;
+            this.dateStart.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.dateStart.Location = new System.Drawing.Point(89, 1);
+            this.dateStart.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.dateStart.MaxLength = 19;
+            this.dateStart.MinimumSize = new System.Drawing.Size(63, 0);
+            this.dateStart.Name = "dateStart";
+            this.dateStart.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.dateStart.Size = new System.Drawing.Size(168, 26);
+            this.dateStart.SymbolDropDown = 61555;
+            this.dateStart.SymbolNormal = 61555;
+            this.dateStart.TabIndex = 1;
+            this.dateStart.Text = "2021-01-27 17:08:00";
+            this.dateStart.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.dateStart.Value = new System.DateTime(2021, 1, 27, 17, 8, 0, 0);
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label4.Location = new System.Drawing.Point(260, 6);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(17, 17);
+            this.label4.TabIndex = 3;
+            this.label4.Text = "~";
+            this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // pnlKeyWord
+            // 
+            this.pnlKeyWord.Controls.Add(this.btnReadCard);
+            this.pnlKeyWord.Controls.Add(this.cbKeyWordSec);
+            this.pnlKeyWord.Controls.Add(this.cbKeyWord);
+            this.pnlKeyWord.Controls.Add(this.txtKeyWord);
+            this.pnlKeyWord.Location = new System.Drawing.Point(459, 3);
+            this.pnlKeyWord.Name = "pnlKeyWord";
+            this.pnlKeyWord.Padding = new System.Windows.Forms.Padding(2);
+            this.pnlKeyWord.Size = new System.Drawing.Size(355, 28);
+            this.pnlKeyWord.TabIndex = 145;
+            // 
+            // btnReadCard
+            // 
+            this.btnReadCard.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnReadCard.FillColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(155)))), ((int)(((byte)(40)))));
+            this.btnReadCard.FillHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(223)))), ((int)(((byte)(174)))), ((int)(((byte)(86)))));
+            this.btnReadCard.FillPressColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(137)))), ((int)(((byte)(43)))));
+            this.btnReadCard.FillSelectedColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(137)))), ((int)(((byte)(43)))));
+            this.btnReadCard.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnReadCard.Location = new System.Drawing.Point(287, 0);
+            this.btnReadCard.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.btnReadCard.MinimumSize = new System.Drawing.Size(1, 1);
+            this.btnReadCard.Name = "btnReadCard";
+            this.btnReadCard.RectColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(155)))), ((int)(((byte)(40)))));
+            this.btnReadCard.RectHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(223)))), ((int)(((byte)(174)))), ((int)(((byte)(86)))));
+            this.btnReadCard.RectPressColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(137)))), ((int)(((byte)(43)))));
+            this.btnReadCard.RectSelectedColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(137)))), ((int)(((byte)(43)))));
+            this.btnReadCard.Size = new System.Drawing.Size(64, 26);
+            this.btnReadCard.Style = Sunny.UI.UIStyle.Orange;
+            this.btnReadCard.StyleCustomMode = true;
+            this.btnReadCard.TabIndex = 144;
+            this.btnReadCard.Text = "读卡";
+            // 
+            // cbKeyWordSec
+            // 
+            this.cbKeyWordSec.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.cbKeyWordSec.FillColor = System.Drawing.Color.White;
+            this.cbKeyWordSec.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cbKeyWordSec.Items.AddRange(new object[] {
+            "精确",
+            "模糊"});
+            this.cbKeyWordSec.Location = new System.Drawing.Point(97, 0);
+            this.cbKeyWordSec.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.cbKeyWordSec.MinimumSize = new System.Drawing.Size(63, 0);
+            this.cbKeyWordSec.Name = "cbKeyWordSec";
+            this.cbKeyWordSec.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.cbKeyWordSec.Size = new System.Drawing.Size(63, 26);
+            this.cbKeyWordSec.Style = Sunny.UI.UIStyle.Custom;
+            this.cbKeyWordSec.StyleCustomMode = true;
+            this.cbKeyWordSec.TabIndex = 5;
+            this.cbKeyWordSec.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // cbKeyWord
+            // 
+            this.cbKeyWord.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.cbKeyWord.FillColor = System.Drawing.Color.White;
+            this.cbKeyWord.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cbKeyWord.Location = new System.Drawing.Point(1, 0);
+            this.cbKeyWord.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.cbKeyWord.MinimumSize = new System.Drawing.Size(63, 0);
+            this.cbKeyWord.Name = "cbKeyWord";
+            this.cbKeyWord.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.cbKeyWord.Size = new System.Drawing.Size(95, 26);
+            this.cbKeyWord.Style = Sunny.UI.UIStyle.Custom;
+            this.cbKeyWord.StyleCustomMode = true;
+            this.cbKeyWord.TabIndex = 3;
+            this.cbKeyWord.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // txtKeyWord
+            // 
+            this.txtKeyWord.CanEmpty = true;
+            this.txtKeyWord.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.txtKeyWord.FillColor = System.Drawing.Color.White;
+            this.txtKeyWord.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.txtKeyWord.Location = new System.Drawing.Point(161, 0);
+            this.txtKeyWord.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.txtKeyWord.Maximum = 2147483647D;
+            this.txtKeyWord.Minimum = -2147483648D;
+            this.txtKeyWord.MinimumSize = new System.Drawing.Size(1, 1);
+            this.txtKeyWord.Name = "txtKeyWord";
+            this.txtKeyWord.Padding = new System.Windows.Forms.Padding(5);
+            this.txtKeyWord.Size = new System.Drawing.Size(122, 26);
+            this.txtKeyWord.TabIndex = 4;
+            this.txtKeyWord.Watermark = "请输入";
+            // 
+            // pnlAmount
+            // 
+            this.pnlAmount.Controls.Add(this.cbAmount);
+            this.pnlAmount.Controls.Add(this.txtAmount);
+            this.pnlAmount.Controls.Add(this.lbAmount);
+            this.pnlAmount.Location = new System.Drawing.Point(820, 3);
+            this.pnlAmount.Name = "pnlAmount";
+            this.pnlAmount.Padding = new System.Windows.Forms.Padding(2);
+            this.pnlAmount.Size = new System.Drawing.Size(260, 28);
+            this.pnlAmount.TabIndex = 144;
+            // 
+            // cbAmount
+            // 
+            this.cbAmount.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.cbAmount.FillColor = System.Drawing.Color.White;
+            this.cbAmount.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cbAmount.Items.AddRange(new object[] {
+            "=",
+            ">",
+            ">=",
+            "<",
+            "<=",
+            "!="});
+            this.cbAmount.Location = new System.Drawing.Point(73, 1);
+            this.cbAmount.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.cbAmount.MinimumSize = new System.Drawing.Size(55, 0);
+            this.cbAmount.Name = "cbAmount";
+            this.cbAmount.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.cbAmount.Size = new System.Drawing.Size(55, 26);
+            this.cbAmount.Style = Sunny.UI.UIStyle.Custom;
+            this.cbAmount.StyleCustomMode = true;
+            this.cbAmount.TabIndex = 3;
+            this.cbAmount.Text = "=";
+            this.cbAmount.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // txtAmount
+            // 
+            this.txtAmount.CanEmpty = true;
+            this.txtAmount.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.txtAmount.FillColor = System.Drawing.Color.White;
+            this.txtAmount.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.txtAmount.Location = new System.Drawing.Point(136, 1);
+            this.txtAmount.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.txtAmount.Maximum = 2147483647D;
+            this.txtAmount.Minimum = -2147483648D;
+            this.txtAmount.MinimumSize = new System.Drawing.Size(1, 1);
+            this.txtAmount.Name = "txtAmount";
+            this.txtAmount.Padding = new System.Windows.Forms.Padding(5);
+            this.txtAmount.Size = new System.Drawing.Size(122, 26);
+            this.txtAmount.TabIndex = 4;
+            this.txtAmount.Watermark = "请输入";
+            // 
+            // lbAmount
+            // 
+            this.lbAmount.AutoSize = true;
+            this.lbAmount.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lbAmount.Location = new System.Drawing.Point(4, 4);
+            this.lbAmount.Name = "lbAmount";
+            this.lbAmount.Size = new System.Drawing.Size(65, 20);
+            this.lbAmount.TabIndex = 141;
+            this.lbAmount.Text = "消费金额";
+            // 
+            // FrmUserExpenditureReport
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(10F, 21F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1144, 450);
+            this.Name = "FrmUserExpenditureReport";
+            this.ShowMoreQuery = true;
+            this.Text = "FrmUserExpenditureReport";
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();
+            this.pnlTop.ResumeLayout(false);
+            this.flowLayoutPanel1.ResumeLayout(false);
+            this.pnlDate.ResumeLayout(false);
+            this.pnlDate.PerformLayout();
+            this.pnlKeyWord.ResumeLayout(false);
+            this.pnlAmount.ResumeLayout(false);
+            this.pnlAmount.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        private void BtnReadCard_Click(object s, EventArgs e)
+        {
+            try
+            {
+                Cursor = Cursors.WaitCursor;
+                btnReadCard.Enabled = false;
+                SetXFCardFactoryParameters();
+                XFCardFactory.Instance.InitData();
+                bool readSuccess = XFCardFactory.Instance.ReadCard(SysParameters?.HLReverse ?? 0);
+                if (readSuccess)
+                {
+                    XFCardFactory.Instance.Beep(1);
+                    ///设备验证成功，提醒滴一声
+                    if ("MemberCardNo".Equals(cbKeyWord.SelectedValue.ToStringEx(), StringComparison.OrdinalIgnoreCase))
+                    {
+                        txtKeyWord.Text = XFCardFactory.Instance.CardNO;
+                    }
+                    else if ("MemberCardSN".Equals(cbKeyWord.SelectedValue.ToStringEx(), StringComparison.OrdinalIgnoreCase))
+                    {
+                        txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                    }
+                    else if ("MemberName".Equals(cbKeyWord.SelectedValue.ToStringEx(), StringComparison.OrdinalIgnoreCase))
+                    {
+                        txtKeyWord.Text = XFCardFactory.Instance.UserName;
+                    }
+                    else
+                    {
+                        cbKeyWord.SelectedValue = "MemberCardNo";
+                        txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                    }
+                }
+                else
+                {
+                    if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
+                    {
+                        XFCardFactory.Instance.Beep(1);
+                        cbKeyWord.SelectedValue = "MemberCardNo";
+                        txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                    }
+                    else
+                    {
+                        ShowErrorTip(this, btnReadCard.Text + "失败", 1000, true);
+                        txtKeyWord.Focus();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowException(s, ex);
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+                btnReadCard.Enabled = true;
+            }
+        }
+    }
+}

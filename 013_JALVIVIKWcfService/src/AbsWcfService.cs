@@ -1,0 +1,7 @@
+namespace JALVIVIK.WcfService
+{
+    public abstract class AbsWcfService<TM, TChannel> where TChannel : class
+    {
+        protected TChannel Channel;
+    }
+}

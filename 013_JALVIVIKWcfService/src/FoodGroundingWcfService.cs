@@ -1,0 +1,81 @@
+using JALVIVIK.IBll;
+using JALVIVIK.IWcfService;
+using JALVIVIK.Models;
+using JALVIVIK.WcfService;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.Composition;
+using System.Data;
+using System.ServiceModel;
+using System.ServiceModel.Activation;
+
+namespace JALVIVIK.WcfService
+{
+    /// <summary>
+    /// FoodGroundingWcfService 的摘要说明
+    /// </summary>
+    [ServiceBehavior(IncludeExceptionDetailInFaults = true), AutofacServiceBehavior]
+    public class FoodGroundingWcfService : AbsWcfService<FoodGrounding_Info, IFoodGroundingBll>, IFoodGroundingWcfService
+    {
+        public FoodGroundingWcfService(IFoodGroundingBll bll)
+        {
+            base.Channel = bll;
+        }
+        public bool Exists(string strWhere)
+        {
+            return Channel.Exists(strWhere);
+        }
+        public bool Insert(FoodGrounding_Info value)
+        {
+            return Channel.Insert(value);
+        }
+        public bool Update(FoodGrounding_Info value)
+        {
+            return Channel.Update(value);
+        }
+        public bool Delete(string value)
+        {
+            return Channel.Delete(value);
+        }
+        public FoodGrounding_Info GetModel(string strWhere)
+        {
+            return Channel.GetModel(strWhere);
+        }
+        public int GetRecordCount(string strWhere)
+        {
+            return Channel.GetRecordCount(strWhere);
+        }
+        public DataTable GetDataTable(string strWhere, string queryField = "")
+        {
+            return Channel.GetDataTable(strWhere, queryField);
+        }
+        public Tuple<int, DataTable> GetDataTable(string strWhere, string orderby, string groupby, int offset, int limit, bool bpage = true, string queryField = "")
+        {
+            return Channel.GetDataTable(strWhere, orderby, groupby, offset, limit, bpage, queryField);
+        }
+        public bool ExecuteSql(string sql)
+        {
+            return Channel.ExecuteSql(sql);
+        }
+        public DataTable GetList(string strSql)
+        {
+            return Channel.GetList(strSql);
+        }
+        public DataTable GetListTree(string queryField, string tableName, string strWhere, string nodeName = "Node", string parentNodeName = "ParentNode")
+        {
+            return Channel.GetListTree(queryField, tableName, strWhere, nodeName, parentNodeName);
+        }
+        public bool ExecuteNonQueryByTrans(List<string> listSql)
+        {
+            return Channel.ExecuteNonQueryByTrans(listSql);
+        }
+        public bool DeleteList(string IdList)
+        {
+            return Channel.DeleteList(IdList);
+        }
+        public bool InsertList(List<string> list, FoodGrounding_Info model)
+        {
+            return Channel.InsertList(list, model);
+        }
+    }
+}

@@ -1,0 +1,87 @@
+using JALVIVIK.IBll;
+using JALVIVIK.IWcfService;
+using JALVIVIK.Models;
+using System.ServiceModel;
+using System.Data;
+using System.Collections.Generic;
+using System;
+
+namespace JALVIVIK.WcfService
+{
+    [ServiceBehavior(IncludeExceptionDetailInFaults = true)]
+    [AutofacServiceBehavior]
+    public class RechargeWcfService : AbsWcfService<Recharge_Info, IRechargeBll>, IRechargeWcfService
+    {
+
+        public RechargeWcfService(IRechargeBll bll)
+        {
+            Channel = bll;
+        }
+
+        public bool Exists(string strWhere)
+        {
+            return Channel.Exists(strWhere);
+        }
+
+        public bool Insert(Recharge_Info value)
+        {
+            return Channel.Insert(value);
+        }
+
+        public bool Update(Recharge_Info value)
+        {
+            return Channel.Update(value);
+        }
+
+        public bool Delete(string value)
+        {
+            return Channel.Delete(value);
+        }
+
+        public Recharge_Info GetModel(string strWhere)
+        {
+            return Channel.GetModel(strWhere);
+        }
+
+        public int GetRecordCount(string strWhere)
+        {
+            return Channel.GetRecordCount(strWhere);
+        }
+
+        public DataTable GetDataTable(string strWhere, string queryField = "")
+        {
+            return Channel.GetDataTable(strWhere, queryField);
+        }
+
+        public Tuple<int, DataTable> GetDataTable(string strWhere, string orderby, string groupby, int offset, int limit, bool bpage = true, string queryField = "")
+        {
+            return Channel.GetDataTable(strWhere, orderby, groupby, offset, limit, bpage, queryField);
+        }
+
+        public bool ExecuteSql(string sql)
+        {
+            return Channel.ExecuteSql(sql);
+        }
+
+        public DataTable GetList(string strSql)
+        {
+            return Channel.GetList(strSql);
+        }
+
+        public DataTable GetListTree(string queryField, string tableName, string strWhere, string nodeName = "Node", string parentNodeName = "ParentNode")
+        {
+            return Channel.GetListTree(queryField, tableName, strWhere, nodeName, parentNodeName);
+        }
+
+        public bool ExecuteNonQueryByTrans(List<string> listSql)
+        {
+            return Channel.ExecuteNonQueryByTrans(listSql);
+        }
+
+        public bool Delete(List<Tuple<string, string, object>> where)
+        {
+            return Channel.Delete(where);
+        }
+
+    }
+}
