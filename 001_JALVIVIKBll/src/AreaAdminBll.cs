@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using JALVIVIK.Common;
-using JALVIVIK.Common.Extension;
 using JALVIVIK.Models;
 using JALVIVIK.IDal;
 using JALVIVIK.IBll;

@@ -1,10 +1,8 @@
 using System.Linq;
 using System.Text;
 using JALVIVIK.Common;
-using JALVIVIK.Common.Extension;
 using JALVIVIK.Models;
 using JALVIVIK.IDal;
-using JALVIVIK.IDal.Extension;
 using JALVIVIK.IBll;
 
 namespace JALVIVIK.Bll

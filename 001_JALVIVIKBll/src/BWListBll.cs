@@ -1,4 +1,3 @@
-using JALVIVIK.Common.Extension;
 using JALVIVIK.Models;
 using JALVIVIK.IBll;
 using JALVIVIK.IDal;

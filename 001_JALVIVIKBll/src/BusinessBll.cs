@@ -3,7 +3,6 @@ using System.Text;
 using JALVIVIK.Models;
 using JALVIVIK.IDal;
 using JALVIVIK.IBll;
-using JALVIVIK.Common.Extension;
 using JALVIVIK.Common;
 
 namespace JALVIVIK.Bll

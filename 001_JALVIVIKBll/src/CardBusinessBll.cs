@@ -1,5 +1,4 @@
 using JALVIVIK.Common;
-using JALVIVIK.Common.Extension;
 using JALVIVIK.Models;
 using JALVIVIK.IBll;
 using JALVIVIK.IDal;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using JALVIVIK.Common;
-using JALVIVIK.Common.Extension;
 using JALVIVIK.IDal;
 using JALVIVIK.Models;
 using JALVIVIK.IBll;

@@ -1,7 +1,6 @@
 using JALVIVIK.IDal;
 using JALVIVIK.Models;
 using JALVIVIK.IBll;
-using JALVIVIK.Common.Extension;
 using JALVIVIK.Common;
 
 namespace JALVIVIK.Bll

@@ -1,5 +1,4 @@
 using System.Linq;
-using JALVIVIK.Common.Extension;
 using JALVIVIK.Models;
 using JALVIVIK.IBll;
 using JALVIVIK.IDal;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using JALVIVIK.Common;
-using JALVIVIK.Common.Extension;
 using JALVIVIK.Models;
 using JALVIVIK.IBll;
 using JALVIVIK.IDal;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using JALVIVIK.DBUtility;
-using JALVIVIK.DBUtility.DbCommon;
+using static JALVIVIK.DBUtility.DbCommon;
 using JALVIVIK.IDal;
 using JALVIVIK.Models;
 using JALVIVIK.IBll;

@@ -1,11 +1,11 @@
 using System;
 using System.Linq;
 using System.Text;
-using CP.Models;
-using CP.IBll;
-using CP.IDal;
-using CP.IDBUtility;
-using CP.Common;
+using JALVIVIK.Models;
+using JALVIVIK.IBll;
+using JALVIVIK.IDal;
+using JALVIVIK.IDBUtility;
+using JALVIVIK.Common;
 using System.Data.SqlClient;
 using System.IO;
 

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
-using CP.Models;
-using CP.IBll;
-using CP.IDal;
-using CP.IDBUtility;
-using CP.Common;
+using JALVIVIK.Models;
+using JALVIVIK.IBll;
+using JALVIVIK.IDal;
+using JALVIVIK.IDBUtility;
+using JALVIVIK.Common;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;

@@ -1,8 +1,8 @@
-using CP.Models;
-using CP.IDal;
-using CP.IDBUtility;
-using CP.Common;
-using CP.IBll;
+using JALVIVIK.Models;
+using JALVIVIK.IDal;
+using JALVIVIK.IDBUtility;
+using JALVIVIK.Common;
+using JALVIVIK.IBll;
 
 namespace JALVIVIK.Bll
 {

@@ -379,7 +379,8 @@ namespace JALVIVIK.DBUtility
                     strSql.AppendFormat(" )  connect by prior {0}={1} order by {0} ", nodeName, parentNodeName);
                     break;
                 case DatabaseType.Data_MsAccess:
-                    strSql.AppendFormat(" WITH ListTree({0}) AS ( ", queryField);
+                case DatabaseType.Data_MySql:
+                    strSql.AppendFormat(Factory.Broker.DatabaseType == DatabaseType.Data_MySql ? " WITH RECURSIVE ListTree({0}) AS ( " : " WITH ListTree({0}) AS ( ", queryField);
                     strSql.AppendFormat(" SELECT {0} from {1} where ", queryField, tableName);
                     if (strWhere.Trim() != "")
                     {
@@ -394,8 +395,6 @@ namespace JALVIVIK.DBUtility
                     strSql.AppendFormat(" JOIN {0} A on ListTree.{1} = A.{2} )", tableName, nodeName, parentNodeName);
                     //再次查询            
                     strSql.AppendFormat(" SELECT {0} FROM ListTree where 1=1  order by {1} ", queryField, nodeName);
-                    break;
-                case DatabaseType.Data_MySql:
                     break;
                 case DatabaseType.Data_Oracle:
                     break;

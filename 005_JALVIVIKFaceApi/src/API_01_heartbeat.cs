@@ -1,5 +1,4 @@
 using Newtonsoft.Json.Linq;
-using SuperSocket.SocketBase;
 using SuperWebSocket;
 using System;
 using System.Diagnostics;

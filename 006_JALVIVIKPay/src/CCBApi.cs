@@ -27,7 +27,7 @@ namespace JALVIVIK.Pay
         private readonly string TERMNO2;
 
         //建行 域名
-        private const string BePayHost = "https://ibsbjstar.ccb.com.cn/CCBIS/B2CMainPlat_00_BEPAY?";//建行金融网域名
+        private static readonly string BePayHost = SysHelper.GetAppSettingsValue("CCBBePayHost", "https://ibsbjstar.ccb.com.cn/CCBIS/B2CMainPlat_00_BEPAY?");//建行金融网域名
 
         /// <summary>
         /// Blocks construction without merchant settings, so every field below is set only through

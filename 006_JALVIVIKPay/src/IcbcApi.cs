@@ -1,13 +1,13 @@
 using System;
 using System.Net;
-using CP.Common;
+using JALVIVIK.Common;
 using JALVIVIK.Pay.CardbusinessNcpayAgreementSign;
 using JALVIVIK.Pay.CardbusinessNcpayAgreementSendSMS;
 using JALVIVIK.Pay.CardbusinessNcpayAgreementUpdate;
 using JALVIVIK.Pay.CardbusinessNcpayConsumptionPay;
 using JALVIVIK.Pay.CardbusinessNcpayConsumptionPaywithoutagreement;
 using JALVIVIK.Pay.CardbusinessNcpayPreAuthorizationConfirm;
-using CP.pay.CardbusinessNcpayPreauthorizationQuery;
+using JALVIVIK.Pay.CardbusinessNcpayPreauthorizationQuery;
 using JALVIVIK.Pay.CardbusinessNcpayPreauthorizationRevoke;
 using JALVIVIK.Pay.CardbusinessNcpayPreAuthorizationwithoutagreement;
 using JALVIVIK.Pay.CardbusinessNcpayPreAuthorizatioPreAuthor;
@@ -54,7 +54,7 @@ namespace JALVIVIK.Pay
         /// <param name="common_info">提供工行api接口通用参数</param>
         /// <param name="trade_info">按照工行提供交易信息类型封装具体的交易报文json串</param>
         /// <returns></returns>
-        public B2cOrderQueryResponseV1 B2cOrderQuery(CP.Common.PayData common_info, CP.Common.PayData trade_info)
+        public B2cOrderQueryResponseV1 B2cOrderQuery(JALVIVIK.Common.PayData common_info, JALVIVIK.Common.PayData trade_info)
         {
             B2cOrderQueryRequestV1 req = new B2cOrderQueryRequestV1();
             req.setServiceUrl("https://gw.open.icbc.com.cn/api/b2c/order/V1/query");
@@ -98,7 +98,7 @@ namespace JALVIVIK.Pay
         /// <param name="common_info">提供工行api接口通用参数</param>
         /// <param name="trade_info">按照工行提供交易信息类型封装具体的交易报文json串</param>
         /// <returns></returns>
-        public B2cOrderRejectResponseV1 B2cOrderReject(CP.Common.PayData common_info, CP.Common.PayData trade_info)
+        public B2cOrderRejectResponseV1 B2cOrderReject(JALVIVIK.Common.PayData common_info, JALVIVIK.Common.PayData trade_info)
         {
             B2cOrderRejectRequestV1 req = new B2cOrderRejectRequestV1();
             req.setServiceUrl("https://gw.open.icbc.com.cn/api/b2c/order/V1/reject");
@@ -141,7 +141,7 @@ namespace JALVIVIK.Pay
         /// <param name="common_info">提供工行api接口通用参数</param>
         /// <param name="trade_info">按照工行提供交易信息类型封装具体的交易报文json串</param>
         /// <returns></returns>
-        public B2cOrderRejectQueryResponseV1 B2cOrderRejectQuery(CP.Common.PayData common_info, CP.Common.PayData trade_info)
+        public B2cOrderRejectQueryResponseV1 B2cOrderRejectQuery(JALVIVIK.Common.PayData common_info, JALVIVIK.Common.PayData trade_info)
         {
             B2cOrderRejectQueryRequestV1 req = new B2cOrderRejectQueryRequestV1();
             req.setServiceUrl("https://gw.open.icbc.com.cn/api/b2c/order/V1/reject/query");
@@ -185,7 +185,7 @@ namespace JALVIVIK.Pay
         /// <param name="common_info">提供工行api接口通用参数</param>
         /// <param name="trade_info">按照工行提供交易信息类型封装具体的交易报文json串</param>
         /// <returns></returns>
-        public B2cOrderSettleQueryResponseV1 B2cOrderSettleQuery(CP.Common.PayData common_info, CP.Common.PayData trade_info)
+        public B2cOrderSettleQueryResponseV1 B2cOrderSettleQuery(JALVIVIK.Common.PayData common_info, JALVIVIK.Common.PayData trade_info)
         {
             B2cOrderSettleQueryRequestV1 req = new B2cOrderSettleQueryRequestV1();
             req.setServiceUrl("https://gw.open.icbc.com.cn/api/b2c/order/V1/settle/query");
@@ -229,7 +229,7 @@ namespace JALVIVIK.Pay
         /// </summary>
         /// <param name="data"></param>
         /// <returns></returns>
-        public B2cOrderqrySearchResponseV1 B2cOrderqrySearch(CP.Common.PayData data)
+        public B2cOrderqrySearchResponseV1 B2cOrderqrySearch(JALVIVIK.Common.PayData data)
         {
             B2cOrderqrySearchRequestV1 req = new B2cOrderqrySearchRequestV1();
             req.setServiceUrl("https://gw.open.icbc.com.cn/api/b2c/orderqry/search/V1");
@@ -278,7 +278,7 @@ namespace JALVIVIK.Pay
         /// </summary>
         /// <param name="data"></param>
         /// <returns></returns>
-        public CardbusinessAggregatepayB2cOnlineOrderqryResponseV1 CardbusinessAggregatepayB2cOnlineOrderqry(CP.Common.PayData data)
+        public CardbusinessAggregatepayB2cOnlineOrderqryResponseV1 CardbusinessAggregatepayB2cOnlineOrderqry(JALVIVIK.Common.PayData data)
         {
             CardbusinessAggregatepayB2cOnlineOrderqryRequestV1 req = new CardbusinessAggregatepayB2cOnlineOrderqryRequestV1();
             //组装业务参数model,当然你也可以直接传入biz格式的json，不过对字符串格式(UTF-8)敏感，请自行转换。
@@ -323,7 +323,7 @@ namespace JALVIVIK.Pay
         /// </summary>
         /// <param name="data"></param>
         /// <returns></returns>
-        public CardbusinessAggregatepayB2cOnlineMerrefundResponseV1 CardbusinessAggregatepayB2cOnlineMerrefund(CP.Common.PayData data)
+        public CardbusinessAggregatepayB2cOnlineMerrefundResponseV1 CardbusinessAggregatepayB2cOnlineMerrefund(JALVIVIK.Common.PayData data)
         {
             CardbusinessAggregatepayB2cOnlineMerrefundRequestV1 req = new CardbusinessAggregatepayB2cOnlineMerrefundRequestV1();
             req.setServiceUrl("https://gw.open.icbc.com.cn/api/cardbusiness/aggregatepay/b2c/online/merrefund/V1");
@@ -371,7 +371,7 @@ namespace JALVIVIK.Pay
         /// </summary>
         /// <param name="data"></param>
         /// <returns></returns>
-        public CardbusinessAggregatepayB2cOnlineRefundQryResponseV1 CardbusinessAggregatepayB2cOnlineRefundQry(CP.Common.PayData data)
+        public CardbusinessAggregatepayB2cOnlineRefundQryResponseV1 CardbusinessAggregatepayB2cOnlineRefundQry(JALVIVIK.Common.PayData data)
         {
             CardbusinessAggregatepayB2cOnlineRefundqryRequestV1 req = new CardbusinessAggregatepayB2cOnlineRefundqryRequestV1();
             req.setServiceUrl("https://gw.open.icbc.com.cn/api/cardbusiness/aggregatepay/b2c/online/merrefund/V1");
@@ -416,7 +416,7 @@ namespace JALVIVIK.Pay
         /// <param name="data">请求所需参数,#CommonApi中获取</param>
         /// <param name="IsNeedBizContentJson">biz_content内容加密模式赋值json,或者kv直接赋值</param>
         /// <returns></returns>
-        public CardbusinessNcpayAgreementSignResponseV1 CardbusinessNcpayAgreementSign(CP.Common.PayData data, Boolean IsNeedBizContentJson = false)
+        public CardbusinessNcpayAgreementSignResponseV1 CardbusinessNcpayAgreementSign(JALVIVIK.Common.PayData data, Boolean IsNeedBizContentJson = false)
         {
             CardbusinessNcpayAgreementSignRequestV1 req = new CardbusinessNcpayAgreementSignRequestV1();
             req.IsNeedBizContentJson = IsNeedBizContentJson;
@@ -461,7 +461,7 @@ namespace JALVIVIK.Pay
         /// <param name="data">请求所需参数,#CommonApi中获取</param>
         /// <param name="IsNeedBizContentJson">biz_content内容加密模式赋值json,或者kv直接赋值</param>
         /// <returns></returns>
-        public CardbusinessNcpayAgreementSendSMSResponseV1 CardbusinessNcpayAgreementSendSMS(CP.Common.PayData data, Boolean IsNeedBizContentJson = false)
+        public CardbusinessNcpayAgreementSendSMSResponseV1 CardbusinessNcpayAgreementSendSMS(JALVIVIK.Common.PayData data, Boolean IsNeedBizContentJson = false)
         {
             CardbusinessNcpayAgreementSendSMSRequestV1 req = new CardbusinessNcpayAgreementSendSMSRequestV1();
             req.IsNeedBizContentJson = IsNeedBizContentJson;
@@ -506,7 +506,7 @@ namespace JALVIVIK.Pay
         /// <param name="data">请求所需参数,#CommonApi中获取</param>
         /// <param name="IsNeedBizContentJson">biz_content内容加密模式赋值json,或者kv直接赋值</param>
         /// <returns></returns>
-        public CardbusinessNcpayAgreementUpdateResponseV1 CardbusinessNcpayAgreementUpdate(CP.Common.PayData data, Boolean IsNeedBizContentJson = false)
+        public CardbusinessNcpayAgreementUpdateResponseV1 CardbusinessNcpayAgreementUpdate(JALVIVIK.Common.PayData data, Boolean IsNeedBizContentJson = false)
         {
             CardbusinessNcpayAgreementUpdateRequestV1 req = new CardbusinessNcpayAgreementUpdateRequestV1();
             req.IsNeedBizContentJson = IsNeedBizContentJson;
@@ -551,7 +551,7 @@ namespace JALVIVIK.Pay
         /// <param name="data">请求所需参数,#CommonApi中获取</param>
         /// <param name="IsNeedBizContentJson">biz_content内容加密模式赋值json,或者kv直接赋值</param>
         /// <returns></returns>
-        public CardbusinessNcpayConsumptionPayResponseV1 CardbusinessNcpayConsumptionPay(CP.Common.PayData data, Boolean IsNeedBizContentJson = false)
+        public CardbusinessNcpayConsumptionPayResponseV1 CardbusinessNcpayConsumptionPay(JALVIVIK.Common.PayData data, Boolean IsNeedBizContentJson = false)
         {
             CardbusinessNcpayConsumptionPayRequestV1 req = new CardbusinessNcpayConsumptionPayRequestV1();
             req.IsNeedBizContentJson = IsNeedBizContentJson;
@@ -596,7 +596,7 @@ namespace JALVIVIK.Pay
         /// <param name="data">请求所需参数,#CommonApi中获取</param>
         /// <param name="IsNeedBizContentJson">biz_content内容加密模式赋值json,或者kv直接赋值</param>
         /// <returns></returns>
-        public CardbusinessNcpayConsumptionPaywithoutagreementResponseV1 CardbusinessNcpayConsumptionPaywithoutagreement(CP.Common.PayData data, Boolean IsNeedBizContentJson = false)
+        public CardbusinessNcpayConsumptionPaywithoutagreementResponseV1 CardbusinessNcpayConsumptionPaywithoutagreement(JALVIVIK.Common.PayData data, Boolean IsNeedBizContentJson = false)
         {
             CardbusinessNcpayConsumptionPaywithoutagreementRequestV1 req = new CardbusinessNcpayConsumptionPaywithoutagreementRequestV1();
             req.IsNeedBizContentJson = IsNeedBizContentJson;
@@ -641,7 +641,7 @@ namespace JALVIVIK.Pay
         /// <param name="data">请求所需参数,#CommonApi中获取</param>
         /// <param name="IsNeedBizContentJson">biz_content内容加密模式赋值json,或者kv直接赋值</param>
         /// <returns></returns>
-        public CardbusinessNcpayPreAuthorizationConfirmResponseV1 CardbusinessNcpayPreAuthorizationConfirm(CP.Common.PayData data, Boolean IsNeedBizContentJson = false)
+        public CardbusinessNcpayPreAuthorizationConfirmResponseV1 CardbusinessNcpayPreAuthorizationConfirm(JALVIVIK.Common.PayData data, Boolean IsNeedBizContentJson = false)
         {
             CardbusinessNcpayPreAuthorizationConfirmRequestV1 req = new CardbusinessNcpayPreAuthorizationConfirmRequestV1();
             req.IsNeedBizContentJson = IsNeedBizContentJson;
@@ -686,7 +686,7 @@ namespace JALVIVIK.Pay
         /// <param name="data">请求所需参数,#CommonApi中获取</param>
         /// <param name="IsNeedBizContentJson">biz_content内容加密模式赋值json,或者kv直接赋值</param>
         /// <returns></returns>
-        public CardbusinessNcpayPreauthorizationQueryResponseV1 CardbusinessNcpayPreauthorizationQuery(CP.Common.PayData data, Boolean IsNeedBizContentJson = false)
+        public CardbusinessNcpayPreauthorizationQueryResponseV1 CardbusinessNcpayPreauthorizationQuery(JALVIVIK.Common.PayData data, Boolean IsNeedBizContentJson = false)
         {
             CardbusinessNcpayPreauthorizationQueryRequestV1 req = new CardbusinessNcpayPreauthorizationQueryRequestV1();
             req.IsNeedBizContentJson = IsNeedBizContentJson;
@@ -731,7 +731,7 @@ namespace JALVIVIK.Pay
         /// <param name="data">请求所需参数,#CommonApi中获取</param>
         /// <param name="IsNeedBizContentJson">biz_content内容加密模式赋值json,或者kv直接赋值</param>
         /// <returns></returns>
-        public CardbusinessNcpayPreauthorizationRevokeResponseV1 CardbusinessNcpayPreauthorizationRevoke(CP.Common.PayData data, Boolean IsNeedBizContentJson = false)
+        public CardbusinessNcpayPreauthorizationRevokeResponseV1 CardbusinessNcpayPreauthorizationRevoke(JALVIVIK.Common.PayData data, Boolean IsNeedBizContentJson = false)
         {
             CardbusinessNcpayPreauthorizationRevokeRequestV1 req = new CardbusinessNcpayPreauthorizationRevokeRequestV1();
             req.IsNeedBizContentJson = IsNeedBizContentJson;
@@ -776,7 +776,7 @@ namespace JALVIVIK.Pay
         /// <param name="data">请求所需参数,#CommonApi中获取</param>
         /// <param name="IsNeedBizContentJson">biz_content内容加密模式赋值json,或者kv直接赋值</param>
         /// <returns></returns>
-        public CardbusinessNcpayPreAuthorizationwithoutagreementResponseV1 CardbusinessNcpayPreAuthorizationwithoutagreement(CP.Common.PayData data, Boolean IsNeedBizContentJson = false)
+        public CardbusinessNcpayPreAuthorizationwithoutagreementResponseV1 CardbusinessNcpayPreAuthorizationwithoutagreement(JALVIVIK.Common.PayData data, Boolean IsNeedBizContentJson = false)
         {
             CardbusinessNcpayPreAuthorizationwithoutagreementRequestV1 req = new CardbusinessNcpayPreAuthorizationwithoutagreementRequestV1();
             req.IsNeedBizContentJson = IsNeedBizContentJson;
@@ -821,7 +821,7 @@ namespace JALVIVIK.Pay
         /// <param name="data">请求所需参数,#CommonApi中获取</param>
         /// <param name="IsNeedBizContentJson">biz_content内容加密模式赋值json,或者kv直接赋值</param>
         /// <returns></returns>
-        public CardbusinessNcpayPreAuthorizatioPreAuthorResponseV1 CardbusinessNcpayPreAuthorizatioPreAuthor(CP.Common.PayData data, Boolean IsNeedBizContentJson = false)
+        public CardbusinessNcpayPreAuthorizatioPreAuthorResponseV1 CardbusinessNcpayPreAuthorizatioPreAuthor(JALVIVIK.Common.PayData data, Boolean IsNeedBizContentJson = false)
         {
             CardbusinessNcpayPreAuthorizatioPreAuthorRequestV1 req = new CardbusinessNcpayPreAuthorizatioPreAuthorRequestV1();
             req.IsNeedBizContentJson = IsNeedBizContentJson;

@@ -1,5 +1,5 @@
 using System.Web;
-using CP.Common;
+using JALVIVIK.Common;
 
 namespace JALVIVIK.Pay
 {
@@ -12,9 +12,9 @@ namespace JALVIVIK.Pay
             this.context = context;
         }
 
-        public CP.Common.PayData GetNotifyData()
+        public JALVIVIK.Common.PayData GetNotifyData()
         {
-            CP.Common.PayData data = new CP.Common.PayData();
+            JALVIVIK.Common.PayData data = new JALVIVIK.Common.PayData();
             string from = context.Request.Form["from"];
             string api = context.Request.Form["api"];
             string app_id = context.Request.Form["app_id"];

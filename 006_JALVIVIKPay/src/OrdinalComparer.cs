@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using CP.Common;
+using JALVIVIK.Common;
 
 namespace JALVIVIK.Pay
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using JALVIVIK.Pay;
-using CP.Common;
+using JALVIVIK.Common;
 
 namespace JALVIVIK.Pay
 {
@@ -17,7 +17,7 @@ namespace JALVIVIK.Pay
          * @param inst_no 机构号码
          * @param key 秘钥
          */
-        public SBMchApi(string inst_no, string key) : this(inst_no, key, "http://mch.lcsw.cn/lcsw")
+        public SBMchApi(string inst_no, string key) : this(inst_no, key, SysHelper.GetAppSettingsValue("SbMchUrl", "http://mch.lcsw.cn/lcsw"))
         {
         }
 

@@ -1,5 +1,5 @@
 using System;
-using CP.Common;
+using JALVIVIK.Common;
 using JALVIVIK.Pay;
 
 namespace JALVIVIK.Pay

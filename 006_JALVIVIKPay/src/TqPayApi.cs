@@ -4,7 +4,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Text;
 using System.Threading;
-using CP.Common;
+using JALVIVIK.Common;
 
 namespace JALVIVIK.Pay
 {

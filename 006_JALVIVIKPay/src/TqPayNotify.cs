@@ -3,7 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Web;
-using CP.Common;
+using JALVIVIK.Common;
 
 namespace JALVIVIK.Pay
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
 using System.Linq;
-using CP.Common;
+using JALVIVIK.Common;
 using JALVIVIK.Pay;
 
 namespace JALVIVIK.Pay

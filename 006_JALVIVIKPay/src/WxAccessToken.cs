@@ -47,7 +47,7 @@ namespace JALVIVIK.Pay
             {
                 //请求远程token并缓存
                 var json = RequestAllInOne.Execute(String.Format(
-                           "https://api.weixin.qq.com/cgi-bin/token?grant_type=client_credential&appid={0}&secret={1}", appId, secret), "get", "");
+                           SysHelper.GetAppSettingsValue("WxApiUrl", "https://api.weixin.qq.com") + "/cgi-bin/token?grant_type=client_credential&appid={0}&secret={1}", appId, secret), "get", "");
                 accessToken = JsonNetHelper.ToObject<AccessToken>(json);
                 if (accessToken != null && !String.IsNullOrWhiteSpace(accessToken.access_token))
                 {
@@ -67,7 +67,7 @@ namespace JALVIVIK.Pay
                 {
                     //请求远程token并刷新缓存
                     var json = RequestAllInOne.Execute(String.Format(
-                          "https://api.weixin.qq.com/cgi-bin/token?grant_type=client_credential&appid={0}&secret={1}", appId, secret), "get", "");
+                          SysHelper.GetAppSettingsValue("WxApiUrl", "https://api.weixin.qq.com") + "/cgi-bin/token?grant_type=client_credential&appid={0}&secret={1}", appId, secret), "get", "");
                     accessToken = JsonNetHelper.ToObject<AccessToken>(json);
                     if (accessToken != null && !String.IsNullOrWhiteSpace(accessToken.access_token))
                     {

@@ -68,7 +68,7 @@ namespace JALVIVIK.Pay
                     if (seconds < 30)
                     {
                         var json = RequestAllInOne.Execute(String.Format(
-                        "https://api.weixin.qq.com/sns/oauth2/refresh_token?appid={0}&grant_type=refresh_token&refresh_token={1}", appid, m_Dic[openid].refresh_token), "get", "");
+                        SysHelper.GetAppSettingsValue("WxApiUrl", "https://api.weixin.qq.com") + "/sns/oauth2/refresh_token?appid={0}&grant_type=refresh_token&refresh_token={1}", appid, m_Dic[openid].refresh_token), "get", "");
                         var accessToken = JsonNetHelper.ToObject<AccessToken>(json);
                         if (accessToken != null && !String.IsNullOrWhiteSpace(accessToken.access_token))
                         {
@@ -92,7 +92,7 @@ namespace JALVIVIK.Pay
         {
             //请求远程token
             var json = RequestAllInOne.Execute(String.Format(
-                       "https://api.weixin.qq.com/sns/oauth2/access_token?appid={0}&secret={1}&code={2}&grant_type=authorization_code",
+                       SysHelper.GetAppSettingsValue("WxApiUrl", "https://api.weixin.qq.com") + "/sns/oauth2/access_token?appid={0}&secret={1}&code={2}&grant_type=authorization_code",
                        appId, secret, code), "get", "");
             var accessToken = JsonNetHelper.ToObject<AccessToken>(json);
             //缓存起来，key openid
@@ -122,7 +122,7 @@ namespace JALVIVIK.Pay
             try
             {
                 var json = RequestAllInOne.Execute(String.Format(
-                       "https://api.weixin.qq.com/sns/auth?access_token={0}&openid={1}", access_token, openid), "get", "");
+                       SysHelper.GetAppSettingsValue("WxApiUrl", "https://api.weixin.qq.com") + "/sns/auth?access_token={0}&openid={1}", access_token, openid), "get", "");
                 var accessToken = JsonNetHelper.ToObject<AccessToken>(json);
 
                 return accessToken.errcode == 0 ? true : false;

@@ -1,4 +1,4 @@
-using CP.Common;
+using JALVIVIK.Common;
 using System;
 
 namespace JALVIVIK.Pay

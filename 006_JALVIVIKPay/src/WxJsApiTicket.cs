@@ -19,7 +19,7 @@ namespace JALVIVIK.Pay
 
             if (jsApiTicket==null)
             {
-                var url = string.Format("https://api.weixin.qq.com/cgi-bin/ticket/getticket?access_token={0}&type={1}",
+                var url = string.Format(SysHelper.GetAppSettingsValue("WxApiUrl", "https://api.weixin.qq.com") + "/cgi-bin/ticket/getticket?access_token={0}&type={1}",
                     access_token, "jsapi");
                 var result = RequestAllInOne.Execute(url, "get");
 
@@ -42,7 +42,7 @@ namespace JALVIVIK.Pay
                 // fetched again.
                 if (timeSpan>jsApiTicket.expires_in ||string.IsNullOrEmpty(jsApiTicket.ticket))
                 {
-                    var url = string.Format("https://api.weixin.qq.com/cgi-bin/ticket/getticket?access_token={0}&type={1}",
+                    var url = string.Format(SysHelper.GetAppSettingsValue("WxApiUrl", "https://api.weixin.qq.com") + "/cgi-bin/ticket/getticket?access_token={0}&type={1}",
                         access_token, "jsapi");
                     var result = RequestAllInOne.Execute(url, "get");
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using JALVIVIK.IWcfService;
-using DataServices.Lib;
 using System.Data;
 using System.Data.SqlClient;
 using JALVIVIK.Models;

@@ -7,7 +7,7 @@ using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
 
-namespace JALVIVIK.WinCampus
+namespace JALVIVIK.WinForms
 {
     public class FrmAdminEdit : FrmConfirm
     {

@@ -1,6 +1,6 @@
 using JALVIVIK.IWcfService;
 using JALVIVIK.Models;
-using JALVIVIK.WinCampus;
+using JALVIVIK.WinForms;
 using JALVIVIK.WinUtils;
 using Sunny.UI;
 using System;
@@ -9,7 +9,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-namespace JALVIVIK.WinCampus
+namespace JALVIVIK.WinForms
 {
     /// <summary>
     /// 校园出入明细离校超时说明界面

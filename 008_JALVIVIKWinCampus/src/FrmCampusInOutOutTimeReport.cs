@@ -13,7 +13,7 @@ using Sunny.UI;
 using EVRIREX.DriveLib;
 
 
-namespace JALVIVIK.WinCampus
+namespace JALVIVIK.WinForms
 {
     /// <summary>
     /// 进出时限报表
@@ -267,7 +267,7 @@ namespace JALVIVIK.WinCampus
                 if (M_frmAnchor == null)
                 {
                     // The query pop-up is built once and reused on later hovers.
-                    var child = new QueryConditions(3);
+                    var child = new QueryConditions(16);
 
                     child.DoQuery += (s, ev) =>
                     {

@@ -10,7 +10,7 @@ using System.Text;
 using System.Windows.Forms;
 using EVRIREX.DriveLib;
 
-namespace JALVIVIK.WinCampus
+namespace JALVIVIK.WinForms
 {
     public partial class FrmCampusInOutOutTimeSummaryReport : PageSummaryReport
     {
@@ -166,7 +166,7 @@ namespace JALVIVIK.WinCampus
             {
                 if (M_frmAnchor == null)
                 {
-                    QueryConditions g1 = new QueryConditions(3);
+                    QueryConditions g1 = new QueryConditions(16);
                     g1.DoQuery += (s, ev) =>
                     {
                         if (M_frmAnchor?.Visible ?? false) M_frmAnchor?.Hide();

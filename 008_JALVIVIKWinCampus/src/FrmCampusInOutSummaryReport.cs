@@ -10,7 +10,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-namespace JALVIVIK.WinCampus
+namespace JALVIVIK.WinForms
 {
     /// <summary>
     /// 进出汇总报表
@@ -305,7 +305,7 @@ namespace JALVIVIK.WinCampus
             base.BtnMore_MouseEnter(sender, e);
             if (M_frmAnchor == null)
             {
-                QueryConditions QueryCondition = new QueryConditions(1);
+                QueryConditions QueryCondition = new QueryConditions(15);
                 QueryCondition.DoQuery += (s, ev) =>
                 {
                     if(M_frmAnchor?.Visible == true) M_frmAnchor?.Hide();

@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace JALVIVIK.WinCampus
+namespace JALVIVIK.WinForms
 {
     public partial class FrmCanteenMenu : PageSingle
     {

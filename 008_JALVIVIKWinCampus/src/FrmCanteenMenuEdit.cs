@@ -9,7 +9,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-namespace JALVIVIK.WinCampus
+namespace JALVIVIK.WinForms
 {
     /// <summary>
     /// 编辑界面

@@ -16,7 +16,7 @@ using JALVIVIK.Models;
 using JALVIVIK.WinUtils;
 using Sunny.UI;
 
-namespace JALVIVIK.WinCampus
+namespace JALVIVIK.WinForms
 {
     public class FrmCardLibrary : PageSingle
     {

@@ -8,7 +8,7 @@ using JALVIVIK.IWcfService;
 using JALVIVIK.Common;
 using Sunny.UI;
 
-namespace JALVIVIK.WinCampus
+namespace JALVIVIK.WinForms
 {
     public partial class FrmHeadmasterMessage : PageSingle
     {

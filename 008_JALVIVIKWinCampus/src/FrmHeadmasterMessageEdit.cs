@@ -11,7 +11,7 @@ using JALVIVIK.Models;
 using JALVIVIK.Common;
 using JALVIVIK.IWcfService;
 
-namespace JALVIVIK.WinCampus
+namespace JALVIVIK.WinForms
 {
     public partial class FrmHeadmasterMessageEdit : FrmConfirm
     {

@@ -6,7 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace JALVIVIK.WinCampus
+namespace JALVIVIK.WinForms
 {
     public partial class FrmHomework : PageSingle
     {

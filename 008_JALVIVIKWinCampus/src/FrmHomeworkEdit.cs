@@ -9,7 +9,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-namespace JALVIVIK.WinCampus
+namespace JALVIVIK.WinForms
 {
     /// <summary> 作业 (新增/修改) </summary>
     public partial class FrmHomeworkEdit : FrmConfirm

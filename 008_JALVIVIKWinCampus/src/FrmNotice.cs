@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using JALVIVIK.Common;
 using JALVIVIK.WinUtils;
 
-namespace JALVIVIK.WinCampus
+namespace JALVIVIK.WinForms
 {
     /// <summary>
     /// 校园通知管理

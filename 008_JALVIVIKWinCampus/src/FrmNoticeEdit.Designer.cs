@@ -1,4 +1,4 @@
-namespace JALVIVIK.WinCampus
+namespace JALVIVIK.WinForms
 {
     partial class FrmNoticeEdit
     {

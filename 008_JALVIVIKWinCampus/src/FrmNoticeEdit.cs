@@ -9,7 +9,7 @@ using JALVIVIK.Models;
 using JALVIVIK.WinUtils;
 using Sunny.UI;
 
-namespace JALVIVIK.WinCampus
+namespace JALVIVIK.WinForms
 {
     /// <summary>
     /// 新增或修改：通知

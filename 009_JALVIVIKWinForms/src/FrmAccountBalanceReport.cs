@@ -154,7 +154,7 @@ namespace JALVIVIK.WinForms
             {
                 if (M_frmAnchor == null)
                 {
-                    QueryConditions queryConditions = new QueryConditions();
+                    QueryConditions queryConditions = new QueryConditions(0);
                     queryConditions.DoQuery += (s, ev) =>
                     {
                         if (M_frmAnchor?.Visible ?? false) M_frmAnchor?.Hide();

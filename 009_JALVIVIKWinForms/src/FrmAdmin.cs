@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using CP.Common;
-using CP.Models;
+using JALVIVIK.Common;
+using JALVIVIK.Models;
 using JALVIVIK.WinUtils;
 using Sunny.UI;
-using CP.IWcfService;
+using JALVIVIK.IWcfService;
 
 namespace JALVIVIK.WinForms
 {

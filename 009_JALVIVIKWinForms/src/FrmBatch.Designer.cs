@@ -967,12 +967,12 @@ namespace JALVIVIK.WinForms
 
         }
         private Sunny.UI.UICheckBox IsQueryDate;
-        private CP.Models.OrderingMealsSet_Info OrderingMealsSet = null;
-        private System.Collections.Generic.List<CP.Models.CardType_Info> cardTypes = null;
+        private JALVIVIK.Models.OrderingMealsSet_Info OrderingMealsSet = null;
+        private System.Collections.Generic.List<JALVIVIK.Models.CardType_Info> cardTypes = null;
         private System.Data.DataTable orgs = null;
-        private System.Collections.Generic.List<CP.Models.Post_Info> posts = null;
-        private System.Collections.Generic.IList<CP.Models.SetMealBinding_Info> setMealBindings = null;
-        private System.Collections.Generic.IList<CP.Models.OrderingMeal_Info> orderingMeals = null;
+        private System.Collections.Generic.List<JALVIVIK.Models.Post_Info> posts = null;
+        private System.Collections.Generic.IList<JALVIVIK.Models.SetMealBinding_Info> setMealBindings = null;
+        private System.Collections.Generic.IList<JALVIVIK.Models.OrderingMeal_Info> orderingMeals = null;
         /// <summary>
         /// 在线人员
         /// </summary>

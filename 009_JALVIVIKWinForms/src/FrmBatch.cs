@@ -1,6 +1,6 @@
-using CP.Common;
-using CP.IWcfService;
-using CP.Models;
+using JALVIVIK.Common;
+using JALVIVIK.IWcfService;
+using JALVIVIK.Models;
 using JALVIVIK.WinUtils;
 using System;
 using System.Collections.Generic;
@@ -60,7 +60,7 @@ namespace JALVIVIK.WinForms
         private void CbOrderingMealID_SelectedValueChanged(object sender, EventArgs e)
         {
             //订餐金额
-            if (cbOrderingMealID.SelectedItem is CP.Models.OrderingMeal_Info model)
+            if (cbOrderingMealID.SelectedItem is JALVIVIK.Models.OrderingMeal_Info model)
             {
                 txtAmount.DoubleValue = model.OrderingMealAmount.ToDoubleEx(0);
             }
@@ -666,7 +666,7 @@ namespace JALVIVIK.WinForms
                         isInsertOrUpdate = Convert.ToBoolean(this.grid.Rows[i].Cells["RowCheck"].EditedFormattedValue.ToString());
                         if (isInsertOrUpdate)
                         {
-                            CP.Models.Member_Info model = this.grid.Rows[i].DataBoundItem as CP.Models.Member_Info;
+                            JALVIVIK.Models.Member_Info model = this.grid.Rows[i].DataBoundItem as JALVIVIK.Models.Member_Info;
                             balance = model.Balance ?? 0;
                             subsidies = model.Subsidies ?? 0;
                             times = model.Times ?? 0;
@@ -788,7 +788,7 @@ namespace JALVIVIK.WinForms
                         isInsertOrUpdate = Convert.ToBoolean(this.grid.Rows[i].Cells["RowCheck"].EditedFormattedValue.ToString());
                         if (isInsertOrUpdate)
                         {
-                            CP.Models.Member_Info model = this.grid.Rows[i].DataBoundItem as CP.Models.Member_Info;
+                            JALVIVIK.Models.Member_Info model = this.grid.Rows[i].DataBoundItem as JALVIVIK.Models.Member_Info;
                             balance = model.Balance ?? 0;
                             subsidies = model.Subsidies ?? 0;
                             times = model.Times ?? 0;
@@ -866,7 +866,7 @@ namespace JALVIVIK.WinForms
                         isInsertOrUpdate = Convert.ToBoolean(this.grid.Rows[i].Cells["RowCheck"].EditedFormattedValue.ToString());
                         if (isInsertOrUpdate)
                         {
-                            CP.Models.Member_Info model = this.grid.Rows[i].DataBoundItem as CP.Models.Member_Info;
+                            JALVIVIK.Models.Member_Info model = this.grid.Rows[i].DataBoundItem as JALVIVIK.Models.Member_Info;
                             balance = model.Balance ?? 0;
                             subsidies = model.Subsidies ?? 0;
                             times = model.Times ?? 0;
@@ -947,7 +947,7 @@ namespace JALVIVIK.WinForms
                         isInsertOrUpdate = Convert.ToBoolean(this.grid.Rows[i].Cells["RowCheck"].EditedFormattedValue.ToString());
                         if (isInsertOrUpdate)
                         {
-                            CP.Models.Member_Info model = this.grid.Rows[i].DataBoundItem as CP.Models.Member_Info;
+                            JALVIVIK.Models.Member_Info model = this.grid.Rows[i].DataBoundItem as JALVIVIK.Models.Member_Info;
                             balance = model.Balance ?? 0;
                             subsidies = model.Subsidies ?? 0;
                             times = model.Times ?? 0;
@@ -1006,7 +1006,7 @@ namespace JALVIVIK.WinForms
                         isInsertOrUpdate = Convert.ToBoolean(this.grid.Rows[i].Cells["RowCheck"].EditedFormattedValue.ToString());
                         if (isInsertOrUpdate)
                         {
-                            CP.Models.Member_Info model = this.grid.Rows[i].DataBoundItem as CP.Models.Member_Info;
+                            JALVIVIK.Models.Member_Info model = this.grid.Rows[i].DataBoundItem as JALVIVIK.Models.Member_Info;
                             model.OrgID = orgID;
                             model.ModifyBy = CurrentUser.UserModel?.UserID;
                             model.ModifyDate = SysHelper.DateTimeFormat("yyyy-MM-dd HH:mm:ss.fff");
@@ -1053,7 +1053,7 @@ namespace JALVIVIK.WinForms
                         isInsertOrUpdate = Convert.ToBoolean(this.grid.Rows[i].Cells["RowCheck"].EditedFormattedValue.ToString());
                         if (isInsertOrUpdate)
                         {
-                            CP.Models.Member_Info model = this.grid.Rows[i].DataBoundItem as CP.Models.Member_Info;
+                            JALVIVIK.Models.Member_Info model = this.grid.Rows[i].DataBoundItem as JALVIVIK.Models.Member_Info;
                             balance = model.Balance ?? 0;
                             subsidies = model.Subsidies ?? 0;
                             times = model.Times ?? 0;
@@ -1133,7 +1133,7 @@ namespace JALVIVIK.WinForms
                         isInsertOrUpdate = Convert.ToBoolean(this.grid.Rows[i].Cells["RowCheck"].EditedFormattedValue.ToString());
                         if (isInsertOrUpdate)
                         {
-                            CP.Models.Member_Info model = this.grid.Rows[i].DataBoundItem as CP.Models.Member_Info;
+                            JALVIVIK.Models.Member_Info model = this.grid.Rows[i].DataBoundItem as JALVIVIK.Models.Member_Info;
                             model.ModifyBy = CurrentUser.UserModel?.UserID;
                             model.ModifyDate = SysHelper.DateTimeFormat("yyyy-MM-dd HH:mm:ss.fff");
                             model.OperationType = 1;
@@ -1188,7 +1188,7 @@ namespace JALVIVIK.WinForms
                         isInsertOrUpdate = Convert.ToBoolean(this.grid.Rows[i].Cells["RowCheck"].EditedFormattedValue.ToString());
                         if (isInsertOrUpdate)
                         {
-                            CP.Models.Member_Info model = this.grid.Rows[i].DataBoundItem as CP.Models.Member_Info;
+                            JALVIVIK.Models.Member_Info model = this.grid.Rows[i].DataBoundItem as JALVIVIK.Models.Member_Info;
                             logList.Add(LogModel("批量改有效期", $"{model.MemberName}[{model.MemberCardNo}]原有效期：{model.Period:yyyy-MM-dd}，改有效期为：{this.dateOrderingMtealsTime.Value:yyyy-MM-dd}。"));
                             model.Period = this.dateOrderingMtealsTime.Value;
 
@@ -1230,7 +1230,7 @@ namespace JALVIVIK.WinForms
                         isInsertOrUpdate = Convert.ToBoolean(this.grid.Rows[i].Cells["RowCheck"].EditedFormattedValue.ToString());
                         if (isInsertOrUpdate)
                         {
-                            var model = this.grid.Rows[i].DataBoundItem as CP.Models.Member_Info;
+                            var model = this.grid.Rows[i].DataBoundItem as JALVIVIK.Models.Member_Info;
                             model.OperationType = 1;
                             model.IncDecAmount = 0;
                             model.IncDecSubsidies = 0;
@@ -1269,7 +1269,7 @@ namespace JALVIVIK.WinForms
                         isInsertOrUpdate = Convert.ToBoolean(this.grid.Rows[i].Cells["RowCheck"].EditedFormattedValue.ToString());
                         if (isInsertOrUpdate)
                         {
-                            CP.Models.Member_Info model = this.grid.Rows[i].DataBoundItem as CP.Models.Member_Info;
+                            JALVIVIK.Models.Member_Info model = this.grid.Rows[i].DataBoundItem as JALVIVIK.Models.Member_Info;
                             balance = model.Balance ?? 0;
                             subsidies = model.Subsidies ?? 0;
                             times = model.Times ?? 0;
@@ -1330,7 +1330,7 @@ namespace JALVIVIK.WinForms
                         isInsertOrUpdate = Convert.ToBoolean(this.grid.Rows[i].Cells["RowCheck"].EditedFormattedValue.ToString());
                         if (isInsertOrUpdate)
                         {
-                            CP.Models.Member_Info model = this.grid.Rows[i].DataBoundItem as CP.Models.Member_Info;
+                            JALVIVIK.Models.Member_Info model = this.grid.Rows[i].DataBoundItem as JALVIVIK.Models.Member_Info;
                             balance = model.Balance ?? 0;
                             subsidies = model.Subsidies ?? 0;
                             times = model.Times ?? 0;

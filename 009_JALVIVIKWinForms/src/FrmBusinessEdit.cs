@@ -1,5 +1,5 @@
-using CP.IWcfService;
-using CP.Models;
+using JALVIVIK.IWcfService;
+using JALVIVIK.Models;
 using JALVIVIK.WinUtils;
 using System;
 using System.Collections.Generic;
@@ -90,7 +90,7 @@ namespace JALVIVIK.WinForms
                     // The ID and ParentNode must be set before MyValidated. It skips the row whose
                     // ID matches, and a fresh GUID matches none, so every existing row is checked.
                     // It also compares the computed Node with ParentNode.
-                    value.ID = CP.Common.SysHelper.GetNewGuid();
+                    value.ID = JALVIVIK.Common.SysHelper.GetNewGuid();
                     value.ParentNode = ParentNode;
                     if (!MyValidated(value)) { return; }
 
@@ -198,7 +198,7 @@ namespace JALVIVIK.WinForms
             }
             // Node is taken from SysHelper.GetMinValue over the Node column of all rows. If it
             // equals ParentNode, the method returns false with no warning shown.
-            value.Node = (decimal)CP.Common.SysHelper.GetMinValue(dt, "Node");
+            value.Node = (decimal)JALVIVIK.Common.SysHelper.GetMinValue(dt, "Node");
             if (value.Node == value.ParentNode)
             {
                 return false;

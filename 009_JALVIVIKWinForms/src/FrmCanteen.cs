@@ -5,7 +5,6 @@ using System;
 using System.Text;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using JALVIVIK.IWcfService;
 

@@ -1,8 +1,8 @@
-using CP.Common;
-using CP.IWcfService;
-using CP.Models;
+using JALVIVIK.Common;
+using JALVIVIK.IWcfService;
+using JALVIVIK.Models;
 using JALVIVIK.WinUtils;
-using CP.Exporting;
+using JALVIVIK.Exporting;
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -480,21 +480,6 @@ namespace JALVIVIK.WinForms
             // Only the location changes, so the dialog is recentred on its screen after resizing.
             // On a 1080-pixel-high screen, expanding gives a top of 540 - 273 = 267.
             this.SetBounds(Screen.GetBounds(this).Width / 2 - this.Width / 2, Screen.GetBounds(this).Height / 2 - this.Height / 2, this.Width, this.Height, BoundsSpecified.Location);
-        }
-
-        /// <summary>
-        /// 资源释放
-        /// </summary>
-        /// <param name="disposing"></param>
-        protected override void Dispose(bool disposing)
-        {
-            // components holds designer-created objects. It is disposed only on an explicit
-            // dispose, not from a finalizer.
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

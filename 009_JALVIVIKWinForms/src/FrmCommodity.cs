@@ -180,7 +180,7 @@ namespace JALVIVIK.WinForms
                 var result = Create<ICommodityWcfService>().GetDataTable(queryWhere.ToString(), "t.CommodityNo asc", "", offset, limit, isAllPage, QueryField.ToString().Trim(','));
                 if (!string.IsNullOrEmpty(FileType))
                 {
-                    LoadingDataToFile(result.Item2, Text, fileType: FileType);
+                    LoadingDataToFile(result.Item2, Text, "", FileType);
                 }
                 else
                 {

@@ -3,6 +3,7 @@ using JALVIVIK.Exporting;
 using JALVIVIK.IWcfService;
 using JALVIVIK.Models;
 using JALVIVIK.WinUtils;
+using Sunny.UI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

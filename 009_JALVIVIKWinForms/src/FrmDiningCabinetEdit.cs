@@ -1,4 +1,3 @@
-using FKLib;
 using Sunny.UI;
 using System;
 using System.ComponentModel;

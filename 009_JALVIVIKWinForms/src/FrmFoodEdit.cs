@@ -29,7 +29,7 @@ namespace JALVIVIK.WinForms
         public FrmFoodEdit()
         {
             InitializeComponent();
-            IList<FoodType_Info> fuTree = Create<IFoodTypeWcfService>().GetListTree("ID,FoodTypeName,Node,ParentNode", "FoodType_Info", "1=1", "Node", "ParentNode");
+            DataTable fuTree = Create<IFoodTypeWcfService>().GetListTree("ID,FoodTypeName,Node,ParentNode", "FoodType_Info", "1=1", "Node", "ParentNode");
             this.BindingDataToComboBox(this.cbFoodTypeID, fuTree, "ID", "FoodTypeName", "Node", "ParentNode");
             this.pbFoodPic1.Click += new EventHandler(PbFoodPic_Click);
             this.pbFoodPic2.Click += new EventHandler(PbFoodPic_Click);

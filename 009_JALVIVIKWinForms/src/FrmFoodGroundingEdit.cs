@@ -10,7 +10,6 @@ using JALVIVIK.WinUtils;
 using JALVIVIK.Models;
 using JALVIVIK.IWcfService;
 using System.Drawing.Text;
-using FKLib;
 using Sunny.UI;
 using JALVIVIK.Exporting;
  

@@ -10,7 +10,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 

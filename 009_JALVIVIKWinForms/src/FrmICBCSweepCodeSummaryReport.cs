@@ -263,7 +263,7 @@ namespace JALVIVIK.WinForms
 
                 DataTable resultDT = Create<IReportWcfService>().GetReportByPage(
                  "GetSweepCodeEx", dateStart.Value, dateEnd.Value, queryWhereEx.ToString(), QueryField.ToString().Trim(','), queryWhere.ToString(),
-                  Orderby, Groupby, 0, 0, out RecordCount, false);
+                  Orderby, Groupby, 0, 0, ref RecordCount, false);
 
                 if (!string.IsNullOrEmpty(FileType))
                 {

@@ -10,7 +10,6 @@ using JALVIVIK.Exporting;
 
 using Sunny.UI;
 
-using FK.Common;
 using JALVIVIK.Common;
 using JALVIVIK.IWcfService;
 using JALVIVIK.Models;

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using JALVIVIK.WinUtils;
-using CP.Models ;
-using CP.IWcfService;
-using CP.Common;
+using JALVIVIK.Models ;
+using JALVIVIK.IWcfService;
+using JALVIVIK.Common;
 
 namespace JALVIVIK.WinForms
 {

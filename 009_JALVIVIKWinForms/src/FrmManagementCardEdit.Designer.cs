@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using CP.Models;
+using JALVIVIK.Models;
 using JALVIVIK.WinUtils;
 using Sunny.UI;
 

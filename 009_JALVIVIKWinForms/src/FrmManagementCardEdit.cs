@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using CP.Common;
-using CP.IWcfService;
-using CP.Models;
+using JALVIVIK.Common;
+using JALVIVIK.IWcfService;
+using JALVIVIK.Models;
 using JALVIVIK.WinUtils;
 using EVRIREX.DriveLib;
 
@@ -205,7 +205,7 @@ namespace JALVIVIK.WinForms
 
             // Duplicates are found by loading every management card and comparing card numbers as
             // exact strings.
-            var dt = Create<IManagementCardWcfService>().GetDataTable();
+            var dt = Create<IManagementCardWcfService>().GetDataTable("");
             var list = dt.ToList<ManagementCard_Info>();
 
             if (list != null)

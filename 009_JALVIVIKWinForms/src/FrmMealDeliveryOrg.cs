@@ -8,7 +8,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Sunny.UI;
-using Update.Utility;
 
 namespace JALVIVIK.WinForms {
     public partial class FrmMealDeliveryOrg : FrmPopup {

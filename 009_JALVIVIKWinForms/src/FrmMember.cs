@@ -4,9 +4,9 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CP.Common;
-using CP.IWcfService;
-using CP.Models;
+using JALVIVIK.Common;
+using JALVIVIK.IWcfService;
+using JALVIVIK.Models;
 using JALVIVIK.WinUtils;
 using Sunny.UI;
 
@@ -552,7 +552,7 @@ namespace JALVIVIK.WinForms
             {
                 if (M_frmAnchor == null)
                 {
-                    QueryConditions C_QueryConditions = new QueryConditions();
+                    QueryConditions C_QueryConditions = new QueryConditions(0);
                     C_QueryConditions.DoQuery += (s, ev) =>
                     {
                         if (M_frmAnchor?.Visible ?? false)

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using JALVIVIK.IWcfService;
 using JALVIVIK.Models;
 using JALVIVIK.WinUtils;
-using FKWinForms;
-using Interface.JFJ;
 using Sunny.UI;
 
 namespace JALVIVIK.WinForms

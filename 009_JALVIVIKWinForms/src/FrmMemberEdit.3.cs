@@ -2,7 +2,6 @@ using JALVIVIK.Common;
 using JALVIVIK.IWcfService;
 using JALVIVIK.Models;
 using JALVIVIK.WinUtils;
-using FKLib;
 using Sunny.UI;
 using System;
 using System.Collections.Generic;
@@ -456,7 +455,7 @@ namespace JALVIVIK.WinForms
                                 }
                                 if (cardLibraryModel?.CardSate == CardState.Dumped || sysParameters?.UseCardType != 1) //自定义卡不检查黑白名单
                                 {
-                                    blacks = new List<BWList_Info>() { Util.AddBlackList(MemberModel.ID, MemberModel.MemberCardNo) }; //添加/删除黑名单
+                                    blacks = new List<BWList_Info>() { Util.AddBlackList(MemberModel.ID, MemberModel.MemberCardNo, 1) }; //添加/删除黑名单
                                 }
                                 cards = new List<CardLibrary_Info>() { CreateCardLibrary(MemberModel.MemberCardSN, 1, txtCardNo.Text) };  //卡库信息
                             }

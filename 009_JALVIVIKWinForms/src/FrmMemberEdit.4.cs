@@ -615,7 +615,7 @@ namespace JALVIVIK.WinForms
                             XFCardFactory.Instance.UserName = MemberModel.MemberName;
                             // Period must have a value here; it is narrowed to a byte for the
                             // chip.
-                            XFCardFactory.Instance.LogOutTime = (byte)MemberModel.Period.Value;
+                            XFCardFactory.Instance.LogOutTime = MemberModel.Period.Value;
                             // The new chip starts with zero cash and zero subsidy.
                             XFCardFactory.Instance.Cash = 0;
                             XFCardFactory.Instance.Subsidy = 0;

@@ -4,11 +4,10 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using CP.Common;
-using CP.IWcfService;
-using CP.Models;
+using JALVIVIK.Common;
+using JALVIVIK.IWcfService;
+using JALVIVIK.Models;
 using JALVIVIK.WinUtils;
-using ExportMain;
 using EVRIREX.DriveLib;
 
 namespace JALVIVIK.WinForms

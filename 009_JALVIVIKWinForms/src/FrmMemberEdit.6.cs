@@ -9,9 +9,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using static FKLib.FKDevice;
 using static JALVIVIK.Common.SysHelper;
-using static JALVIVIK.Common.Base.Enums;
 
 namespace JALVIVIK.WinForms {
 
@@ -230,7 +228,7 @@ namespace JALVIVIK.WinForms {
                 var itemList = new List<object>();
                 itemList.AddRange(modes);
 
-                var frm = new FrmSelect(fieldList, itemList);
+                var frm = new FrmSelect(fieldList, itemList, false);
                 frm.Selected += (s, e) => {
                     MemberModel = s as Member_Info;
                     SetMemberInfoToControl();

@@ -1,7 +1,6 @@
 using JALVIVIK.Common;
 using JALVIVIK.Models;
 using JALVIVIK.WinUtils;
-using FKLib;
 using JALVIVIK.IWcfService;
 using Sunny.UI;
 using System;

@@ -5,6 +5,7 @@ namespace JALVIVIK.WinForms
     using JALVIVIK.IWcfService;
     using JALVIVIK.Models;
     using JALVIVIK.WinUtils;
+    using Sunny.UI;
     using System;
     using System.Collections.Generic;
     using System.Data;

@@ -1,6 +1,6 @@
-using CP.Common;
-using CP.IWcfService;
-using CP.Models;
+using JALVIVIK.Common;
+using JALVIVIK.IWcfService;
+using JALVIVIK.Models;
 using JALVIVIK.WinUtils;
 using System;
 using System.Collections.Generic;

@@ -381,7 +381,7 @@ namespace JALVIVIK.WinForms
                     }
                 }
                 #endregion
-                DataTable dt = Create<IReportWcfService>().GetReportByPage("GetMemberOrderFoodV2", dateStart.Value, dateEnd.Value,  queryWhereEx.ToString(), QueryField.ToString().Trim(new[] { ',' }), queryWhere.ToString(), Orderby, Groupby, offset, limit, out RecordCount, isTotalRows);
+                DataTable dt = Create<IReportWcfService>().GetReportByPage("GetMemberOrderFoodV2", dateStart.Value, dateEnd.Value,  queryWhereEx.ToString(), QueryField.ToString().Trim(new[] { ',' }), queryWhere.ToString(), Orderby, Groupby, offset, limit, ref RecordCount, isTotalRows);
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     if (dt.Columns.Contains("ROWNUMBER"))

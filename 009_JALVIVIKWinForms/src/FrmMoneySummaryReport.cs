@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 
 namespace JALVIVIK.WinForms
@@ -92,7 +91,7 @@ namespace JALVIVIK.WinForms
                 }
               
                 DataTable dt = Create<IReportWcfService>().GetReportByPage("GetMoneySummary", dateStart.Value, dateEnd.Value, queryWhereEx.ToString(), QueryField.ToString().Trim(','), queryWhere.ToString(), Orderby, Groupby,
-                    offset, limit, out RecordCount, isUsePage);
+                    offset, limit, ref RecordCount, isUsePage);
             
                 //导出文件表格
                 if (!string.IsNullOrEmpty(FileType))

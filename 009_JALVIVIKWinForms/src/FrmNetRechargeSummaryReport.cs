@@ -294,7 +294,7 @@ namespace JALVIVIK.WinForms
                 {
                     var extMsg = $"查询日期：{dateStart.Value:yyyy-MM-dd HH:mm:ss}~{dateEnd.Value:yyyy-MM-dd HH:mm:ss}||" +
                         $"{(TabC_Report.SelectedTab != null ? $"汇总方式：{TabC_Report.SelectedTab.Text}" : "")}";
-                    LoadingDataToFile(dt, this.Text, "", FileType, extMsg: extMsg);
+                    LoadingDataToFile(dt, this.Text, "", FileType, "", extMsg);
                 }
                 else if (!string.IsNullOrEmpty(PrintFileType))
                 {

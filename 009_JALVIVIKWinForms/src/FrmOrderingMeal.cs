@@ -6,7 +6,6 @@ using JALVIVIK.WinUtils;
 using JALVIVIK.Models;
 using JALVIVIK.IWcfService;
 using JALVIVIK.Common;
-using System.Reflection;
 
 namespace JALVIVIK.WinForms
 {

@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using CP.Common;
-using CP.Models;
+using JALVIVIK.Common;
+using JALVIVIK.Models;
 using JALVIVIK.WinUtils;
-using CP.IWcfService;
-using CP.Exporting;
+using JALVIVIK.IWcfService;
+using JALVIVIK.Exporting;
 using Sunny.UI;
 using EVRIREX.DriveLib;
 

@@ -401,7 +401,7 @@ namespace JALVIVIK.WinForms
                 #endregion 查询条件
 
                 var tblResult = Create<IReportWcfService>().GetReportByPage("GetRecharge", dateStart.Value, dateEnd.Value, queryWhereEx.ToString(), QueryField.ToString().Trim(','),
-                    queryWhere.ToString(), Orderby, Groupby, offset, limit, out RecordCount, isTurn);
+                    queryWhere.ToString(), Orderby, Groupby, offset, limit, ref RecordCount, isTurn);
 
                 if (tblResult != null && tblResult.Rows.Count > 0)
                 {
@@ -413,8 +413,9 @@ namespace JALVIVIK.WinForms
                         {
                             offset = limit + 1;
                             limit += Util.MaxLoadRowCount;
+                            int countTemp = 0;
                             var tempTable = Create<IReportWcfService>().GetReportByPage("GetRecharge", dateStart.Value, dateEnd.Value, queryWhereEx.ToString(), QueryField.ToString().Trim(','),
-                                queryWhere.ToString(), Orderby, Groupby, offset, limit, out int countTemp, isTurn);
+                                queryWhere.ToString(), Orderby, Groupby, offset, limit, ref countTemp, isTurn);
                             if (tempTable != null)
                             {
                                 if (tempTable.Rows.Count > 0)

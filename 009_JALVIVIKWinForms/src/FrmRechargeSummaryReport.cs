@@ -2,7 +2,6 @@ using JALVIVIK.Common;
 using JALVIVIK.IWcfService;
 using JALVIVIK.Models;
 using JALVIVIK.WinUtils;
-using FKLib;
 using Sunny.UI;
 using System;
 using System.Collections.Generic;

@@ -882,15 +882,15 @@ namespace JALVIVIK.WinForms
                 if (CountType.Equals("tabp_TimeName", StringComparison.OrdinalIgnoreCase) || CountType.Equals("tabp_TimeNamememberno", StringComparison.OrdinalIgnoreCase)
                     || CountType.Equals("tabp_TimeNamebusiness", StringComparison.OrdinalIgnoreCase) || CountType.Equals("tabp_TimeNameorg", StringComparison.OrdinalIgnoreCase) || CountType.Equals("tabp_dateTimeNamebusiness", StringComparison.OrdinalIgnoreCase))
                 {
-                    dt = Create<IReportWcfService>().GetReportByPage(tbName, dateStart.Value, dateEnd.Value.AddMonths(1), queryWhereEx.ToString(), QueryField.ToString().Trim(new char[] { ',' }), queryWhere.ToString(), Orderby, Groupby, 0, 0, out RecordCount, false);
+                    dt = Create<IReportWcfService>().GetReportByPage(tbName, dateStart.Value, dateEnd.Value.AddMonths(1), queryWhereEx.ToString(), QueryField.ToString().Trim(new char[] { ',' }), queryWhere.ToString(), Orderby, Groupby, 0, 0, ref RecordCount, false);
                 }
                 else
-                    dt = Create<IReportWcfService>().GetReportByPage(tbName, dateStart.Value, dateEnd.Value, queryWhereEx.ToString(), QueryField.ToString().Trim(new char[] { ',' }), queryWhere.ToString(), Orderby, Groupby, 0, 0, out RecordCount, false);
+                    dt = Create<IReportWcfService>().GetReportByPage(tbName, dateStart.Value, dateEnd.Value, queryWhereEx.ToString(), QueryField.ToString().Trim(new char[] { ',' }), queryWhere.ToString(), Orderby, Groupby, 0, 0, ref RecordCount, false);
 
                 if (!string.IsNullOrEmpty(FileType))
                 {
                     string conditionText = $"查询日期：{dateStart.Value:yyyy-MM-dd HH:mm:ss}~{dateEnd.Value:yyyy-MM-dd HH:mm:ss}||{(TabC_Report.SelectedTab != null ? "汇总方式：" + TabC_Report.SelectedTab.Text : "")}";
-                    LoadingDataToFile(dt, this.Text, "", FileType: FileType, conditionText: conditionText);
+                    LoadingDataToFile(dt, this.Text, "", FileType, "", conditionText);
                 }
                 else if (!string.IsNullOrEmpty(PrintFileType))
                 {

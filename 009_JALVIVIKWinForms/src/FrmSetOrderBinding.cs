@@ -9,7 +9,6 @@ using JALVIVIK.Common;
 using JALVIVIK.IWcfService;
 using JALVIVIK.Models;
 using JALVIVIK.WinUtils;
-using FKLib.WinFormControls;
 
 #endregion
 

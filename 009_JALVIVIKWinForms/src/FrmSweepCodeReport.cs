@@ -1,7 +1,6 @@
 using JALVIVIK.Common;
 using JALVIVIK.IWcfService;
 using JALVIVIK.Models;
-using JALVIVIK.WinForms.Models;
 using JALVIVIK.WinUtils;
 using Sunny.UI;
 using System;

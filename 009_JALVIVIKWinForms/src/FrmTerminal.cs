@@ -6,7 +6,6 @@ using JALVIVIK.Common;
 using JALVIVIK.WinUtils;
 using JALVIVIK.Models;
 using JALVIVIK.IWcfService;
-using System.Reflection;
 using Sunny.UI;
 
 namespace JALVIVIK.WinForms

@@ -1,7 +1,6 @@
 using JALVIVIK.Common;
 using JALVIVIK.Models;
 using JALVIVIK.WinUtils;
-using FKLib;
 using System;
 using System.Collections.Generic;
 using System.Linq;

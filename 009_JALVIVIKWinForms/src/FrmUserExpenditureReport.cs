@@ -323,7 +323,7 @@ namespace JALVIVIK.WinForms
                     string queryInfo = cbQueryDate.SelectedValue.IsNullOrEmptyEx() ? "查询日期：||" :
                         string.Format("查询日期：{0:yyyy-MM-dd HH:mm:ss}~{1:yyyy-MM-dd HH:mm:ss}||", dateStart.Value, dateEnd.Value);
 
-                    LoadingDataToFile(dt, Text, operatorInfo: "", fileType: FileType, queryInfo: queryInfo);
+                    LoadingDataToFile(dt, Text, "", FileType, "", queryInfo);
                 }
                 else if (!string.IsNullOrEmpty(PrintFileType))
                 {

@@ -5,10 +5,10 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CP.Common;
+using JALVIVIK.Common;
 using JALVIVIK.WinUtils;
-using CP.Models;
-using CP.IWcfService;
+using JALVIVIK.Models;
+using JALVIVIK.IWcfService;
 
 namespace JALVIVIK.WinForms
 {

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
-using JALVIVIK.Exporting.Excel;
 using Sunny.UI;
 using System.Text;
 using System.Data;

@@ -1,7 +1,7 @@
-using CP.Common;
-using CP.Exporting;
-using CP.IWcfService;
-using CP.Models;
+using JALVIVIK.Common;
+using JALVIVIK.Exporting;
+using JALVIVIK.IWcfService;
+using JALVIVIK.Models;
 using JALVIVIK.WinUtils;
 using Sunny.UI;
 using System;
@@ -207,7 +207,7 @@ namespace JALVIVIK.WinForms
 
                     DataRow dr = table.NewRow();
 
-                    dr["ID"] = CP.Common.SysHelper.GetNewGuid();
+                    dr["ID"] = JALVIVIK.Common.SysHelper.GetNewGuid();
                     dr["WeeklyFoodID"] = WeeklyFoodEntity?.ID ?? "";
                     dr["FoodDate"] = currDateTime.Value;
                     // DayOfWeek counts from Sunday as 0, so a Monday date stores "1".

@@ -1,5 +1,5 @@
-using CP.IWcfService;
-using CP.Models;
+using JALVIVIK.IWcfService;
+using JALVIVIK.Models;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -54,7 +54,7 @@ namespace JALVIVIK.WinForms
                     return;
                 }
                 bool flag = false;
-                var m = new CP.Models.WeeklyMenu_Info();
+                var m = new JALVIVIK.Models.WeeklyMenu_Info();
                 // Merchant, creator and creation time are set only for new records, never on
                 // update.
                 if (editModel == null)

@@ -5,9 +5,9 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using CP.Common;
-using CP.IWcfService;
-using CP.Models;
+using JALVIVIK.Common;
+using JALVIVIK.IWcfService;
+using JALVIVIK.Models;
 using JALVIVIK.WinUtils;
 
 namespace JALVIVIK.WinForms
@@ -178,6 +178,18 @@ namespace JALVIVIK.WinForms
                 this.pnlQC_04.Visible = true; this.lbQC_04.Text = "订单状态"; this.cbQC_04.TagString = "OrderState13";
                 this.pnlQC_05.Visible = true; this.lbQC_05.Text = "支付方式"; this.cbQC_05.TagString = "PayType13";
             }
+            else if (state == 15 || state == 16)
+            {//校园出入（取自 008：15 含进出标识，16 不含）
+                this.pnlOrgID.Visible = true; this.cbtOrgID.TagString = "OrgID";
+                if (CurrentUser.UserModel?.PermissionsType == 0 || CurrentUser.UserModel?.PermissionsType == 2)
+                {
+                    this.pnlBusinessID.Visible = true; this.cbtBusinessID.TagString = "BusinessID";
+                }
+                this.pnlQC_01.Visible = true; this.lbQC_01.Text = "卡级别"; this.cbQC_01.TagString = "CardType";
+                this.pnlQC_02.Visible = state == 15; this.lbQC_02.Text = "进出标识"; this.cbQC_02.TagString = "TimeNo";
+                this.pnlQC_04.Visible = true; this.lbQC_04.Text = "记录类型"; this.cbQC_04.TagString = "IsGreyRecord";
+                this.pnlQC_05.Visible = true; this.lbQC_05.Text = "采集方式"; this.cbQC_05.TagString = "CollectionType";
+            }
             // Must run last. Initialize binds only the panels made visible above and picks each
             // list by the tag set here.
             this.Initialize();
@@ -270,6 +282,8 @@ namespace JALVIVIK.WinForms
                     cbQC_02.BindingDataToComboBox(new List<KeyValuePair<string, string>>() { new KeyValuePair<string, string>("","全部"), new KeyValuePair<string, string>("0", "订餐扣费"), new KeyValuePair<string, string>("1", "取餐扣费") }, "key", "value");
                 else if (this.cbQC_02.TagString == "WorkingMode")
                     cbQC_02.BindingDataToComboBox(new List<KeyValuePair<string, string>>() { new KeyValuePair<string, string>("","全部"), new KeyValuePair<string, string>("1", " 计时"), new KeyValuePair<string, string>("2", " 计量") }, "key", "value");
+                else if (this.cbQC_02.TagString == "TimeNo")
+                    cbQC_02.BindingDataToComboBox(new List<KeyValuePair<string, string>>() { new KeyValuePair<string, string>("", "全部"), new KeyValuePair<string, string>("1", "上学"), new KeyValuePair<string, string>("2", "放学") }, "key", "value");
                 else if (this.cbQC_02.TagString == "OrderType")
                     cbQC_02.BindingDataToComboBox(new List<KeyValuePair<string, string>>() { new KeyValuePair<string, string>("","全部"), new KeyValuePair<string, string>("0", "微信"), new KeyValuePair<string, string>("1", "刷卡"), new KeyValuePair<string, string>("2", "离线")}, "key", "value");
                 cbQC_02.SelectedIndex = 0;

@@ -1,5 +1,4 @@
 using JALVIVIK.Common;
-using JALVIVIK.WinModel;
 using FastReport;
 using Sunny.UI;
 using Sunny.UI.Extension;

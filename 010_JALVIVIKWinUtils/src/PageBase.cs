@@ -298,7 +298,7 @@ namespace JALVIVIK.WinUtils
         {
             Util.BindingDataToComboBox(cb, dataSource, valueFiled, displayMember);
         }
-        protected void BindingDataToComboBox(UIComboBox cb, IEnumerable dataSource, string valueFiled, string displayMember)
+        protected void BindingDataToComboBox(UIComboBox cb, IEnumerable dataSource, string valueFiled = "Key", string displayMember = "Value")
         {
             Util.BindingDataToComboBox(cb, dataSource, valueFiled, displayMember);
         }

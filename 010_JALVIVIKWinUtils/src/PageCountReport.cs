@@ -1,11 +1,8 @@
 using JALVIVIK.Exporting;
 using JALVIVIK.IWcfService;
 using JALVIVIK.Models;
-using JALVIVIK.Services;
 using FastReport;
 using FastReport.Data;
-using FastReport.Export.Pdf;
-using FKLib;
 using Sunny.UI;
 using System;
 using System.Collections.Generic;

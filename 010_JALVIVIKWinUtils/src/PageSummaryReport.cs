@@ -1,6 +1,5 @@
 using JALVIVIK.Common;
 using FastReport;
-using FastReport.Export.Pdf;
 using Sunny.UI;
 using System;
 using System.Collections.Generic;

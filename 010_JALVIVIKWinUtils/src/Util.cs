@@ -1,5 +1,5 @@
-using CP.Common;
-using CP.Models;
+using JALVIVIK.Common;
+using JALVIVIK.Models;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -10,6 +10,7 @@ using FastReport;
 using FastReport.Data;
 using System.Linq;
 using FastReport.Barcode;
+using Report = FastReport.Report;
 
 namespace JALVIVIK.WinUtils
 {
@@ -308,7 +309,7 @@ namespace JALVIVIK.WinUtils
         /// <returns></returns>
         public static Recharge_Info CreateRechargeInfo(string id, string memberid, string membercardno, decimal? realamount, decimal? amount, decimal? balance, decimal? subsidies,
             decimal? giftbalance, int? times, int? surplustimes, decimal? servicefee, int? rechagemodel, int? chargetype, int? recordtype, string rechagetype, string fundssource, string businesstype,
-            string orderid, string cardtype, int? serialno, string remarks, string terminalno = "")
+            string orderid, string cardtype, int? serialno, string remarks = "", string terminalno = "")
         {
             int isEnable = 1;
             System.Threading.Thread.Sleep(1);

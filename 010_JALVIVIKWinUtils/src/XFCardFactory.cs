@@ -6,6 +6,17 @@ namespace JALVIVIK.WinUtils
         public static byte AreaNO { get; set; } = 10;
         public static string Password { get; set; } = "FFFFFFFFFFFF";
 
+        /// <summary>
+        /// 读卡器蜂鸣提示（Beep 的次数）
+        /// </summary>
+        public static class MsgTip
+        {
+            /// <summary>
+            /// 成功提示：响一声
+            /// </summary>
+            public const int Indicating_success = 1;
+        }
+
         private static EVRIREX.DriveLib.XFCard g_xfCard = null;
         private static readonly object locker = new object();
         public static EVRIREX.DriveLib.XFCard Instance

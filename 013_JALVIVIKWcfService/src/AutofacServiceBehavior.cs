@@ -6,7 +6,7 @@ using System.ServiceModel.Dispatcher;
 
 namespace JALVIVIK.WcfService
 {
-    public class AutofacServiceBehavior : Attribute, IServiceBehavior
+    public class AutofacServiceBehaviorAttribute : System.Attribute, IServiceBehavior
     {
         public void AddBindingParameters(ServiceDescription serviceDescription, System.ServiceModel.ServiceHostBase serviceHostBase, Collection<ServiceEndpoint> endpoints, BindingParameterCollection bindingParameters)
         {

@@ -1,6 +1,6 @@
-using CP.IBll;
-using CP.IWcfService;
-using CP.Models;
+using JALVIVIK.IBll;
+using JALVIVIK.IWcfService;
+using JALVIVIK.Models;
 using System;
 using System.Collections.Generic;
 using System.Data;

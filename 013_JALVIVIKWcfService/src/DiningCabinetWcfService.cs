@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using CP.IWcfService;
+using JALVIVIK.IWcfService;
 using System.ServiceModel;
-using CP.IBll;
-using CP.Models;
+using JALVIVIK.IBll;
+using JALVIVIK.Models;
 using System.Data;
 
 namespace JALVIVIK.WcfService

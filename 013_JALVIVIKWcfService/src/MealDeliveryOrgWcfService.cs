@@ -4,7 +4,6 @@ using System.ServiceModel;
 using JALVIVIK.Models;
 using JALVIVIK.IBll;
 using JALVIVIK.IWcfService;
-using JALVIVIK.WcfService.Log;
 using System.Data;
 
 namespace JALVIVIK.WcfService

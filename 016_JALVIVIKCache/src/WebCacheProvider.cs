@@ -27,7 +27,7 @@ namespace JALVIVIK.Cache
                         value,
                         null,
                         DateTime.Now.AddYears(10),
-                        Cache.NoSlidingExpiration,
+                        System.Web.Caching.Cache.NoSlidingExpiration,
                         CacheItemPriority.High,
                         null);
                 }

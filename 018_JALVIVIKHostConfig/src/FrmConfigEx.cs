@@ -224,7 +224,7 @@ namespace JALVIVIK.HostConfig {
 
             ConfigurationHelper.GetInstance().SetAppSettingsValueFromObject<AppConfig>(appConfig);
             // The connection string is rebuilt from the edited parts rather than edited in place.
-            ConfigurationHelper.GetInstance().SetConnectionStringsValue("DefDbConnStr", appConfig.GetConnStr(), "MsSql");
+            ConfigurationHelper.GetInstance().SetConnectionStringsValue("DefDbConnStr", appConfig.GetConnStr(), string.IsNullOrEmpty(appConfig.ProviderName) ? "MsSql" : appConfig.ProviderName);
 
             MessageBox.Show("保存成功");
         }

@@ -24,7 +24,7 @@ namespace JALVIVIK.Pay.GTDreamLife
         {
             // Exchanges an auth code for a token, caches the whole response under the openId so
             // RefreshToken can find it later, and returns null on any non-"0" code.
-            const string OAuth_Token_Url = "https://opengw.gtdreamlife.com/open/oauth/token";
+            string OAuth_Token_Url = SysHelper.GetAppSettingsValue("GTDreamLifeUrl", "https://opengw.gtdreamlife.com") + "/open/oauth/token";
             var formData = new Dictionary<string, object>
             {
                 ["appId"] = appId,
@@ -53,7 +53,7 @@ namespace JALVIVIK.Pay.GTDreamLife
         /// <returns></returns>
         public static AccessTokenModel RefreshToken(string appId, string secret, string openId)
         {
-            const string OAuth_Token_Refresh_Url = "https://opengw.gtdreamlife.com/open/oauth/token/refresh";
+            string OAuth_Token_Refresh_Url = SysHelper.GetAppSettingsValue("GTDreamLifeUrl", "https://opengw.gtdreamlife.com") + "/open/oauth/token/refresh";
             var oAuthToken = _cache.GetCache<AccessTokenResponse<AccessTokenModel>>(m_cacheKey + openId);
             if (oAuthToken == null)
             {

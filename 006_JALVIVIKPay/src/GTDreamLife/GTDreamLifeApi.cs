@@ -72,7 +72,7 @@ namespace JALVIVIK.Pay.GTDreamLife
         /// <returns></returns>
         public PayData GetAccessToken(string code)
         {
-            const string OAuth_Token_Url = "https://opengw.gtdreamlife.com/open/oauth/token";
+            string OAuth_Token_Url = SysHelper.GetAppSettingsValue("GTDreamLifeUrl", "https://opengw.gtdreamlife.com") + "/open/oauth/token";
             PayData param = new PayData();
             param.SetValue("appId", AppId);
             param.SetValue("appSecret", AppSecret);
@@ -87,7 +87,7 @@ namespace JALVIVIK.Pay.GTDreamLife
         /// <returns></returns>
         public PayData RefreshToken(string refreshToken)
         {
-            const string Refresh_Url = "https://opengw.gtdreamlife.com/open/oauth/token/refresh";
+            string Refresh_Url = SysHelper.GetAppSettingsValue("GTDreamLifeUrl", "https://opengw.gtdreamlife.com") + "/open/oauth/token/refresh";
             PayData param = new PayData();
             param.SetValue("appId", AppId);
             param.SetValue("appSecret", AppSecret);
@@ -101,7 +101,7 @@ namespace JALVIVIK.Pay.GTDreamLife
         /// <returns></returns>
         public PayData GetUserWxOpenId(string accessToken, string openId, string projectId)
         {
-            const string Url = "https://opengw.gtdreamlife.com/open/open/user/getUserWxOpenId";
+            string Url = SysHelper.GetAppSettingsValue("GTDreamLifeUrl", "https://opengw.gtdreamlife.com") + "/open/open/user/getUserWxOpenId";
             PayData param = new PayData();
             param.SetValue("appId", AppId);
             param.SetValue("accessToken", accessToken);
@@ -116,7 +116,7 @@ namespace JALVIVIK.Pay.GTDreamLife
         /// <returns></returns>
         public PayData GetUserV1(string accessToken, string openId)
         {
-            const string Url = "https://opengw.gtdreamlife.com/open/open/user/v1";
+            string Url = SysHelper.GetAppSettingsValue("GTDreamLifeUrl", "https://opengw.gtdreamlife.com") + "/open/open/user/v1";
             PayData param = new PayData();
             param.SetValue("appId", AppId);
             param.SetValue("accessToken", accessToken);
@@ -130,7 +130,7 @@ namespace JALVIVIK.Pay.GTDreamLife
         /// <returns></returns>
         public PayData GetUserPhone(string accessToken, string openId)
         {
-            const string Url = "https://opengw.gtdreamlife.com/open/open/user/getPhone";
+            string Url = SysHelper.GetAppSettingsValue("GTDreamLifeUrl", "https://opengw.gtdreamlife.com") + "/open/open/user/getPhone";
             PayData param = new PayData();
             param.SetValue("appId", AppId);
             param.SetValue("accessToken", accessToken);
@@ -144,7 +144,7 @@ namespace JALVIVIK.Pay.GTDreamLife
         /// <returns></returns>
         public PayData GetUserHouse(string accessToken, string openId, string communityId = "")
         {
-            const string Url = "https://opengw.gtdreamlife.com/open/open/user/getUserHouse";
+            string Url = SysHelper.GetAppSettingsValue("GTDreamLifeUrl", "https://opengw.gtdreamlife.com") + "/open/open/user/getUserHouse";
             PayData param = new PayData();
             param.SetValue("appId", AppId);
             param.SetValue("accessToken", accessToken);

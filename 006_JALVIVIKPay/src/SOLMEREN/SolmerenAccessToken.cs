@@ -13,10 +13,10 @@ namespace JALVIVIK.Pay.SOLMEREN
     {
         private const string m_cacheKey = "SolmerenAccessToken_";
         //OAuth授权码URL
-        private const string OAuth_Code_Url = "https://openbank.abchina.com/OAuthServer/OAuth/Authorize";
+        private static readonly string OAuth_Code_Url = SysHelper.GetAppSettingsValue("AbcOpenBankUrl", "https://openbank.abchina.com") + "/OAuthServer/OAuth/Authorize";
 
         //OAuth访问令牌URL
-        private const string OAuth_Token_Url = "https://openbank.abchina.com/OAuthServer/OAuth/Token";
+        private static readonly string OAuth_Token_Url = SysHelper.GetAppSettingsValue("AbcOpenBankUrl", "https://openbank.abchina.com") + "/OAuthServer/OAuth/Token";
         private static ICache _cache = Cache.Instance;
 
         public SolmerenAccessToken()

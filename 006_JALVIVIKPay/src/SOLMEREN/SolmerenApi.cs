@@ -148,7 +148,7 @@ namespace JALVIVIK.Pay.SOLMEREN
         /// </summary>
         public string GetKetUserinfoV1(string accessToken)
         {
-            string url = "https://openbank.abchina.com/GateWay/openabc/api/ket/userinfo/v1";
+            string url = SysHelper.GetAppSettingsValue("AbcOpenBankUrl", "https://openbank.abchina.com") + "/GateWay/openabc/api/ket/userinfo/v1";
             Dictionary<string, object> headers = new Dictionary<string, object>()
             {
                {"Authorization","Bearer "+accessToken},
@@ -161,7 +161,7 @@ namespace JALVIVIK.Pay.SOLMEREN
         /// </summary>
         public string GetKetCardlistV1( string accessToken)
         {
-            string url = "https://openbank.abchina.com/GateWay/openabc/api/ket/cardlist/v1";
+            string url = SysHelper.GetAppSettingsValue("AbcOpenBankUrl", "https://openbank.abchina.com") + "/GateWay/openabc/api/ket/cardlist/v1";
             Dictionary<string, object> headers = new Dictionary<string, object>()
             {
                {"Authorization","Bearer "+accessToken},

@@ -1,0 +1,17 @@
+using System;
+using System.Runtime.Serialization;
+
+
+namespace JALVIVIK.Pay
+{
+	[Serializable]
+	[DataContract]
+    public class B2cOrderQueryResponseV1 : IcbcResponse
+    {  
+		[DataMember]
+        public string common_ret_info { get; set; }
+
+		[DataMember]
+        public string trade_ret_info { get; set; }
+    }
+}

@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Runtime.Serialization;
+using JALVIVIK.Attribute;
+using JALVIVIK.Common;
+
+namespace JALVIVIK.Models
+{
+    /// <summary>
+    /// 区域信息
+    /// </summary>
+    [Serializable]
+    [DataContract]
+    [TableName("Area_Info")]
+    public class Area_Info : AbsModel
+    {
+        /// <summary>
+        /// 区域编号
+        /// </summary>
+        [DataMember, TableColumn]
+        public string AreaNo { get; set; }
+
+        /// <summary>
+        /// 区域名称
+        /// </summary>
+        [DataMember, TableColumn]
+        public string AreaName { get; set; }
+
+        /// <summary>
+        /// 区域范围
+        /// </summary>
+        [DataMember, TableColumn]
+        public string RegionalScope { get; set; }
+
+        /// <summary>
+        /// 节点
+        /// </summary>
+        [DataMember, TableColumn]
+        public decimal? Node { get; set; }
+
+        /// <summary>
+        /// 父节点
+        /// </summary>
+        [DataMember, TableColumn]
+        public decimal? ParentNode { get; set; }
+
+        /// <summary>
+        /// 操作类型
+        /// </summary>
+        [DataMember, TableColumn]
+        public int? OperationType { get; set; }
+
+        /// <summary>
+        /// 操作员
+        /// </summary>
+        [DataMember, TableColumn, ForeignKey("Admin_Info", "AdminName as OperatorName", "ID", "", "op")]
+        public string ModifyBy { get; set; }
+
+        /// <summary>
+        /// 操作员姓名
+        /// </summary>
+        [DataMember]
+        public string OperatorName { get; set; }
+
+        /// <summary>
+        /// 创建人
+        /// </summary>
+        [DataMember, TableColumn]
+        public string CreateBy { get; set; }
+
+        /// <summary>
+        /// 创建时间
+        /// </summary>
+        [DataMember, TableColumn]
+        public DateTime? CreateDate { get; set; }
+
+        /// <summary>
+        /// 状态：0禁用 1启用
+        /// </summary>
+        [DataMember, TableColumn]
+        public int? IsEnabled { get; set; }
+
+        /// <summary>
+        /// 商户ID
+        /// </summary>
+        [DataMember, TableColumn]
+        public string MerchantID { get; set; }
+
+        /// <summary>
+        /// 操作时间
+        /// </summary>
+        [DataMember, TableColumn]
+        public DateTime? ModifyDate { get; set; }
+
+        /// <summary>
+        /// 备注
+        /// </summary>
+        [DataMember, TableColumn]
+        public string Remarks { get; set; }
+
+        /// <summary>
+        /// 数据表转实体列表
+        /// </summary>
+        public static List<Area_Info> ToList(DataTable dt)
+        {
+            return ModelConverter.ToList<Area_Info>(dt);
+        }
+    }
+}

@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Runtime.Serialization;
+using JALVIVIK.Attribute;
+using JALVIVIK.Common;
+
+namespace JALVIVIK.Models
+{
+    /// <summary>
+    /// 食堂菜单发布人员
+    /// </summary>
+    [Serializable]
+    [DataContract]
+    [TableName("CanteenMenuUserlist_Info")]
+    public class CanteenMenuUserlist_Info : AbsModel
+    {
+        /// <summary>
+        /// 食堂菜单ID
+        /// </summary>
+        [DataMember, TableColumn]
+        public string CanteenMenuID { get; set; }
+
+        /// <summary>
+        /// 人员ID
+        /// </summary>
+        [DataMember, TableColumn]
+        public string MemberID { get; set; }
+
+        /// <summary>
+        /// 创建人
+        /// </summary>
+        [DataMember, TableColumn]
+        public string CreateBy { get; set; }
+
+        /// <summary>
+        /// 创建时间
+        /// </summary>
+        [DataMember, TableColumn]
+        public DateTime? CreateDate { get; set; }
+
+        /// <summary>
+        /// 操作员
+        /// </summary>
+        [DataMember, TableColumn, ForeignKey("Admin_Info", "AdminName as OperatorName", "ID", "", "op")]
+        public string ModifyBy { get; set; }
+
+        /// <summary>
+        /// 操作时间
+        /// </summary>
+        [DataMember, TableColumn]
+        public DateTime? ModifyDate { get; set; }
+
+        /// <summary>
+        /// 状态：0禁用 1启用
+        /// </summary>
+        [DataMember, TableColumn]
+        public int? IsEnabled { get; set; }
+
+        /// <summary>
+        /// 备注
+        /// </summary>
+        [DataMember, TableColumn]
+        public string Remarks { get; set; }
+
+        /// <summary>
+        /// 商户ID
+        /// </summary>
+        [DataMember, TableColumn]
+        public string MerchantID { get; set; }
+
+        /// <summary>
+        /// 操作员姓名
+        /// </summary>
+        [DataMember]
+        public string OperatorName { get; set; }
+
+        /// <summary>
+        /// 数据表转实体列表
+        /// </summary>
+        public static List<CanteenMenuUserlist_Info> ToList(DataTable dt)
+        {
+            return ModelConverter.ToList<CanteenMenuUserlist_Info>(dt);
+        }
+    }
+}

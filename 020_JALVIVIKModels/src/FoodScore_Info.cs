@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Runtime.Serialization;
+using JALVIVIK.Attribute;
+using JALVIVIK.Common;
+
+namespace JALVIVIK.Models
+{
+    /// <summary>
+    /// 菜品评价
+    /// </summary>
+    [Serializable]
+    [DataContract]
+    [TableName("FoodScore_Info")]
+    public class FoodScore_Info : AbsModel
+    {
+        [DataMember, TableColumn]
+        public string MemberID { get; set; }
+
+        [DataMember, TableColumn]
+        public string FoodGroundingID { get; set; }
+
+        /// <summary>
+        /// 满意度
+        /// </summary>
+        [DataMember, TableColumn]
+        public int? Satisfaction { get; set; }
+
+        /// <summary>
+        /// 评价
+        /// </summary>
+        [DataMember, TableColumn]
+        public string DishEvaluation { get; set; }
+
+        [DataMember, TableColumn]
+        public string UploadPic1 { get; set; }
+
+        [DataMember, TableColumn]
+        public string UploadPic2 { get; set; }
+
+        [DataMember, TableColumn]
+        public string UploadPic3 { get; set; }
+
+        /// <summary>
+        /// 状态：0禁用 1启用
+        /// </summary>
+        [DataMember, TableColumn]
+        public int? IsEnabled { get; set; }
+
+        /// <summary>
+        /// 创建人
+        /// </summary>
+        [DataMember, TableColumn]
+        public string CreateBy { get; set; }
+
+        /// <summary>
+        /// 创建时间
+        /// </summary>
+        [DataMember, TableColumn]
+        public DateTime? CreateDate { get; set; }
+
+        /// <summary>
+        /// 操作员
+        /// </summary>
+        [DataMember, TableColumn, ForeignKey("Admin_Info", "AdminName as OperatorName", "ID", "", "op")]
+        public string ModifyBy { get; set; }
+
+        /// <summary>
+        /// 操作时间
+        /// </summary>
+        [DataMember, TableColumn]
+        public DateTime? ModifyDate { get; set; }
+
+        /// <summary>
+        /// 备注
+        /// </summary>
+        [DataMember, TableColumn]
+        public string Remarks { get; set; }
+
+        /// <summary>
+        /// 商户ID
+        /// </summary>
+        [DataMember, TableColumn]
+        public string MerchantID { get; set; }
+
+        /// <summary>
+        /// 操作员姓名
+        /// </summary>
+        [DataMember]
+        public string OperatorName { get; set; }
+
+        /// <summary>
+        /// 数据表转实体列表
+        /// </summary>
+        public static List<FoodScore_Info> ToList(DataTable dt)
+        {
+            return ModelConverter.ToList<FoodScore_Info>(dt);
+        }
+    }
+}

@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Runtime.Serialization;
+using JALVIVIK.Attribute;
+using JALVIVIK.Common;
+
+namespace JALVIVIK.Models
+{
+    /// <summary>
+    /// 菜品类别
+    /// </summary>
+    [Serializable]
+    [DataContract]
+    [TableName("FoodType_Info")]
+    public class FoodType_Info : AbsModel
+    {
+        /// <summary>
+        /// 菜品系列编号
+        /// </summary>
+        [DataMember, TableColumn]
+        public string FoodTypeNo { get; set; }
+
+        /// <summary>
+        /// 所属系列
+        /// </summary>
+        [DataMember, TableColumn]
+        public string FoodTypeName { get; set; }
+
+        /// <summary>
+        /// 详细介绍
+        /// </summary>
+        [DataMember, TableColumn]
+        public string FoodTypeDetailed { get; set; }
+
+        /// <summary>
+        /// 节点
+        /// </summary>
+        [DataMember, TableColumn]
+        public decimal? Node { get; set; }
+
+        /// <summary>
+        /// 父节点
+        /// </summary>
+        [DataMember, TableColumn]
+        public decimal? ParentNode { get; set; }
+
+        /// <summary>
+        /// 操作类型
+        /// </summary>
+        [DataMember, TableColumn]
+        public int? OperationType { get; set; }
+
+        /// <summary>
+        /// 操作员
+        /// </summary>
+        [DataMember, TableColumn, ForeignKey("Admin_Info", "AdminName as OperatorName", "ID", "", "op")]
+        public string ModifyBy { get; set; }
+
+        /// <summary>
+        /// 操作员姓名
+        /// </summary>
+        [DataMember]
+        public string OperatorName { get; set; }
+
+        /// <summary>
+        /// 创建人
+        /// </summary>
+        [DataMember, TableColumn]
+        public string CreateBy { get; set; }
+
+        /// <summary>
+        /// 创建时间
+        /// </summary>
+        [DataMember, TableColumn]
+        public DateTime? CreateDate { get; set; }
+
+        /// <summary>
+        /// 状态：0禁用 1启用
+        /// </summary>
+        [DataMember, TableColumn]
+        public int? IsEnabled { get; set; }
+
+        /// <summary>
+        /// 商户ID
+        /// </summary>
+        [DataMember, TableColumn]
+        public string MerchantID { get; set; }
+
+        /// <summary>
+        /// 操作时间
+        /// </summary>
+        [DataMember, TableColumn]
+        public DateTime? ModifyDate { get; set; }
+
+        /// <summary>
+        /// 备注
+        /// </summary>
+        [DataMember, TableColumn]
+        public string Remarks { get; set; }
+
+        /// <summary>
+        /// 数据表转实体列表
+        /// </summary>
+        public static List<FoodType_Info> ToList(DataTable dt)
+        {
+            return ModelConverter.ToList<FoodType_Info>(dt);
+        }
+    }
+}

@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Runtime.Serialization;
+using JALVIVIK.Attribute;
+using JALVIVIK.Common;
+
+namespace JALVIVIK.Models
+{
+    /// <summary>
+    /// 积分流水
+    /// </summary>
+    [Serializable]
+    [DataContract]
+    [TableName("IntegralRecord_Info")]
+    public class IntegralRecord_Info : AbsModel
+    {
+        [DataMember, TableColumn]
+        public string MemberID { get; set; }
+
+        /// <summary>
+        /// 卡号
+        /// </summary>
+        [DataMember, TableColumn]
+        public string MemberCardNo { get; set; }
+
+        /// <summary>
+        /// 终端号
+        /// </summary>
+        [DataMember, TableColumn]
+        public string TerminalNo { get; set; }
+
+        /// <summary>
+        /// 机器序列号
+        /// </summary>
+        [DataMember, TableColumn]
+        public string TerminalCode { get; set; }
+
+        /// <summary>
+        /// 积分值
+        /// </summary>
+        [DataMember, TableColumn]
+        public int? Integral { get; set; }
+
+        /// <summary>
+        /// 剩余积分
+        /// </summary>
+        [DataMember, TableColumn]
+        public int? SurpIntegral { get; set; }
+
+        /// <summary>
+        /// 增减模式
+        /// </summary>
+        [DataMember, TableColumn]
+        public int? IncDec { get; set; }
+
+        /// <summary>
+        /// 积分来源
+        /// </summary>
+        [DataMember, TableColumn]
+        public int? IntegralSource { get; set; }
+
+        /// <summary>
+        /// 创建时间
+        /// </summary>
+        [DataMember, TableColumn]
+        public DateTime? CreateDate { get; set; }
+
+        /// <summary>
+        /// 备注
+        /// </summary>
+        [DataMember, TableColumn]
+        public string Remarks { get; set; }
+
+        /// <summary>
+        /// 操作员
+        /// </summary>
+        [DataMember, TableColumn, ForeignKey("Admin_Info", "AdminName as OperatorName", "ID", "", "op")]
+        public string ModifyBy { get; set; }
+
+        /// <summary>
+        /// 商户ID
+        /// </summary>
+        [DataMember, TableColumn]
+        public string MerchantID { get; set; }
+
+        /// <summary>
+        /// 状态：0禁用 1启用
+        /// </summary>
+        [DataMember, TableColumn]
+        public int? IsEnabled { get; set; }
+
+        /// <summary>
+        /// 创建人
+        /// </summary>
+        [DataMember, TableColumn]
+        public string CreateBy { get; set; }
+
+        /// <summary>
+        /// 操作时间
+        /// </summary>
+        [DataMember, TableColumn]
+        public DateTime? ModifyDate { get; set; }
+
+        /// <summary>
+        /// 操作员姓名
+        /// </summary>
+        [DataMember]
+        public string OperatorName { get; set; }
+
+        /// <summary>
+        /// 数据表转实体列表
+        /// </summary>
+        public static List<IntegralRecord_Info> ToList(DataTable dt)
+        {
+            return ModelConverter.ToList<IntegralRecord_Info>(dt);
+        }
+    }
+}

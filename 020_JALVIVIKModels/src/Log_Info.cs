@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Runtime.Serialization;
+using JALVIVIK.Attribute;
+using JALVIVIK.Common;
+
+namespace JALVIVIK.Models
+{
+    /// <summary>
+    /// 操作日志
+    /// </summary>
+    [Serializable]
+    [DataContract]
+    [TableName("Log_Info")]
+    public class Log_Info : AbsModel
+    {
+        /// <summary>
+        /// 日志类型
+        /// </summary>
+        [DataMember, TableColumn]
+        public string LogType { get; set; }
+
+        /// <summary>
+        /// 日志对象
+        /// </summary>
+        [DataMember, TableColumn]
+        public string LogObject { get; set; }
+
+        /// <summary>
+        /// 日志内容
+        /// </summary>
+        [DataMember, TableColumn]
+        public string LogContent { get; set; }
+
+        /// <summary>
+        /// 客户端IP
+        /// </summary>
+        [DataMember, TableColumn]
+        public string LogIP { get; set; }
+
+        /// <summary>
+        /// 客户端名
+        /// </summary>
+        [DataMember, TableColumn]
+        public string LogHostName { get; set; }
+
+        /// <summary>
+        /// 日志性质
+        /// </summary>
+        [DataMember, TableColumn]
+        public int? LogNature { get; set; }
+
+        /// <summary>
+        /// 操作员
+        /// </summary>
+        [DataMember, TableColumn, ForeignKey("Admin_Info", "AdminName as OperatorName", "ID", "", "op")]
+        public string ModifyBy { get; set; }
+
+        /// <summary>
+        /// 操作员姓名
+        /// </summary>
+        [DataMember]
+        public string OperatorName { get; set; }
+
+        /// <summary>
+        /// 创建人
+        /// </summary>
+        [DataMember, TableColumn]
+        public string CreateBy { get; set; }
+
+        /// <summary>
+        /// 创建时间
+        /// </summary>
+        [DataMember, TableColumn]
+        public DateTime? CreateDate { get; set; }
+
+        /// <summary>
+        /// 状态：0禁用 1启用
+        /// </summary>
+        [DataMember, TableColumn]
+        public int? IsEnabled { get; set; }
+
+        /// <summary>
+        /// 商户ID
+        /// </summary>
+        [DataMember, TableColumn]
+        public string MerchantID { get; set; }
+
+        /// <summary>
+        /// 操作时间
+        /// </summary>
+        [DataMember, TableColumn]
+        public DateTime? ModifyDate { get; set; }
+
+        /// <summary>
+        /// 备注
+        /// </summary>
+        [DataMember, TableColumn]
+        public string Remarks { get; set; }
+
+        /// <summary>
+        /// 数据表转实体列表
+        /// </summary>
+        public static List<Log_Info> ToList(DataTable dt)
+        {
+            return ModelConverter.ToList<Log_Info>(dt);
+        }
+    }
+}

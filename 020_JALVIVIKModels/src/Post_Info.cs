@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Runtime.Serialization;
+using JALVIVIK.Attribute;
+using JALVIVIK.Common;
+
+namespace JALVIVIK.Models
+{
+    /// <summary>
+    /// 职务
+    /// </summary>
+    [Serializable]
+    [DataContract]
+    [TableName("Post_Info")]
+    public class Post_Info : AbsModel
+    {
+        /// <summary>
+        /// 职务编号
+        /// </summary>
+        [DataMember, TableColumn]
+        public string PostNo { get; set; }
+
+        /// <summary>
+        /// 职务
+        /// </summary>
+        [DataMember, TableColumn]
+        public string PostName { get; set; }
+
+        /// <summary>
+        /// 节点
+        /// </summary>
+        [DataMember, TableColumn]
+        public decimal? Node { get; set; }
+
+        /// <summary>
+        /// 父节点
+        /// </summary>
+        [DataMember, TableColumn]
+        public decimal? ParentNode { get; set; }
+
+        /// <summary>
+        /// 操作类型
+        /// </summary>
+        [DataMember, TableColumn]
+        public int? OperationType { get; set; }
+
+        /// <summary>
+        /// 操作员
+        /// </summary>
+        [DataMember, TableColumn, ForeignKey("Admin_Info", "AdminName as OperatorName", "ID", "", "op")]
+        public string ModifyBy { get; set; }
+
+        /// <summary>
+        /// 操作员姓名
+        /// </summary>
+        [DataMember]
+        public string OperatorName { get; set; }
+
+        /// <summary>
+        /// 创建人
+        /// </summary>
+        [DataMember, TableColumn]
+        public string CreateBy { get; set; }
+
+        /// <summary>
+        /// 创建时间
+        /// </summary>
+        [DataMember, TableColumn]
+        public DateTime? CreateDate { get; set; }
+
+        /// <summary>
+        /// 状态：0禁用 1启用
+        /// </summary>
+        [DataMember, TableColumn]
+        public int? IsEnabled { get; set; }
+
+        /// <summary>
+        /// 商户ID
+        /// </summary>
+        [DataMember, TableColumn]
+        public string MerchantID { get; set; }
+
+        /// <summary>
+        /// 操作时间
+        /// </summary>
+        [DataMember, TableColumn]
+        public DateTime? ModifyDate { get; set; }
+
+        /// <summary>
+        /// 备注
+        /// </summary>
+        [DataMember, TableColumn]
+        public string Remarks { get; set; }
+
+        /// <summary>
+        /// 数据表转实体列表
+        /// </summary>
+        public static List<Post_Info> ToList(DataTable dt)
+        {
+            return ModelConverter.ToList<Post_Info>(dt);
+        }
+    }
+}

@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Runtime.Serialization;
+using JALVIVIK.Attribute;
+using JALVIVIK.Common;
+
+namespace JALVIVIK.Models
+{
+    /// <summary>
+    /// 小票打印机
+    /// </summary>
+    [Serializable]
+    [DataContract]
+    [TableName("SmallTicketPrinter_Info")]
+    public class SmallTicketPrinter_Info : AbsModel
+    {
+        /// <summary>
+        /// 编号
+        /// </summary>
+        [DataMember, TableColumn]
+        public string PrinterNo { get; set; }
+
+        /// <summary>
+        /// 名称
+        /// </summary>
+        [DataMember, TableColumn]
+        public string PrinterName { get; set; }
+
+        /// <summary>
+        /// 设备类型
+        /// </summary>
+        [DataMember, TableColumn]
+        public int? PrinterType { get; set; }
+
+        /// <summary>
+        /// 详细地址
+        /// </summary>
+        [DataMember, TableColumn]
+        public string Addr { get; set; }
+
+        /// <summary>
+        /// 通讯参数1
+        /// </summary>
+        [DataMember, TableColumn]
+        public string CommParameters1 { get; set; }
+
+        /// <summary>
+        /// 通讯参数2
+        /// </summary>
+        [DataMember, TableColumn]
+        public string CommParameters2 { get; set; }
+
+        [DataMember, TableColumn]
+        public string AreaID { get; set; }
+
+        /// <summary>
+        /// 操作员
+        /// </summary>
+        [DataMember, TableColumn, ForeignKey("Admin_Info", "AdminName as OperatorName", "ID", "", "op")]
+        public string ModifyBy { get; set; }
+
+        /// <summary>
+        /// 操作员姓名
+        /// </summary>
+        [DataMember]
+        public string OperatorName { get; set; }
+
+        /// <summary>
+        /// 创建人
+        /// </summary>
+        [DataMember, TableColumn]
+        public string CreateBy { get; set; }
+
+        /// <summary>
+        /// 创建时间
+        /// </summary>
+        [DataMember, TableColumn]
+        public DateTime? CreateDate { get; set; }
+
+        /// <summary>
+        /// 状态：0禁用 1启用
+        /// </summary>
+        [DataMember, TableColumn]
+        public int? IsEnabled { get; set; }
+
+        /// <summary>
+        /// 操作时间
+        /// </summary>
+        [DataMember, TableColumn]
+        public DateTime? ModifyDate { get; set; }
+
+        /// <summary>
+        /// 备注
+        /// </summary>
+        [DataMember, TableColumn]
+        public string Remarks { get; set; }
+
+        /// <summary>
+        /// 商户ID
+        /// </summary>
+        [DataMember, TableColumn]
+        public string MerchantID { get; set; }
+
+        /// <summary>
+        /// 数据表转实体列表
+        /// </summary>
+        public static List<SmallTicketPrinter_Info> ToList(DataTable dt)
+        {
+            return ModelConverter.ToList<SmallTicketPrinter_Info>(dt);
+        }
+    }
+}

@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Runtime.Serialization;
+using JALVIVIK.Attribute;
+using JALVIVIK.Common;
+
+namespace JALVIVIK.Models
+{
+    /// <summary>
+    /// 交易时段
+    /// </summary>
+    [Serializable]
+    [DataContract]
+    [TableName("TradingTime_Info")]
+    public class TradingTime_Info : AbsModel
+    {
+        [DataMember, TableColumn]
+        public string TimeNo { get; set; }
+
+        /// <summary>
+        /// 进出标识
+        /// </summary>
+        [DataMember, TableColumn]
+        public string TimeName { get; set; }
+
+        /// <summary>
+        /// 非时段是否允许消费
+        /// </summary>
+        [DataMember, TableColumn]
+        public int? OutTimeIsConsum { get; set; }
+
+        /// <summary>
+        /// 非时段消费金额
+        /// </summary>
+        [DataMember, TableColumn]
+        public decimal? Amount { get; set; }
+
+        /// <summary>
+        /// 操作员
+        /// </summary>
+        [DataMember, TableColumn, ForeignKey("Admin_Info", "AdminName as OperatorName", "ID", "", "op")]
+        public string ModifyBy { get; set; }
+
+        /// <summary>
+        /// 操作员姓名
+        /// </summary>
+        [DataMember]
+        public string OperatorName { get; set; }
+
+        /// <summary>
+        /// 状态：0禁用 1启用
+        /// </summary>
+        [DataMember, TableColumn]
+        public int? IsEnabled { get; set; }
+
+        /// <summary>
+        /// 备注
+        /// </summary>
+        [DataMember, TableColumn]
+        public string Remarks { get; set; }
+
+        /// <summary>
+        /// 操作时间
+        /// </summary>
+        [DataMember, TableColumn]
+        public DateTime? ModifyDate { get; set; }
+
+        /// <summary>
+        /// 创建人
+        /// </summary>
+        [DataMember, TableColumn]
+        public string CreateBy { get; set; }
+
+        /// <summary>
+        /// 创建时间
+        /// </summary>
+        [DataMember, TableColumn]
+        public DateTime? CreateDate { get; set; }
+
+        /// <summary>
+        /// 商户ID
+        /// </summary>
+        [DataMember, TableColumn]
+        public string MerchantID { get; set; }
+
+        /// <summary>
+        /// 数据表转实体列表
+        /// </summary>
+        public static List<TradingTime_Info> ToList(DataTable dt)
+        {
+            return ModelConverter.ToList<TradingTime_Info>(dt);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using JALVIVIK.Models;
+
+namespace JALVIVIK.IDal
+{
+    /// <summary>
+    /// 订餐表 数据访问接口
+    /// </summary>
+    public interface IOrderingMealDal : IAbsDal<OrderingMeal_Info>
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using JALVIVIK.Models;
+
+namespace JALVIVIK.IDal
+{
+    /// <summary>
+    /// 周食物营养信息 数据访问接口
+    /// </summary>
+    public interface IWeeklyFoodDal : IAbsDal<WeeklyFood_Info>
+    {
+    }
+}

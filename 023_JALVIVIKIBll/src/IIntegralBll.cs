@@ -1,0 +1,11 @@
+using JALVIVIK.Models;
+
+namespace JALVIVIK.IBll
+{
+    /// <summary>
+    /// 积分 业务逻辑接口
+    /// </summary>
+    public interface IIntegralBll : IAbsBll<Integral_Info>
+    {
+    }
+}

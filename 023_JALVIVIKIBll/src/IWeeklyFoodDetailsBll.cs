@@ -1,0 +1,11 @@
+using JALVIVIK.Models;
+
+namespace JALVIVIK.IBll
+{
+    /// <summary>
+    /// 周食物营养信息 业务逻辑接口
+    /// </summary>
+    public interface IWeeklyFoodDetailsBll : IAbsBll<WeeklyFoodDetails_Info>
+    {
+    }
+}

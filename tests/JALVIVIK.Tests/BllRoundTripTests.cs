@@ -1,0 +1,34 @@
+using JALVIVIK.Bll;
+using JALVIVIK.Dal;
+using JALVIVIK.Models;
+using Xunit;
+
+namespace JALVIVIK.Tests
+{
+    public class BllRoundTripTests
+    {
+        public BllRoundTripTests()
+        {
+            Db.Init();
+        }
+
+        [Fact]
+        public void AdminInsertReadUpdateDelete()
+        {
+            var bll = new AdminBll(new AdminDal());
+            var admin = new Admin_Info { Account = "roundtrip", AdminName = "往返", LoginPwd = "x", IsEnabled = 1, RoleID = "admin", BusinessID = "admin", MerchantID = "admin" };
+            Assert.True(bll.Insert(admin));
+
+            var read = bll.GetModel("Account='roundtrip'");
+            Assert.Equal("往返", read.AdminName);
+            Assert.Equal("admin", read.RoleID);
+
+            read.AdminName = "改名";
+            Assert.True(bll.Update(read));
+            Assert.Equal("改名", bll.GetModel($"ID='{read.ID}'").AdminName);
+
+            Assert.True(bll.Delete(read.ID));
+            Assert.Null(bll.GetModel("Account='roundtrip'"));
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using JALVIVIK.DBUtility;
+
+namespace JALVIVIK.Tests
+{
+    /// <summary>
+    /// Points the database layer at the test MariaDB (App.config DefDbConnStr) and registers the Models as the host does.
+    /// </summary>
+    public static class Db
+    {
+        static Db()
+        {
+            DbCommon.ActRegisteModels = factory => factory.Registe(typeof(JALVIVIK.Models.Admin_Info).Assembly);
+        }
+
+        public static void Init()
+        {
+        }
+    }
+}
