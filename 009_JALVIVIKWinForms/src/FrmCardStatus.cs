@@ -25,7 +25,7 @@ namespace JALVIVIK.WinForms
         }
         protected override void Page_Load(object sender, EventArgs e)
         {
-            SetBtnVisible(view: false, add: true, edit: false, delete: false, permission: false, export: false, refresh: false);
+            SetBtnVisible(false, true, false, false, false, false, false);
             this.myPagination.Visible = false;//隐藏分页控件
             base.Page_Load(sender, e);
         }

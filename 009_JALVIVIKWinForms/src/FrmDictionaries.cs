@@ -28,7 +28,7 @@ namespace JALVIVIK.WinForms
         {
             InitializeComponent();
             //显示按钮
-            SetBtnVisible(treeAdd: true, treeDel: true, add: true);
+            SetBtnVisible(true, true, true, false, false, false, false);
         }
 
         /// <summary>

@@ -158,6 +158,25 @@ namespace JALVIVIK.Common
     public enum LogType { Insert, Update }
 
     /// <summary>
+    /// 日志性质（1程序）
+    /// </summary>
+    public enum gLogType { Logistics = 1 }
+
+    /// <summary>
+    /// 日志性质转换
+    /// </summary>
+    public static class gLogTypeExtend
+    {
+        /// <summary>
+        /// 日志性质的整数值（写入 Log_Info.LogNature）
+        /// </summary>
+        public static int ToGInt(this gLogType value)
+        {
+            return (int)value;
+        }
+    }
+
+    /// <summary>
     /// 导出记录范围（1当前页面，2全部数据，3自定义数据量）
     /// </summary>
     public static class MenuType

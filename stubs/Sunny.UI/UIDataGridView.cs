@@ -84,6 +84,9 @@ namespace Sunny.UI
         private int[] limits = { 10, 20, 50, 100 };
         private bool updating;
 
+        /// <summary>圆角的边（只作外观设置保存）</summary>
+        public UICornerRadiusSides RadiusSides { get; set; } = UICornerRadiusSides.All;
+
         public UIPaging()
         {
             FlowLayoutPanel flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };

@@ -46,12 +46,12 @@ namespace Sunny.UI
         }
 
         #region 提示
-        public void ShowSuccessTip(string text, int delay = 1000, bool floating = false) => UIMessageTip.Show(this, text, UIMessageTip.SuccessColor, delay);
-        public void ShowWarningTip(string text, int delay = 1000, bool floating = false) => UIMessageTip.Show(this, text, UIMessageTip.WarningColor, delay);
-        public void ShowErrorTip(string text, int delay = 1000, bool floating = false) => UIMessageTip.Show(this, text, UIMessageTip.ErrorColor, delay);
-        public void ShowSuccessTip(Form owner, string text, int delay = 1000, bool floating = false) => UIMessageTip.Show(owner, text, UIMessageTip.SuccessColor, delay);
-        public void ShowWarningTip(Form owner, string text, int delay = 1000, bool floating = false) => UIMessageTip.Show(owner, text, UIMessageTip.WarningColor, delay);
-        public void ShowErrorTip(Form owner, string text, int delay = 1000, bool floating = false) => UIMessageTip.Show(owner, text, UIMessageTip.ErrorColor, delay);
+        public void ShowSuccessTip(string text, int delay = 1000, bool isCenter = false) => UIMessageTip.Show(this, text, UIMessageTip.SuccessColor, delay);
+        public void ShowWarningTip(string text, int delay = 1000, bool isCenter = false) => UIMessageTip.Show(this, text, UIMessageTip.WarningColor, delay);
+        public void ShowErrorTip(string text, int delay = 1000, bool isCenter = false) => UIMessageTip.Show(this, text, UIMessageTip.ErrorColor, delay);
+        public void ShowSuccessTip(Form owner, string text, int delay = 1000, bool isCenter = false) => UIMessageTip.Show(owner, text, UIMessageTip.SuccessColor, delay);
+        public void ShowWarningTip(Form owner, string text, int delay = 1000, bool isCenter = false) => UIMessageTip.Show(owner, text, UIMessageTip.WarningColor, delay);
+        public void ShowErrorTip(Form owner, string text, int delay = 1000, bool isCenter = false) => UIMessageTip.Show(owner, text, UIMessageTip.ErrorColor, delay);
 
         /// <summary>模态错误对话框</summary>
         public void ShowErrorDialog(string message, bool showMask = false)
@@ -76,6 +76,12 @@ namespace Sunny.UI
     {
         public Guid PageGuid { get; set; }
         public int PageIndex { get; set; }
+        public new void ShowSuccessTip(string text, int delay = 1000, bool isScrollToCaret = false) => base.ShowSuccessTip(text, delay);
+        public new void ShowWarningTip(string text, int delay = 1000, bool isScrollToCaret = false) => base.ShowWarningTip(text, delay);
+        public new void ShowErrorTip(string text, int delay = 1000, bool isScrollToCaret = false) => base.ShowErrorTip(text, delay);
+        public new void ShowSuccessTip(Form owner, string text, int delay = 1000, bool isScrollToCaret = false) => base.ShowSuccessTip(owner, text, delay);
+        public new void ShowWarningTip(Form owner, string text, int delay = 1000, bool isScrollToCaret = false) => base.ShowWarningTip(owner, text, delay);
+        public new void ShowErrorTip(Form owner, string text, int delay = 1000, bool isScrollToCaret = false) => base.ShowErrorTip(owner, text, delay);
     }
 
     /// <summary>

@@ -1,0 +1,25 @@
+using JALVIVIK.WinUtils;
+
+namespace JALVIVIK.Tests
+{
+    /// <summary>
+    /// Joins the client side to the running host as 012 Program does: one NetSocket.WcfClient over the 007 proxies.
+    /// </summary>
+    public static class Wcf
+    {
+        static readonly JALVIVIK.NetSocket.WcfClient wcf;
+
+        static Wcf()
+        {
+            wcf = new JALVIVIK.NetSocket.WcfClient(Util.WcfUrl);
+            wcf.Initialize(typeof(JALVIVIK.WcfClient.AdminWcfClient), typeof(JALVIVIK.IWcfService.IAdminWcfService));
+            WcfBase.FuncCreate = wcf.Create;
+            WcfBase.FuncSetWcf = binding => { wcf.SetWcf(binding); return true; };
+        }
+
+        public static T Create<T>()
+        {
+            return (T)WcfBase.FuncCreate(typeof(T));
+        }
+    }
+}
