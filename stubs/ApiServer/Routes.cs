@@ -60,7 +60,7 @@ namespace ApiServer
         /// </summary>
         private ApiReply GetSystemAuth(ApiRequest request)
         {
-            return ApiReply.Common(403, false, "系统未授权", "", request);
+            return ApiReply.Common(403, false, "系统未授权", "本机未授权，请联系供应商", request);
         }
 
         private ApiReply Test(ApiRequest request)
