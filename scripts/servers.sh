@@ -15,7 +15,8 @@ stop() {
 }
 
 start() {
-  run() { local n=$1; shift; nohup mono "$@" </dev/null >/tmp/jalvivik-$n.log 2>&1 & echo $! >/tmp/jalvivik-$n.pid; }
+  # descriptors above 2 are closed so that a caller's lock (flock) is not held by the servers
+  run() { local n=$1; shift; nohup mono "$@" </dev/null >/tmp/jalvivik-$n.log 2>&1 3>&- 4>&- 5>&- 6>&- 7>&- 8>&- 9>&- & echo $! >/tmp/jalvivik-$n.pid; }
   run api stubs/ApiServer/bin/Debug/ApiServer.exe 8089
   run pay stubs/PayServer/bin/Debug/PayServer.exe 8090
   run host 027_JALVIVIKHost/bin/Debug/Host.exe

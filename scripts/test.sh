@@ -10,4 +10,4 @@ bash scripts/db.sh
 bash scripts/servers.sh restart
 trap 'bash scripts/servers.sh stop' EXIT
 RUNNER="$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)"
-xvfb-run -a mono "$RUNNER" tests/JALVIVIK.Tests/bin/Debug/JALVIVIK.Tests.dll "$@"
+xvfb-run -a mono "$RUNNER" tests/JALVIVIK.Tests/bin/Debug/JALVIVIK.Tests.dll -noshadow "$@"

@@ -70,7 +70,7 @@ namespace JALVIVIK.NetSocket
                 {
                     return proxy;
                 }
-                if (proxy != null) proxy.Abort();
+                if (proxy != null) Abort(proxy);
                 if (!proxyTypes.TryGetValue(contract, out Type proxyType))
                     throw new InvalidOperationException($"未找到服务契约 {contract.FullName} 的代理类");
                 string serviceName = contract.Name.StartsWith("I") ? contract.Name.Substring(1) : contract.Name;
@@ -92,9 +92,18 @@ namespace JALVIVIK.NetSocket
                     Url = value.EndsWith("/") ? value : value + "/";
                 }
                 binding = CreateBinding(value);
-                foreach (var proxy in proxies.Values) proxy.Abort();
+                foreach (var proxy in proxies.Values) Abort(proxy);
                 proxies.Clear();
             }
+        }
+
+        /// <summary>
+        /// 丢弃代理：Mono 在 Abort 时才建立未用过的通道，地址不通时会抛出连接异常，丢弃时忽略
+        /// </summary>
+        private static void Abort(ICommunicationObject proxy)
+        {
+            try { proxy.Abort(); }
+            catch (Exception) { }
         }
 
         /// <summary>

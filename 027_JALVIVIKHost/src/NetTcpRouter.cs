@@ -50,7 +50,8 @@ namespace JALVIVIK.Host
                     try
                     {
                         TcpClient client = listener.AcceptTcpClient();
-                        Task.Run(() => Forward(client));
+                        // 会话连接长期保持，每个连接用独立线程转发，不占线程池
+                        new Thread(() => Forward(client)) { IsBackground = true }.Start();
                     }
                     catch (Exception)
                     {
@@ -83,7 +84,9 @@ namespace JALVIVIK.Host
                     writer.Flush();
                     return;
                 }
-                backend = new TcpClient();
+                // 关闭 Nagle：转发的小帧立即发出，不等对方确认
+                client.NoDelay = true;
+                backend = new TcpClient { NoDelay = true };
                 backend.Connect(IPAddress.Loopback, port);
                 NetworkStream target = backend.GetStream();
                 target.Write(head.GetBuffer(), 0, (int)head.Length);

@@ -18,6 +18,7 @@ namespace JALVIVIK.Host
         [STAThread]
         public static int Main(string[] args)
         {
+            WcfHost.PrepareThreadPool();
             ConfigurationHelper.ConfigPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Host.exe.config");
             if (args.Length > 0 && args[0].Equals("config", StringComparison.OrdinalIgnoreCase))
             {

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.ServiceModel;
+using System.Threading;
 using System.Xml;
 
 namespace JALVIVIK.Host
@@ -93,7 +94,12 @@ namespace JALVIVIK.Host
                     wcfHost.Hosts.Add(host);
                     log?.Invoke(tcpUrl + " | " + httpUrl);
                 }
-                wcfHost.router?.Start();
+                if (wcfHost.router != null)
+                {
+                    // 等每个分发器（net.tcp、http 各一个）都占到等待线程后再开放公共端口，否则调用排在这些等待之后
+                    WaitForPoolThreads(wcfHost.Hosts.Count * 2, TimeSpan.FromSeconds(90));
+                    wcfHost.router.Start();
+                }
             }
             catch
             {
@@ -102,6 +108,36 @@ namespace JALVIVIK.Host
             }
             return wcfHost;
         }
+
+        #region ThreadPool 线程池
+        /// <summary>
+        /// Mono 的每个通道分发器和每个会话都占用一个线程池线程阻塞等待，线程池却每秒只加约两个线程（SetMinThreads 无效），
+        /// 首批调用要排队一两分钟。须在线程池首次使用前（Main 开头）由环境变量放宽线程池下限（每核至多 50）
+        /// </summary>
+        public static void PrepareThreadPool()
+        {
+            if (IsMono && string.IsNullOrEmpty(Environment.GetEnvironmentVariable("MONO_THREADS_PER_CPU")))
+                Environment.SetEnvironmentVariable("MONO_THREADS_PER_CPU", "50");
+        }
+
+        /// <summary>
+        /// 等待线程池中工作的线程不少于 count 个且一秒内不再增加（超时则不再等）
+        /// </summary>
+        private static void WaitForPoolThreads(int count, TimeSpan timeout)
+        {
+            DateTime end = DateTime.Now + timeout;
+            int last = -1, stable = 0;
+            while (DateTime.Now < end && stable < 5)
+            {
+                Thread.Sleep(200);
+                ThreadPool.GetMaxThreads(out int max, out _);
+                ThreadPool.GetAvailableThreads(out int available, out _);
+                int busy = max - available;
+                stable = busy >= count && busy == last ? stable + 1 : 0;
+                last = busy;
+            }
+        }
+        #endregion
 
         /// <summary>
         /// 关闭所有服务

@@ -104,7 +104,7 @@ namespace JALVIVIK.Tests
                 if (form == anchor || !form.Visible) continue;
                 if (known.Add(form))
                 {
-                    lock (Seen) Seen.Add(form.Text + "|" + Texts(form));
+                    lock (Seen) Seen.Add(form.Text + "|" + Texts(form) + "|" + MessageText(form));
                 }
                 KeyValuePair<Func<Form, bool>, Action<Form>> answer;
                 lock (answers)
@@ -115,6 +115,12 @@ namespace JALVIVIK.Tests
                 }
                 answer.Value(form);
             }
+        }
+
+        /// <summary>The message of a Mono message box (drawn, not held by a child control).</summary>
+        static string MessageText(Form form)
+        {
+            return form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form) as string ?? "";
         }
 
         static string Texts(Control control)
