@@ -1,5 +1,8 @@
 using JALVIVIK.DBUtility;
 
+// one WinForms thread, one database and shared servers: test classes run one after another
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace JALVIVIK.Tests
 {
     /// <summary>
