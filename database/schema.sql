@@ -115,7 +115,7 @@ CREATE TABLE `Area_Info` (
 
 DROP TABLE IF EXISTS `BWList_Info`;
 CREATE TABLE `BWList_Info` (
-  `ID` varchar(64) NOT NULL,
+  `ID` varchar(64) NOT NULL DEFAULT (REPLACE(UUID(), '-', '')),
   `MemberID` varchar(64) NULL COMMENT '人员ID',
   `MemberCardNo` varchar(255) NULL COMMENT '卡号',
   `TerminalNo` varchar(255) NULL COMMENT '终端号',
@@ -301,11 +301,11 @@ CREATE TABLE `CardBusiness_Info` (
 
 DROP TABLE IF EXISTS `CardLibrary_Info`;
 CREATE TABLE `CardLibrary_Info` (
-  `ID` varchar(64) NOT NULL,
+  `ID` varchar(64) NOT NULL DEFAULT (REPLACE(UUID(), '-', '')) COMMENT '批量导入（SqlBulkCopyInsert）不带 ID 列',
   `CardSN` varchar(255) NULL COMMENT '卡序列号',
   `CardSerialNo` varchar(255) NULL COMMENT '加密序列号',
   `CardNo` varchar(255) NULL COMMENT '卡号',
-  `CustomCardNo` int NULL COMMENT '自定义卡号',
+  `CustomCardNo` int NOT NULL AUTO_INCREMENT COMMENT '自定义卡号',
   `CardClass` varchar(255) NULL,
   `CardSate` int NULL COMMENT '卡状态：0未销售 1已销售 -1已注销 -2坏卡',
   `ModifyBy` varchar(64) NULL COMMENT '操作员',
@@ -315,7 +315,7 @@ CREATE TABLE `CardLibrary_Info` (
   `IsEnabled` int NULL COMMENT '状态：0禁用 1启用',
   `ModifyDate` datetime(3) NULL COMMENT '操作时间',
   `MerchantID` varchar(64) NULL COMMENT '商户ID',
-  PRIMARY KEY (`ID`)
+  PRIMARY KEY (`ID`), UNIQUE KEY (`CustomCardNo`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COMMENT='卡库（卡资源池）';
 
 DROP TABLE IF EXISTS `CardStatus_Info`;
@@ -447,7 +447,7 @@ CREATE TABLE `CashierTerminalCardType_Info` (
 
 DROP TABLE IF EXISTS `Commodity_Info`;
 CREATE TABLE `Commodity_Info` (
-  `ID` varchar(64) NOT NULL,
+  `ID` varchar(64) NOT NULL DEFAULT (REPLACE(UUID(), '-', '')) COMMENT '批量导入（SqlBulkCopyInsert）不带 ID 列',
   `CommodityNo` int NULL COMMENT '商品编号',
   `CommodityName` varchar(255) NULL COMMENT '商品名称',
   `CommodityCode` varchar(255) NULL COMMENT '商品条码',
@@ -888,7 +888,7 @@ CREATE TABLE `Integral_Info` (
 
 DROP TABLE IF EXISTS `Log_Info`;
 CREATE TABLE `Log_Info` (
-  `ID` varchar(64) NOT NULL,
+  `ID` varchar(64) NOT NULL DEFAULT (REPLACE(UUID(), '-', '')) COMMENT '批量导入（SqlBulkCopyInsert）不带 ID 列',
   `LogType` varchar(255) NULL COMMENT '日志类型',
   `LogObject` varchar(255) NULL COMMENT '日志对象',
   `LogContent` text NULL COMMENT '日志内容',
@@ -1022,6 +1022,7 @@ CREATE TABLE `MemberOrderFood_Info` (
   `PayOrderNo` varchar(255) NULL,
   `CanceTime` datetime(3) NULL,
   `SigningTime` datetime(3) NULL,
+  `OrderAmount` decimal(18,2) NULL COMMENT '订单金额',
   `DecAmount` decimal(18,2) NULL,
   `DecSubsidiesAmount` decimal(18,2) NULL,
   `DecGiftAmount` decimal(18,2) NULL,
@@ -1922,7 +1923,7 @@ CREATE TABLE `TerminalTime_Info` (
   `CreateDate` datetime(3) NULL COMMENT '创建时间',
   `ModifyBy` varchar(64) NULL COMMENT '操作员',
   `ModifyDate` datetime(3) NULL COMMENT '操作时间',
-  `IsEnabled` int NULL COMMENT '状态：0禁用 1启用',
+  `IsEnabled` int NULL DEFAULT 1 COMMENT '状态：0禁用 1启用（导入、时段保存不带此列）',
   `Remarks` text NULL COMMENT '备注',
   `MerchantID` varchar(64) NULL COMMENT '商户ID',
   PRIMARY KEY (`ID`)
@@ -1975,7 +1976,7 @@ CREATE TABLE `Terminal_Info` (
   `CreateDate` datetime(3) NULL COMMENT '创建时间',
   `ModifyBy` varchar(64) NULL COMMENT '操作员',
   `ModifyDate` datetime(3) NULL COMMENT '操作时间',
-  `IsEnabled` int NULL COMMENT '状态：0禁用 1启用',
+  `IsEnabled` int NULL DEFAULT 1 COMMENT '状态：0禁用 1启用（导入、时段保存不带此列）',
   `Remarks` text NULL COMMENT '备注',
   `MerchantID` varchar(64) NULL COMMENT '商户ID',
   PRIMARY KEY (`ID`)

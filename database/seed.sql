@@ -91,10 +91,10 @@ INSERT INTO SystemConfig_Info (ID, ParameterNo, ParameterValue, Remarks, IsEnabl
 ('sys68', 68, '', '编号前缀', 1, 'admin', @now, 'admin', @now, 'admin'),
 ('sys69', 69, '0', '编号位数', 1, 'admin', @now, 'admin', @now, 'admin');
 
--- 菜单：ParentNode=0 为一级菜单，Node 同时是页面序号；FormName 为 JALVIVIK.WinForms 中的窗体类名，
+-- 菜单：ParentNode=0 为一级菜单，Node 同时是页面序号；FormName 为 JALVIVIK.WinForms 中的窗体类名（一级分组为空：点击只展开），
 -- Allows*/…Rules 为权限项（FrmMain 不显示，仅在角色授权中勾选）；ButtonName 为菜单图标字符。
 INSERT INTO Menu_Info (ID, MenuName, FormName, ButtonName, Node, ParentNode, Sort, IsEnabled, CreateBy, CreateDate, ModifyBy, ModifyDate, MerchantID) VALUES
-('a6f81700374842ea2f9a0723ab17b7ea', '系统管理', 'SystemRules', '61459', 1, 0, 1, 1, 'admin', @now, 'admin', @now, 'admin'),
+('a6f81700374842ea2f9a0723ab17b7ea', '系统管理', '', '61459', 1, 0, 1, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('564e59b0faf16137696f1ddcd1c884cb', '系统参数', 'FrmParameters', '61708', 101, 1, 1, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('4785a4410d82b494437fa635572435c3', '区域管理', 'FrmBusiness', '61708', 102, 1, 2, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('13993e176df4e0bdbcf78096680a801c', '角色管理', 'FrmRole', '61708', 103, 1, 3, 1, 'admin', @now, 'admin', @now, 'admin'),
@@ -103,7 +103,7 @@ INSERT INTO Menu_Info (ID, MenuName, FormName, ButtonName, Node, ParentNode, Sor
 ('ed6b6f10b199501bdbbbb54022bc8cc2', '微信消息模板', 'FrmWechatMessageTemplate', '61708', 106, 1, 6, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('d5eec0fbfaf2c2b2961b59c64db4cab5', '操作日志', 'FrmLog', '61708', 107, 1, 7, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('599b319acdd16a972e62645b580ec160', '修改密码', 'FrmPasswordEdit', '61708', 108, 1, 8, 1, 'admin', @now, 'admin', @now, 'admin'),
-('b5c0de31c2832a2a9c7dc26936150317', '人员管理', 'PersonRules', '61632', 2, 0, 2, 1, 'admin', @now, 'admin', @now, 'admin'),
+('b5c0de31c2832a2a9c7dc26936150317', '人员管理', '', '61632', 2, 0, 2, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('17ea4de94b757d816bcda79ad85a06fd', '组织机构', 'FrmOrg', '61708', 201, 2, 1, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('b70eb55ebe387352b7275bdaef08e03a', '职务管理', 'FrmPost', '61708', 202, 2, 2, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('eb2f34eed644eba850a56d119a6ee441', '卡状态', 'FrmCardStatus', '61708', 203, 2, 3, 1, 'admin', @now, 'admin', @now, 'admin'),
@@ -117,7 +117,7 @@ INSERT INTO Menu_Info (ID, MenuName, FormName, ButtonName, Node, ParentNode, Sor
 ('33c4e771f30bddaa4aa6fdca073f9aee', '积分礼品', 'FrmGift', '61708', 211, 2, 11, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('db1cd57efb7a778014e232c84c66f94d', '积分兑换', 'FrmIntegralExchange', '61708', 212, 2, 12, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('ac31677169c10d5a2c7f4a547f080f4f', '管理卡', 'FrmManagementCard', '61708', 213, 2, 13, 1, 'admin', @now, 'admin', @now, 'admin'),
-('dfaee9d86edce2436cbab818970973f3', '设备管理', 'DeviceRules', '61704', 3, 0, 3, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dfaee9d86edce2436cbab818970973f3', '设备管理', '', '61704', 3, 0, 3, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('0a51d520e8f9ee3573efea6b627a8505', '终端管理', 'FrmTerminal', '61708', 301, 3, 1, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('fee754378c2854bcf49d240b5af81f63', '交易时段', 'FrmTradingTime', '61708', 302, 3, 2, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('9a06736d7f1ed0d1cafb53b57510b842', '时段属性', 'FrmTradingTimeAttribute', '61708', 303, 3, 3, 1, 'admin', @now, 'admin', @now, 'admin'),
@@ -126,7 +126,7 @@ INSERT INTO Menu_Info (ID, MenuName, FormName, ButtonName, Node, ParentNode, Sor
 ('e05087d6251d1a84d5c1834fd90f3931', '区域信息', 'FrmArea', '61708', 306, 3, 6, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('6938481e84754ce8bb34c5bc85e88810', '楼栋信息', 'FrmBuilding', '61708', 307, 3, 7, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('31c610dd20ea8304a2de2ee0f2020136', '取餐柜', 'FrmDiningCabinet', '61708', 308, 3, 8, 1, 'admin', @now, 'admin', @now, 'admin'),
-('e0db7d8b69a22006bfad84c1e995e07b', '餐饮管理', 'FoodRules', '61685', 4, 0, 4, 1, 'admin', @now, 'admin', @now, 'admin'),
+('e0db7d8b69a22006bfad84c1e995e07b', '餐饮管理', '', '61685', 4, 0, 4, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('01a50e46c78330ac872d2e256ea0d598', '餐厅管理', 'FrmCanteen', '61708', 401, 4, 1, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('de1789f4fb476d4bf1bc7577270f0ec8', '菜品类别', 'FrmFoodType', '61708', 402, 4, 2, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('23a89c7d277d750abc45348251502c41', '菜品信息', 'FrmFood', '61708', 403, 4, 3, 1, 'admin', @now, 'admin', @now, 'admin'),
@@ -141,7 +141,7 @@ INSERT INTO Menu_Info (ID, MenuName, FormName, ButtonName, Node, ParentNode, Sor
 ('3e25e150e96b07474cdc5a8fe3a32cff', '送餐车', 'FrmMealCart', '61708', 412, 4, 12, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('7d00575dc7e448d7ac2f80cae959be56', '送餐点', 'FrmMealDelivery', '61708', 413, 4, 13, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('bfea551673c61ecf724fd8ff9949d90a', '桶装水', 'FrmDrinkingWater', '61708', 414, 4, 14, 1, 'admin', @now, 'admin', @now, 'admin'),
-('cad6a3c6c154de5594c1e94578da252f', '报表中心', 'ReportRules', '61568', 5, 0, 5, 1, 'admin', @now, 'admin', @now, 'admin'),
+('cad6a3c6c154de5594c1e94578da252f', '报表中心', '', '61568', 5, 0, 5, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('e58637c1316c3dec80e30a085e341042', '消费明细', 'FrmRecordReport', '61708', 501, 5, 1, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('590766f1fdeaad755be59cff674911ec', '消费汇总', 'FrmRecordSummaryReport', '61708', 502, 5, 2, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('b5e72d72ae48f3fc6816c0eca1cfadf4', '特殊消费明细', 'FrmSpecialRecordReport', '61708', 503, 5, 3, 1, 'admin', @now, 'admin', @now, 'admin'),
@@ -186,7 +186,7 @@ INSERT INTO Menu_Info (ID, MenuName, FormName, ButtonName, Node, ParentNode, Sor
 ('1fb8446b1dc98d4f3a5a88e3c48d16bc', '水控消费汇总', 'FrmWaterControlRecordSummaryReport', '61708', 542, 5, 42, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('c0eee3d959aec8f931767bfa7288f0b9', '水控订单明细', 'FrmWaterControlOrderReport', '61708', 543, 5, 43, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('f91af9b43116176335816bb4a29108ce', '水控订单汇总', 'FrmWaterControlOrderSummaryReport', '61708', 544, 5, 44, 1, 'admin', @now, 'admin', @now, 'admin'),
-('a59bbf1b4eaa884f1f3183bbbae6b807', '校园管理', 'CampusRules', '61853', 6, 0, 6, 1, 'admin', @now, 'admin', @now, 'admin'),
+('a59bbf1b4eaa884f1f3183bbbae6b807', '校园管理', '', '61853', 6, 0, 6, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('1534d46b44d8862ee971031731b2612f', '通知公告', 'FrmNotice', '61708', 601, 6, 1, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('9ec988e3acbddef7cb9c57a107c549b6', '家庭作业', 'FrmHomework', '61708', 602, 6, 2, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('1613bada78c063c9c92a4b83517c7594', '校长信箱', 'FrmHeadmasterMessage', '61708', 603, 6, 3, 1, 'admin', @now, 'admin', @now, 'admin'),
@@ -216,3 +216,60 @@ INSERT INTO Menu_Info (ID, MenuName, FormName, ButtonName, Node, ParentNode, Sor
 -- 系统管理员角色拥有全部菜单权限
 INSERT INTO MenuPermissions_Info (ID, RoleID, MenuID, IsEnabled, CreateBy, CreateDate, ModifyBy, ModifyDate, MerchantID)
 SELECT REPLACE(UUID(), '-', ''), 'admin', ID, 1, 'admin', @now, 'admin', @now, 'admin' FROM Menu_Info;
+
+-- ===== 数据字典与卡状态（issue 9：人员与卡业务所需的节点；Node 为代码中 GetDataDictionaryID(Node) 所用编号） =====
+INSERT INTO DataDictionary_Info (ID, DictionaryContent, Dictionarydescribe, DictionarySort, Node, ParentNode, IsEnabled, CreateBy, CreateDate, ModifyBy, ModifyDate, MerchantID) VALUES
+('dict1', '终端类型', '', 1, 1, 0, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict4', '消费机', '', 4, 4, 1, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict47', '人脸机', '', 47, 47, 1, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict51', '水控机', '', 51, 51, 1, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict2', '支付方式', '', 2, 2, 0, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict10', '现金', '', 10, 10, 2, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict11', '微信', '', 11, 11, 2, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict12', '支付宝', '', 12, 12, 2, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict13', '银行卡', '', 13, 13, 2, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict15', '充值赠送', '', 15, 15, 2, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict16', '单位补贴', '', 16, 16, 2, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict42', '扫呗', '', 42, 42, 2, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict3', '证件类型', '', 3, 3, 0, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict17', '身份证', '', 17, 17, 3, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict18', '民族', '', 18, 18, 0, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict1801', '汉族', '', 1801, 1801, 18, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict19', '籍贯', '', 19, 19, 0, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict1901', '北京', '', 1901, 1901, 19, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict20', '交易类型', '', 20, 20, 0, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict21', '开户充值', '', 21, 21, 20, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict22', '现金充值', '', 22, 22, 20, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict23', '开户押金', '', 23, 23, 20, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict24', '换卡交费', '', 24, 24, 20, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict25', '退还余额', '', 25, 25, 20, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict26', '退还押金', '', 26, 26, 20, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict27', '补贴', '', 27, 27, 20, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict28', '扣除补贴', '', 28, 28, 20, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict29', '充值赠送', '', 29, 29, 20, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict30', '现金因错退还', '', 30, 30, 20, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict31', '补贴因错退还', '', 31, 31, 20, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict40', '扣除现金', '', 40, 40, 20, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict41', '充正扣除', '', 41, 41, 20, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict43', '扣除赠送', '', 43, 43, 20, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict44', '次数充值', '', 44, 44, 20, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict45', '扣除次数', '', 45, 45, 20, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict46', '次数因错退还', '', 46, 46, 20, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict32', '卡类别', '', 32, 32, 0, 1, 'admin', @now, 'admin', @now, 'admin'),
+('dict33', '默认卡类', '', 33, 33, 32, 1, 'admin', @now, 'admin', @now, 'admin');
+
+-- 卡状态（StatusNo 即 Member_Info.MemberState）
+INSERT INTO CardStatus_Info (ID, StatusNo, StatusName, StatusEName, StatusColor, IsEnabled, CreateBy, CreateDate, ModifyBy, ModifyDate, MerchantID) VALUES
+('cs0', 0, '注销卡', 'Logout', '#999999', 1, 'admin', @now, 'admin', @now, 'admin'),
+('cs1', 1, '未提交卡', 'NoSubmit', '#0000FF', 1, 'admin', @now, 'admin', @now, 'admin'),
+('cs2', 2, '坏卡', 'BadCard', '#FF8000', 1, 'admin', @now, 'admin', @now, 'admin'),
+('cs3', 3, '挂失卡', 'LossOff', '#FF0000', 1, 'admin', @now, 'admin', @now, 'admin'),
+('cs8', 8, '正常卡', 'Normal', '#000000', 1, 'admin', @now, 'admin', @now, 'admin');
+
+-- 职务（人员编辑的职务下拉框至少需要一项）
+INSERT INTO Post_Info (ID, PostNo, PostName, Node, ParentNode, IsEnabled, CreateBy, CreateDate, ModifyBy, ModifyDate, MerchantID)
+VALUES ('post1', '001', '职员', 1, 0, 1, 'admin', @now, 'admin', @now, 'admin');
+
+-- ===== 数据字典补充（issue 8：首次启动各页面所需）：节点 14 订餐，为 FrmBatch 订餐扣款与 FrmManualDeduction 记录的交易方式 =====
+INSERT IGNORE INTO DataDictionary_Info (ID, DictionaryContent, Dictionarydescribe, DictionarySort, Node, ParentNode, IsEnabled, CreateBy, CreateDate, ModifyBy, ModifyDate, MerchantID) VALUES
+('dict14', '订餐', '', 14, 14, 2, 1, 'admin', @now, 'admin', @now, 'admin');

@@ -28,8 +28,10 @@ namespace JALVIVIK.Bll
             }
             else if (value.CanteenMenuUsers == 1)//指定单位及下级单元
             {
-                sb.AppendFormat("WITH ListTree(ID,Node,ParentNode) AS (SELECT ID,Node,ParentNode from Org_Info where ID = '{0}' UNION ALL SELECT A.ID, A.Node, A.ParentNode from ListTree JOIN Org_Info A on ListTree.Node = A.ParentNode) ", EscapeSql(value.CanteenMenuUserID));
-                sb.AppendFormat("insert into CanteenMenuUserlist_Info(ID,CanteenMenuID,MemberID) (select newid(),'{0}', t.ID from Member_Info t where t.MemberState>1 and t.OrgID in (SELECT distinct ID FROM ListTree))", EscapeSql(value.ID));
+                string tree = string.Format("WITH ListTree(ID,Node,ParentNode) AS (SELECT ID,Node,ParentNode from Org_Info where ID = '{0}' UNION ALL SELECT A.ID, A.Node, A.ParentNode from ListTree JOIN Org_Info A on ListTree.Node = A.ParentNode) ", EscapeSql(value.CanteenMenuUserID));
+                // MySql：递归须写 WITH RECURSIVE，且不能写在 insert 之前，故放入子查询
+                bool mySql = JALVIVIK.DBUtility.DbCommon.Factory.Broker.DatabaseType == JALVIVIK.IDBUtility.DatabaseType.MySql;
+                sb.AppendFormat("{1}insert into CanteenMenuUserlist_Info(ID,CanteenMenuID,MemberID) (select newid(),'{0}', t.ID from Member_Info t where t.MemberState>1 and t.OrgID in ({2}SELECT distinct ID FROM ListTree))", EscapeSql(value.ID), mySql ? "" : tree, mySql ? tree.Replace("WITH", "WITH RECURSIVE") : "");
             }
             else if (value.CanteenMenuUsers == 2)//指定单元
             {

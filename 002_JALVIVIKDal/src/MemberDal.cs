@@ -139,7 +139,7 @@ namespace JALVIVIK.Dal
                             if (string.IsNullOrEmpty(backlistModel.MemberCardNo)) continue;//会员卡号为空，表示未开卡,此时不添加至会员黑白名单表
                             // Existing list rows for the member are removed first, so the insert
                             // below replaces them rather than duplicating them per terminal.
-                            commandList.Add(new DbCommandInfo($"delete BWList_Info where MemberID={Factory.Broker.ParameterChar}MemberID", new[] { Factory.Broker.CreateDbParameter("MemberID", (object)backlistModel.MemberID ?? string.Empty) }));
+                            commandList.Add(new DbCommandInfo($"delete from BWList_Info where MemberID={Factory.Broker.ParameterChar}MemberID", new[] { Factory.Broker.CreateDbParameter("MemberID", (object)backlistModel.MemberID ?? string.Empty) }));
                             var dtpInfo = Factory.Get(typeof(BWList_Info));
                             StringBuilder p1 = new StringBuilder();
                             StringBuilder p2 = new StringBuilder();
@@ -463,7 +463,7 @@ namespace JALVIVIK.Dal
             // member, so new record tables are covered without editing this list.
             foreach (var item in tableName)
             {
-                if (item.StartsWith("Record") || item.StartsWith("WaterControlRecord"))
+                if (item.StartsWith("Record", StringComparison.OrdinalIgnoreCase) || item.StartsWith("WaterControlRecord", StringComparison.OrdinalIgnoreCase))
                 {
                     commandList.Add("delete from " + item + " where MemberID=" + memberIdParameter);
                 }
@@ -474,7 +474,7 @@ namespace JALVIVIK.Dal
                 "delete from MemberAttach_Info where MemberID=" + memberIdParameter,
                 "delete from NetRecharge_Info where MemberID=" + memberIdParameter,
                 "delete from BWList_Info where MemberID=" + memberIdParameter,
-                "delete OrderFoodList_Info from OrderingMeals_Info a,OrderFoodList_Info b where a.ID = b.OrderingMealsID and a.MemberID = " + memberIdParameter,
+                "delete b from OrderingMeals_Info a,OrderFoodList_Info b where a.ID = b.OrderingMealsID and a.MemberID = " + memberIdParameter,
                 "delete from OrderingMeals_Info where MemberID=" + memberIdParameter,
                 "delete from GroupOrdering_Info where MemberID=" + memberIdParameter,
                 "delete from OrderWater_Info where MemberID=" + memberIdParameter,
@@ -498,25 +498,25 @@ namespace JALVIVIK.Dal
             var tableName = Factory.Broker.GetTableName();
             foreach (var item in tableName)
             {
-                if (item.StartsWith("Record") || item.StartsWith("WaterControlRecord"))
+                if (item.StartsWith("Record", StringComparison.OrdinalIgnoreCase) || item.StartsWith("WaterControlRecord", StringComparison.OrdinalIgnoreCase))
                 {
                     // MemberState 0 marks cancelled members. Child rows are removed by joining to
                     // Member_Info, so this must run before the final member delete.
-                    commandList.Add("delete " + item + " from Member_Info a," + item + " b where a.ID = b.MemberID and a.MemberState = 0");
+                    commandList.Add("delete b from Member_Info a," + item + " b where a.ID = b.MemberID and a.MemberState = 0");
                 }
             }
             commandList.AddRange(new List<string>() {
-                "delete Recharge_Info from Member_Info a,Recharge_Info b where a.ID = b.MemberID and a.MemberState = 0",
-                "delete CardBusiness_Info from Member_Info a,CardBusiness_Info b where a.ID = b.MemberID and a.MemberState = 0",
-                "delete MemberAttach_Info from Member_Info a,MemberAttach_Info b where a.ID = b.MemberID and a.MemberState = 0",
-                "delete NetRecharge_Info from Member_Info a,NetRecharge_Info b where a.ID = b.MemberID and a.MemberState = 0",
-                "delete BWList_Info from Member_Info a,BWList_Info b where a.ID = b.MemberID and a.MemberState = 0",
-                "delete OrderFoodList_Info from Member_Info a,OrderFoodList_Info b,OrderingMeals_Info c where a.ID = c.MemberID and b.OrderingMealsID=c.ID and a.MemberState = 0",
-                "delete OrderingMeals_Info from Member_Info a,OrderingMeals_Info b where a.ID = b.MemberID and a.MemberState = 0",
-                "delete GroupOrdering_Info from Member_Info a,GroupOrdering_Info b where a.ID = b.MemberID and a.MemberState = 0",
-                "delete OrderWater_Info from Member_Info a,OrderWater_Info b where a.ID = b.MemberID and a.MemberState = 0",
-                "delete MemberOrderFood_Info from Member_Info a,MemberOrderFood_Info b where a.ID = b.MemberID and a.MemberState = 0",
-                "delete WaterControlAnomalyRecord_Info from Member_Info a,WaterControlAnomalyRecord_Info b where a.ID = b.MemberID and a.MemberState = 0",
+                "delete b from Member_Info a,Recharge_Info b where a.ID = b.MemberID and a.MemberState = 0",
+                "delete b from Member_Info a,CardBusiness_Info b where a.ID = b.MemberID and a.MemberState = 0",
+                "delete b from Member_Info a,MemberAttach_Info b where a.ID = b.MemberID and a.MemberState = 0",
+                "delete b from Member_Info a,NetRecharge_Info b where a.ID = b.MemberID and a.MemberState = 0",
+                "delete b from Member_Info a,BWList_Info b where a.ID = b.MemberID and a.MemberState = 0",
+                "delete b from Member_Info a,OrderFoodList_Info b,OrderingMeals_Info c where a.ID = c.MemberID and b.OrderingMealsID=c.ID and a.MemberState = 0",
+                "delete b from Member_Info a,OrderingMeals_Info b where a.ID = b.MemberID and a.MemberState = 0",
+                "delete b from Member_Info a,GroupOrdering_Info b where a.ID = b.MemberID and a.MemberState = 0",
+                "delete b from Member_Info a,OrderWater_Info b where a.ID = b.MemberID and a.MemberState = 0",
+                "delete b from Member_Info a,MemberOrderFood_Info b where a.ID = b.MemberID and a.MemberState = 0",
+                "delete b from Member_Info a,WaterControlAnomalyRecord_Info b where a.ID = b.MemberID and a.MemberState = 0",
 
                 "delete from Member_Info where MemberState=0",
             });

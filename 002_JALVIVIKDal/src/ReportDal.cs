@@ -15,7 +15,7 @@ namespace JALVIVIK.Dal
     /// <summary>
     /// 数据访问:
     /// </summary>
-    public class ReportDal : AbsDal<Report>, IReportDal
+    public partial class ReportDal : AbsDal<Report>, IReportDal
     {
         public int GetRecordCount(string tableName, string strWhere)
         {
@@ -25,7 +25,7 @@ namespace JALVIVIK.Dal
             {
                 strSql.Append(" where " + strWhere);
             }
-            object obj =  Factory.Broker.ExecuteScalar(strSql.ToString());
+            object obj =  Factory.Broker.ExecuteScalar(ToDialect(strSql.ToString()));
             if (obj == null)
             {
                 return 0;
@@ -39,6 +39,8 @@ namespace JALVIVIK.Dal
         public DataTable GetList(string fieldName, string tableName, string strWhere, string orderby, string groupby)
         {
             if (string.IsNullOrEmpty(fieldName)) fieldName = "*";
+            if (Factory.Broker.DatabaseType == DatabaseType.MySql && System.Text.RegularExpressions.Regex.IsMatch(groupby ?? "", @"\brollup\s*\(", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+                return Factory.Broker.ExecuteDataTable(ToDialect(RollupToUnion(fieldName, tableName, strWhere, orderby, groupby)));
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select " + fieldName);
             strSql.Append(" FROM " + tableName);
@@ -73,7 +75,7 @@ namespace JALVIVIK.Dal
                 }
             }
 
-            DataTable dt =  Factory.Broker.ExecuteDataTable(strSql.ToString());
+            DataTable dt =  Factory.Broker.ExecuteDataTable(ToDialect(strSql.ToString()));
             return dt;
         }
 
@@ -145,8 +147,8 @@ namespace JALVIVIK.Dal
                     }
                     else
                     { 
-                        offsetStart = offset;
-                        offsetEnd = limit;
+                        offsetStart = offset - 1;
+                        offsetEnd = limit - offset + 1;
                     }
                     strSql.AppendFormat("select {0} FROM {1} ", fieldName, tableName);
                     if (strWhere.Trim() != "")
@@ -157,11 +159,11 @@ namespace JALVIVIK.Dal
                     {
                         strSql.Append(" where 1=1 ");
                     }
-                    strSql.AppendFormat(" limit {0},{1}", offsetStart, offsetEnd);
                     if (!string.IsNullOrEmpty(orderby.Trim()))
                     {
                         strSql.Append(" order by " + orderby);
                     }
+                    strSql.AppendFormat(" limit {0},{1}", offsetStart, offsetEnd);
                     break;
                 case DatabaseType.Oracle:
                     strSql.Append("select * from (");
@@ -178,7 +180,7 @@ namespace JALVIVIK.Dal
                 default:
                     return null;
             }
-            dt =  Factory.Broker.ExecuteDataTable(strSql.ToString());
+            dt =  Factory.Broker.ExecuteDataTable(ToDialect(strSql.ToString()));
             return dt;
         }
 
@@ -563,7 +565,7 @@ namespace JALVIVIK.Dal
                 strSql2.Append(" select MemberID,Balance,Subsidies,GiftBalance,SurplusTimes,RechargeTime as sj from Recharge_Info where 1=1 and ").Append(GetQueryDate("RechargeTime", startDate, endDate));
                 strSql2.Append(" union all ");
                 strSql2.Append("select MemberID,Balance,Subsidies,GiftBalance,0 as SurplusTimes,CreateDate as sj from OrderingMeals_Info where PayType=0 and (PayState=1 or PayState=3 or PayState=4) and ").Append(GetQueryDate("CreateDate", startDate, endDate));
-                Factory.Broker.ExecuteNonQuery(string.Format("select * into {0} from ({1}) as A where {2}<={3}", recordTable, strSql2.ToString(), Factory.Broker.ConvertDateFormat("A.sj", "yyyy-MM-dd HH:mm:ss"), Factory.Broker.ConvertDateValueFormat(endDate.ToString("yyyy-MM-dd HH:mm:ss"), "yyyy-MM-dd HH:mm:ss")));
+                ExecuteDialect(string.Format("select * into {0} from ({1}) as A where {2}<={3}", recordTable, strSql2.ToString(), Factory.Broker.ConvertDateFormat("A.sj", "yyyy-MM-dd HH:mm:ss"), Factory.Broker.ConvertDateValueFormat(endDate.ToString("yyyy-MM-dd HH:mm:ss"), "yyyy-MM-dd HH:mm:ss")));
 
                 strSql.AppendFormat(" select x.ID,x.MemberNo,x.MemberName,x.MemberCardNo,x.MemberCardSN,x.IDNO,case when y.Balance is null then 0 else y.Balance end as Balance,case when y.Subsidies is null then 0 else y.Subsidies end as Subsidies,case when y.GiftBalance is null then 0 else y.GiftBalance end as GiftBalance,case when y.SurplusTimes is null then 0 else y.SurplusTimes end as SurplusTimes,x.IsEnabled,x.MemberState,x.OrgID,z.OrgName,z.FullPath,x.BusinessID,v.BusinessName,x.Deposit,x.AccountTime,x.CardType from Member_Info x ");
                 strSql.AppendFormat(" left join ( ");
@@ -584,7 +586,7 @@ namespace JALVIVIK.Dal
             }
             finally
             {
-                Factory.Broker.ExecuteNonQuery(string.Format("IF  EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[{0}]') AND type in (N'U')) DROP TABLE [dbo].[{0}]", recordTable));
+                ExecuteDialect(string.Format("IF  EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[{0}]') AND type in (N'U')) DROP TABLE [dbo].[{0}]", recordTable));
             }
         }
 
@@ -619,7 +621,7 @@ namespace JALVIVIK.Dal
             string stepTable = string.Format("AccountBalance{0}", Guid.NewGuid().ToString().Replace("-", ""));
             try
             {
-                Factory.Broker.ExecuteNonQuery(string.Format("select * into {0} from ({1}) as A where A.ConsumeTime<='{2}.999'", stepTable, GetUnionTableByQuarter(0, startDate.AddMonths(-12), endDate, "", "MemberID,Balance,Subsidies,GiftBalance,SurplusTimes,ConsumeTime"), endDate.ToString("yyyy-MM-dd HH:mm:ss")));
+                ExecuteDialect(string.Format("select * into {0} from ({1}) as A where A.ConsumeTime<='{2}.999'", stepTable, GetUnionTableByQuarter(0, startDate.AddMonths(-12), endDate, "", "MemberID,Balance,Subsidies,GiftBalance,SurplusTimes,ConsumeTime"), endDate.ToString("yyyy-MM-dd HH:mm:ss")));
                 StringBuilder strSql = new StringBuilder();
                 StringBuilder strSql2 = new StringBuilder();
                 strSql2.AppendFormat("select MemberID,Balance,Subsidies,GiftBalance,SurplusTimes,ConsumeTime as sj from {0} where ConsumeTime <= '{1}'", stepTable, startDate.ToString("yyyy-MM-dd HH:mm:ss"));
@@ -632,7 +634,7 @@ namespace JALVIVIK.Dal
                 strSql3.AppendFormat(" union select a.MemberID,Balance,Subsidies,GiftBalance,SurplusTimes,RechargeTime as sj from Recharge_Info a,(select MemberID, MIN(RechargeTime) as sj from Recharge_Info where MemberID in(select ID from Member_Info where ID not in(select MemberID from Recharge_Info where RechargeTime <= '{0}')) group by MemberID) b where a.MemberID = b.MemberID and a.RechargeTime = b.sj", startDate.ToString("yyyy-MM-dd HH:mm:ss"));
                 strSql3.AppendFormat(" union select a.MemberID,Balance,Subsidies,GiftBalance,SurplusTimes,RechargeTime as sj from Recharge_Info a,( select MemberID, max(RechargeTime) as sj from Recharge_Info where MemberID in(select ID from Member_Info where ID not in(select MemberID from Recharge_Info where RechargeTime between '{0}' and '{1}')) and RechargeTime <= '{1}' group by MemberID) b where a.MemberID = b.MemberID and a.RechargeTime = b.sj", startDate.ToString("yyyy-MM-dd HH:mm:ss"), endDate.ToString("yyyy-MM-dd HH:mm:ss"));
                 strSql3.AppendFormat(" union select a.MemberID,Balance,Subsidies,GiftBalance,SurplusTimes,ConsumeTime as sj from {0} a,(select MemberID, max(ConsumeTime) as sj from {0} where MemberID in(select ID from Member_Info where ID not in(select MemberID from {0} where ConsumeTime between '{1}' and '{2}')) and ConsumeTime <= '{2}' group by MemberID) b where a.MemberID = b.MemberID and a.ConsumeTime = b.sj", stepTable, startDate.ToString("yyyy-MM-dd HH:mm:ss"), endDate.ToString("yyyy-MM-dd HH:mm:ss"));
-                Factory.Broker.ExecuteNonQuery(strSql3.ToString());
+                ExecuteDialect(strSql3.ToString());
 
                 strSql.AppendFormat("select b.MemberID,b.Balance,b.Subsidies,b.GiftBalance from (select MemberID, MAX(sj) as sj from {0} group by MemberID) a,{0} b where a.MemberID = b.MemberID and a.sj = b.sj", recordTable);
 
@@ -643,7 +645,7 @@ namespace JALVIVIK.Dal
                 strsql6.AppendFormat(" select MemberID,Balance,Subsidies,GiftBalance,SurplusTimes,RechargeTime as sj from Recharge_Info where RechargeTime between '{0}.000' and '{1}.999'", startDate.ToString("yyyy-MM-dd HH:mm:ss"), endDate.ToString("yyyy-MM-dd HH:mm:ss"));
                 strsql6.Append(" union all ");
                 strsql6.Append("select MemberID,Balance,Subsidies,GiftBalance,0 as SurplusTimes,ModifyDate as sj from OrderingMeals_Info where PayType=0 and (PayState=1 or PayState=3 or PayState=4)");
-                Factory.Broker.ExecuteNonQuery(string.Format("select * into {0} from ({1}) as A where A.sj<='{2}.999'", bqTable, strsql6.ToString(), endDate.ToString("yyyy-MM-dd HH:mm:ss")));
+                ExecuteDialect(string.Format("select * into {0} from ({1}) as A where A.sj<='{2}.999'", bqTable, strsql6.ToString(), endDate.ToString("yyyy-MM-dd HH:mm:ss")));
                 strsql5.AppendFormat("select b.MemberID,b.Balance,b.Subsidies,b.GiftBalance from (select MemberID, MAX(sj) as sj from {0} group by MemberID) a,{0} b where a.MemberID = b.MemberID and a.sj = b.sj", bqTable);
 
                 string originalTable = GetUnionTableByQuarter(0, startDate, endDate, strWhereExt);
@@ -670,9 +672,9 @@ namespace JALVIVIK.Dal
             }
             finally
             {
-                Factory.Broker.ExecuteNonQuery(string.Format("IF  EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[{0}]') AND type in (N'U')) DROP TABLE [dbo].[{0}]", recordTable));
-                Factory.Broker.ExecuteNonQuery(string.Format("IF  EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[{0}]') AND type in (N'U')) DROP TABLE [dbo].[{0}]", bqTable));
-                Factory.Broker.ExecuteNonQuery(string.Format("IF  EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[{0}]') AND type in (N'U')) DROP TABLE [dbo].[{0}]", stepTable));
+                ExecuteDialect(string.Format("IF  EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[{0}]') AND type in (N'U')) DROP TABLE [dbo].[{0}]", recordTable));
+                ExecuteDialect(string.Format("IF  EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[{0}]') AND type in (N'U')) DROP TABLE [dbo].[{0}]", bqTable));
+                ExecuteDialect(string.Format("IF  EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[{0}]') AND type in (N'U')) DROP TABLE [dbo].[{0}]", stepTable));
             }
         }
 
@@ -1142,7 +1144,7 @@ namespace JALVIVIK.Dal
                 }
 
                 //基础充值
-                Factory.Broker.ExecuteNonQuery(string.Format("select * into {0} from ({1}) as T where 1=1 and {2}", czTable, GetUnionTableByQuarter(1, startDate, endDate, "IsGreyRecord = 0", "Amount,ReceiptsAmount,RechargeTime as QueryDate,RechargeType"), GetQueryDate("QueryDate", startDate, endDate)));
+                ExecuteDialect(string.Format("select * into {0} from ({1}) as T where 1=1 and {2}", czTable, GetUnionTableByQuarter(1, startDate, endDate, "IsGreyRecord = 0", "Amount,ReceiptsAmount,RechargeTime as QueryDate,RechargeType"), GetQueryDate("QueryDate", startDate, endDate)));
                 foreach (DataDictionary_Info item in rechargeType)
                 {
                     if (item.Node == 21 || item.Node == 22 || item.Node == 23 || item.Node == 24 || item.Node == 44 || item.Node == 20001 || item.Node == 20009)
@@ -1221,7 +1223,7 @@ namespace JALVIVIK.Dal
                 strsql2.Clear();
 
                 //消费
-                Factory.Broker.ExecuteNonQuery(string.Format("select * into {0} from ({1}) as T where 1=1 and {2}", xfTable, GetUnionTableByQuarter(0, startDate, endDate, "IsGreyRecord = 0", "Amount,SubsidiesAmount,GiftAmount,Times,ConsumeTime as QueryDate,ConsumeModel"), GetQueryDate("QueryDate", startDate, endDate)));
+                ExecuteDialect(string.Format("select * into {0} from ({1}) as T where 1=1 and {2}", xfTable, GetUnionTableByQuarter(0, startDate, endDate, "IsGreyRecord = 0", "Amount,SubsidiesAmount,GiftAmount,Times,ConsumeTime as QueryDate,ConsumeModel"), GetQueryDate("QueryDate", startDate, endDate)));
                 dt.Rows.Add(new object[] { "", "", "", "", "" });
                 dt.Rows.Add(new object[] { "操作明细", "发生次数", "消费现金", "消费补贴", "消费赠送" });
                 var xfType = new List<KeyValuePair<int, string>>() {
@@ -1269,7 +1271,7 @@ namespace JALVIVIK.Dal
                 strsql2.Clear();
 
                 //商户消费
-                Factory.Broker.ExecuteNonQuery(string.Format("select * into {0} from ({1}) as T where 1=1 and {2}", xsxfTable, GetUnionTableByQuarter(2, startDate, endDate, "PayState > 0", "Amount,RefundAmount,CreateDate as QueryDate,PayType"), GetQueryDate("QueryDate", startDate, endDate)));
+                ExecuteDialect(string.Format("select * into {0} from ({1}) as T where 1=1 and {2}", xsxfTable, GetUnionTableByQuarter(2, startDate, endDate, "PayState > 0", "Amount,RefundAmount,CreateDate as QueryDate,PayType"), GetQueryDate("QueryDate", startDate, endDate)));
                 dt.Rows.Add(new object[] { "", "", "", "", "" });
                 dt.Rows.Add(new object[] { "操作明细", "发生次数", "消费金额", "退款金额", "" });
 
@@ -1311,7 +1313,7 @@ namespace JALVIVIK.Dal
                 strsql2.Clear();
 
                 //订水
-                Factory.Broker.ExecuteNonQuery(string.Format("select * into {0} from ({1}) as T where 1=1 and {2}", dsxfTable, GetUnionTableByQuarter(5, startDate, endDate, "(PayState = 1 or PayState = 3)", "OrderAmount as Amount,RefundAmount,CreateDate as QueryDate,PayType"), GetQueryDate("QueryDate", startDate, endDate)));
+                ExecuteDialect(string.Format("select * into {0} from ({1}) as T where 1=1 and {2}", dsxfTable, GetUnionTableByQuarter(5, startDate, endDate, "(PayState = 1 or PayState = 3)", "OrderAmount as Amount,RefundAmount,CreateDate as QueryDate,PayType"), GetQueryDate("QueryDate", startDate, endDate)));
                 dt.Rows.Add(new object[] { "", "", "", "", "" });
                 dt.Rows.Add(new object[] { "操作明细", "发生次数", "消费金额", "退款金额", "" });
 
@@ -1353,7 +1355,7 @@ namespace JALVIVIK.Dal
                 strsql2.Clear();
 
                 //订餐
-                Factory.Broker.ExecuteNonQuery(string.Format("select * into {0} from ({1}) as T where 1=1 and {2}", dcxfTable, GetUnionTableByQuarter(7, startDate, endDate, "(PayState = 1 or PayState = 3)", "OrderAmount as Amount,RefundAmount,CreateDate as QueryDate,PayType"), GetQueryDate("QueryDate", startDate, endDate)));
+                ExecuteDialect(string.Format("select * into {0} from ({1}) as T where 1=1 and {2}", dcxfTable, GetUnionTableByQuarter(7, startDate, endDate, "(PayState = 1 or PayState = 3)", "OrderAmount as Amount,RefundAmount,CreateDate as QueryDate,PayType"), GetQueryDate("QueryDate", startDate, endDate)));
                 dt.Rows.Add(new object[] { "", "", "", "", "" });
                 dt.Rows.Add(new object[] { "操作明细", "发生次数", "消费金额", "退款金额", "" });
 
@@ -1401,11 +1403,11 @@ namespace JALVIVIK.Dal
             }
             finally
             {
-                Factory.Broker.ExecuteNonQuery(string.Format("IF  EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[{0}]') AND type in (N'U')) DROP TABLE [dbo].[{0}]", czTable));
-                Factory.Broker.ExecuteNonQuery(string.Format("IF  EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[{0}]') AND type in (N'U')) DROP TABLE [dbo].[{0}]", xfTable));
-                Factory.Broker.ExecuteNonQuery(string.Format("IF  EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[{0}]') AND type in (N'U')) DROP TABLE [dbo].[{0}]", xsxfTable));
-                Factory.Broker.ExecuteNonQuery(string.Format("IF  EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[{0}]') AND type in (N'U')) DROP TABLE [dbo].[{0}]", dsxfTable));
-                Factory.Broker.ExecuteNonQuery(string.Format("IF  EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[{0}]') AND type in (N'U')) DROP TABLE [dbo].[{0}]", dcxfTable));
+                ExecuteDialect(string.Format("IF  EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[{0}]') AND type in (N'U')) DROP TABLE [dbo].[{0}]", czTable));
+                ExecuteDialect(string.Format("IF  EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[{0}]') AND type in (N'U')) DROP TABLE [dbo].[{0}]", xfTable));
+                ExecuteDialect(string.Format("IF  EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[{0}]') AND type in (N'U')) DROP TABLE [dbo].[{0}]", xsxfTable));
+                ExecuteDialect(string.Format("IF  EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[{0}]') AND type in (N'U')) DROP TABLE [dbo].[{0}]", dsxfTable));
+                ExecuteDialect(string.Format("IF  EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[{0}]') AND type in (N'U')) DROP TABLE [dbo].[{0}]", dcxfTable));
             }
         }
 

@@ -241,19 +241,17 @@ namespace JALVIVIK.DBUtility
         {
             if ("yyyy-mm".Equals(format, StringComparison.OrdinalIgnoreCase))
             {
-                // These snippets use CONVERT with SQL Server style codes, even though this broker
-                // targets MySQL.
-                return string.Format("CONVERT(varchar(7), {0}, 120)", fieldName);
+                return string.Format("DATE_FORMAT({0}, '%Y-%m')", fieldName);
             }
             else if ("yyyy-mm-dd".Equals(format, StringComparison.OrdinalIgnoreCase))
             {
-                return string.Format("CONVERT(varchar(100), {0}, 23)", fieldName);
+                return string.Format("DATE_FORMAT({0}, '%Y-%m-%d')", fieldName);
             }
             else if ("hh24miss".Equals(format, StringComparison.OrdinalIgnoreCase))
             {
-                return string.Format("replace(convert(varchar(8),{0},8), ':', '')", fieldName);
+                return string.Format("DATE_FORMAT({0}, '%H%i%s')", fieldName);
             }
-            else return string.Format("CONVERT(varchar(100), {0}, 20)", fieldName);
+            else return string.Format("DATE_FORMAT({0}, '%Y-%m-%d %H:%i:%s')", fieldName);
         }
 
         /// <summary>
@@ -320,7 +318,7 @@ namespace JALVIVIK.DBUtility
 
         public override string ConvertNullFormat(string fieldName, string defaultValue)
         {
-            return string.Format("isnull({0},{1})", fieldName, defaultValue);
+            return string.Format("ifnull({0},{1})", fieldName, defaultValue);
         }
 
         #endregion
@@ -334,8 +332,11 @@ namespace JALVIVIK.DBUtility
         /// <returns></returns>
         public override bool SqlBulkCopyInsert(DataTable dataSource)
         {
-            // Bulk copy operations always throw for this broker.
-            throw new Exception("不支持");
+            // MySql 无 SqlBulkCopy：按 DataTable 的列名逐行带参数 insert，在一个事务中执行，任一行失败则全部回滚
+            var columns = dataSource.Columns.Cast<DataColumn>().ToList();
+            string sql = string.Format("insert into {0}({1}) values({2})", dataSource.TableName, string.Join(",", columns.Select(c => c.ColumnName)), string.Join(",", columns.Select(c => ParameterChar + c.ColumnName)));
+            var commands = dataSource.Rows.Cast<DataRow>().Select(row => (IDbCommandInfo)new DbCommandInfo(sql, columns.Select(c => CreateDbParameter(c.ColumnName, row[c])).ToArray())).ToList();
+            return ExecuteNonQueryByTrans(commands) == dataSource.Rows.Count;
         }
 
         /// <summary>

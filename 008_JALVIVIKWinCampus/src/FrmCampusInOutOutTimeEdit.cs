@@ -76,6 +76,7 @@ namespace JALVIVIK.WinForms
                 }
 
                 optModel.ID = editModel.ID;
+                optModel.ConsumeTime = editModel.ConsumeTime; // 按季度分表：更新到记录所在季度的表
                 // v is 1, so every save sends IsEnabled as 1.
                 optModel.IsEnabled = v;
                 // ModifyBy is null when no user model is loaded.

@@ -475,7 +475,7 @@ namespace JALVIVIK.WinForms
                 {
                     queryWhere = GetPermissionsList(queryWhere);
                 }
-                var dt = Create<IReportWcfService>().GetReportByPage(proc, dateStart.Value, dateEnd.Value, queryWhereEx.ToString(), QueryField.ToString().Trim(','), queryWhere.ToString(), Orderby, Groupby, offset, limit, ref RecordCount, false);
+                var dt = Create<IReportWcfService>().GetReportByPage(proc, dateStart.Value, dateEnd.Value, queryWhereEx.ToString(), QueryField.ToString().Trim(','), queryWhere.ToString(), Orderby, Groupby, 0, 0, ref RecordCount, false);
                 if (!string.IsNullOrEmpty(FileType))
                 {
                     var condtion = $"查询日期：{dateStart.Value:yyyy-MM-dd HH:mm:ss}~{dateEnd.Value:yyyy-MM-dd HH:mm:ss}" +

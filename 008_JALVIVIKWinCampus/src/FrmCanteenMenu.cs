@@ -46,7 +46,7 @@ namespace JALVIVIK.WinForms
             FieldList.Add(new FieldInfo() { Field = "CanteenMenuContent", Title = "菜谱内容", Width = 250 });
             FieldList.Add(new FieldInfo() { Field = "CanteenMenuDate", Title = "菜谱日期", Width = 140, Format = "yyyy-MM-dd" });
             FieldList.Add(new FieldInfo() { Field = "OperatorName", Title = "操作员", Width = 100 }); 
-            FieldList.Add(new FieldInfo() { Field = "ModifyDate", Title = "操作时间", Width = 165, Format = "yyyy-MM-dd ZENDARIX:mm:ss" }); 
+            FieldList.Add(new FieldInfo() { Field = "ModifyDate", Title = "操作时间", Width = 165, Format = "yyyy-MM-dd HH:mm:ss" }); 
         }
 
         #region 工具条按钮

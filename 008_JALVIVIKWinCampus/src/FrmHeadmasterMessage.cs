@@ -131,7 +131,7 @@ namespace JALVIVIK.WinForms
                 queryWhere.Append("1=1");
                 if(!string.IsNullOrEmpty(cbNoticeUsers.Text))
                 {
-                    queryWhere.AppendFormat(" and t.HomeworkUsers='{0}'",cbNoticeUsers.SelectedValue.ToIntEx(0));
+                    queryWhere.AppendFormat(" and t.MessageUsers='{0}'",cbNoticeUsers.SelectedValue.ToIntEx(0));
                 }
                 if(!string.IsNullOrEmpty(txtKeyWord.Text))
                 {

@@ -313,7 +313,7 @@ namespace JALVIVIK.WinForms
                     resultTB.Merge(newTB);
                 }
 
-                bindingSource.DataSource = Area_Info.ToList(resultTB)?.OrderBy(c => c.Node);
+                bindingSource.DataSource = Area_Info.ToList(resultTB)?.OrderBy(c => c.Node).ToList();
 
                 return bindingSource.DataSource;
             }

@@ -276,7 +276,7 @@ namespace JALVIVIK.WinForms
                     var subordinate = SysHelper.GetTreeList(dtAll, "Node", "ParentNode", node, nameof(Business_Info.Node));
                     dt.Merge(subordinate);
                 }
-                this.bindingSource.DataSource = Business_Info.ToList(dt)?.OrderBy(c => c.Node);
+                this.bindingSource.DataSource = Business_Info.ToList(dt)?.OrderBy(c => c.Node).ToList();
                 return bindingSource.DataSource;
             }
             catch (Exception ex)

@@ -139,6 +139,7 @@ namespace JALVIVIK.WinForms
                         { continue; }
                         QueryField.AppendFormat("{0},", item.Field);
                     }
+                    QueryField.AppendFormat("{0},", "ID");
                 }
 
                 queryWhere.Clear();
@@ -157,7 +158,7 @@ namespace JALVIVIK.WinForms
                 }
                 if (!string.IsNullOrEmpty(dateGroundingDate.Text))
                 {
-                    queryWhere.AppendFormat(" and {0}='{1}'", Create<IReportWcfService>().ConvertDateFormat("t.GroundingDate", ""), dateGroundingDate.Text.Replace("'", "''"));
+                    queryWhere.AppendFormat(" and {0}='{1}'", Create<IReportWcfService>().ConvertDateFormat("t.GroundingDate", "yyyy-MM-dd"), dateGroundingDate.Text.Replace("'", "''"));
                 }
                 var back = Create<IFoodGroundingWcfService>().GetDataTable(queryWhere.ToString(), "t.ModifyDate desc", "", offset, limit, limited, QueryField.ToString().Trim(','));
 

@@ -180,7 +180,7 @@ namespace JALVIVIK.WinForms
                 DataTable data = SysHelper.GetDataByTable( dataTable, "Node", parentNode, "Node" );
                 DataTable table = SysHelper.GetTreeList( dataTable, "Node", "ParentNode", parentNode, "Node" );
                 data.Merge( table );
-                bindingSource.DataSource = FoodType_Info.ToList( data )?.OrderBy(c=>c.Node);
+                bindingSource.DataSource = FoodType_Info.ToList( data )?.OrderBy(c=>c.Node).ToList();
                 return bindingSource.DataSource;
             } catch ( Exception ex ) {
                 ShowException( this, ex );

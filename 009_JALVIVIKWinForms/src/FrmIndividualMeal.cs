@@ -490,6 +490,7 @@ namespace JALVIVIK.WinForms
 
                 // The service receives only these changes, not new balances. Times and points are
                 // never changed by a meal booking.
+                MemberModel.OperationType = 2;
                 MemberModel.IncDecAmount = dctDeductMonery;
                 MemberModel.IncDecSubsidies = dctDeductMoneryS;
                 MemberModel.IncDecGiftAmount = dctDeductMoneryG;

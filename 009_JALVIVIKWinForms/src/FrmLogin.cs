@@ -210,7 +210,14 @@ namespace JALVIVIK.WinForms
                     return;
                 }
             }
+            Login();
+        }
 
+        /// <summary>
+        /// 登录（授权检查之后）：校验帐号密码，写入登录信息与日志，打开主界面
+        /// </summary>
+        private void Login()
+        {
             if (string.IsNullOrEmpty(edtAccount.Text.Trim()))
             {
                 UIMessageTip.ShowWarning(this, "请输入登录帐号！");

@@ -243,7 +243,7 @@ namespace JALVIVIK.WinForms
                         {
                             try
                             {
-                                ShowForm(new Menu_Info() { FormName = menu.Tag.ToString() });
+                                ShowForm(new Menu_Info() { FormName = menu.Tag.ToString(), MenuName = menu.Text });
                             }
                             catch (Exception ex)
                             {

@@ -1471,11 +1471,11 @@ namespace JALVIVIK.WinForms
                     bool isSucess = false;
                     var deleteCmds = new List<string>
                             {
-                                $"delete Recharge_Info from Member_Info a,Recharge_Info b where a.ID = b.MemberID and a.MemberState = {(int)EnumMemberStatus.NoSubmit}",
-                                $"delete CardBusiness_Info from Member_Info a,CardBusiness_Info b where a.ID = b.MemberID and a.MemberState = {(int)EnumMemberStatus.NoSubmit}",
-                                $"delete MemberAttach_Info from Member_Info a,MemberAttach_Info b where a.ID = b.MemberID and a.MemberState = {(int)EnumMemberStatus.NoSubmit}",
-                                $"delete NetRecharge_Info from Member_Info a,NetRecharge_Info b where a.ID = b.MemberID and a.MemberState = {(int)EnumMemberStatus.NoSubmit}",
-                                $"delete BWList_Info from Member_Info a,BWList_Info b where a.ID = b.MemberID and a.MemberState = {(int)EnumMemberStatus.NoSubmit}",
+                                $"delete b from Member_Info a,Recharge_Info b where a.ID = b.MemberID and a.MemberState = {(int)EnumMemberStatus.NoSubmit}",
+                                $"delete b from Member_Info a,CardBusiness_Info b where a.ID = b.MemberID and a.MemberState = {(int)EnumMemberStatus.NoSubmit}",
+                                $"delete b from Member_Info a,MemberAttach_Info b where a.ID = b.MemberID and a.MemberState = {(int)EnumMemberStatus.NoSubmit}",
+                                $"delete b from Member_Info a,NetRecharge_Info b where a.ID = b.MemberID and a.MemberState = {(int)EnumMemberStatus.NoSubmit}",
+                                $"delete b from Member_Info a,BWList_Info b where a.ID = b.MemberID and a.MemberState = {(int)EnumMemberStatus.NoSubmit}",
                                 $"delete from Member_Info where MemberState={(int)EnumMemberStatus.NoSubmit}"
                             };
                     isSucess = Create<IMemberWcfService>().ExecuteNonQueryByTrans(deleteCmds);

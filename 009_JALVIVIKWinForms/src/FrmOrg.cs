@@ -252,7 +252,7 @@ namespace JALVIVIK.WinForms
                 DataTable temp = dt.GetDataByTable("Node", node, "Node");
                 DataTable temp2 = dt.GetTreeList("Node", "ParentNode", node, "Node");
                 temp.Merge(temp2);
-                bindingSource.DataSource = (Org_Info.ToList(temp))?.OrderBy(c => c.Node);
+                bindingSource.DataSource = (Org_Info.ToList(temp))?.OrderBy(c => c.Node).ToList();
                 return bindingSource.DataSource;
             }
             catch (Exception ex)

@@ -278,7 +278,7 @@ namespace JALVIVIK.WinForms
                     // DataTable.Merge adds the subtree rows to the rows matched on Node. The
                     // result is then sorted by Node for display.
                     data.Merge(tree);
-                    this.bindingSource.DataSource = Post_Info.ToList(data)?.OrderBy(c => c.Node);
+                    this.bindingSource.DataSource = Post_Info.ToList(data)?.OrderBy(c => c.Node).ToList();
                     return bindingSource.DataSource;
                 }
             }

@@ -259,6 +259,7 @@ namespace JALVIVIK.WinForms
                 else
                 {
                     m.ID = this.editModel.ID;
+                    m.WeekNo = this.editModel.WeekNo; m.Remarks = this.editModel.Remarks;
                     sbLog.AppendFormat("{0}:{1},", this.lbStartDate.Text, this.editModel.FoodDate);
                     sbLog.AppendFormat("{0}:{1},", "周数", this.editModel.WeekNo);
                 }

@@ -88,9 +88,9 @@ namespace JALVIVIK.WinUtils
             this.splitContainer1.Panel1.Controls.Add(this.TreeMenuList);
             this.splitContainer1.Panel1.Controls.Add(this.pnlTreeTitle);
             // 
-            // splitContainer1.Panel2
+            // splitContainer1.Panel2（pnlRight 在窗体上，OnLoad 时移入，派生窗体设计器按窗体子控件排列它）
             // 
-            this.splitContainer1.Panel2.Controls.Add(this.pnlRight);
+            this.Controls.Add(this.pnlRight);
             this.splitContainer1.Size = new System.Drawing.Size(800, 450);
             this.splitContainer1.SplitterDistance = 200;
             this.splitContainer1.TabIndex = 0;

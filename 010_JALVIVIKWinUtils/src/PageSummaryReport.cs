@@ -295,7 +295,8 @@ namespace JALVIVIK.WinUtils
 			// Header cells have RowIndex -1 and are skipped.
 			RowIndex = e.RowIndex;
 			if (RowIndex < 0) return;
-			if (grid.Columns.Contains("RowIndex"))
+			// 值相同时不再赋值，避免重绘循环
+			if (grid.Columns.Contains("RowIndex") && !Equals(grid.Rows[RowIndex].Cells["RowIndex"].Value, RowIndex + 1))
 			{
 				// Numbering restarts on every page, so the first row of page 2 also shows 1.
 				grid.Rows[RowIndex].Cells["RowIndex"].Value = RowIndex + 1;

@@ -241,6 +241,30 @@ namespace JALVIVIK.Models
         public string OperatorName { get; set; }
 
         /// <summary>
+        /// 报表查询结果：所属区域、所属组织、人员编号、人员姓名、卡序列号、证件号码、卡级别（校园进出明细按这些列显示）
+        /// </summary>
+        [DataMember]
+        public string BusinessName { get; set; }
+
+        [DataMember]
+        public string OrgName { get; set; }
+
+        [DataMember]
+        public string MemberNo { get; set; }
+
+        [DataMember]
+        public string MemberName { get; set; }
+
+        [DataMember]
+        public string MemberCardSN { get; set; }
+
+        [DataMember]
+        public string IDNO { get; set; }
+
+        [DataMember]
+        public string CardsName { get; set; }
+
+        /// <summary>
         /// 数据表转实体列表
         /// </summary>
         public static List<Record_Info> ToList(DataTable dt)

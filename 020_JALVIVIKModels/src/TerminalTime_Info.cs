@@ -30,7 +30,7 @@ namespace JALVIVIK.Models
         /// <summary>
         /// 终端信息ID
         /// </summary>
-        [DataMember, TableColumn, ForeignKey("Terminal_Info", "TerminalName,TerminalNo,TerminalCode", "ID", "", "tm")]
+        [DataMember, TableColumn, ForeignKey("Terminal_Info", "TerminalName,TerminalNo,TerminalCode", "ID", "", "tert")]
         public string TerminalID { get; set; }
 
         /// <summary>

@@ -33,6 +33,28 @@ namespace Sunny.UI
 
         public void ClearColumns() => Columns.Clear();
 
+        private string boundProperties = "";
+
+        /// <summary>数据源（如 BindingSource）换了列表时按新属性重新绑定列（Mono 的表格只在首次绑定时对应列与属性）</summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            if (DataSource is System.ComponentModel.IBindingList list)
+            {
+                list.ListChanged -= DataSource_ListChanged;
+                list.ListChanged += DataSource_ListChanged;
+            }
+            base.OnDataSourceChanged(e);
+        }
+
+        private void DataSource_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            if (sender != DataSource || (e.ListChangedType != System.ComponentModel.ListChangedType.Reset && e.ListChangedType != System.ComponentModel.ListChangedType.PropertyDescriptorChanged)) return;
+            string properties = string.Join(",", ListBindingHelper.GetListItemProperties(DataSource).Cast<System.ComponentModel.PropertyDescriptor>().Select(p => p.Name));
+            if (properties == boundProperties) return;
+            boundProperties = properties;
+            OnBindingContextChanged(EventArgs.Empty);
+        }
+
         private T Add<T>(T column, string columnName, string dataPropertyName, int fillWeight, bool visible) where T : DataGridViewColumn
         {
             column.HeaderText = columnName;

@@ -101,6 +101,23 @@ namespace Sunny.UI
 
         public bool IsEmpty => string.IsNullOrEmpty(Text);
 
+        /// <summary>所选项的文字，未选中时为空（DropDownList 样式也如此）</summary>
+        public new string SelectedText => SelectedIndex >= 0 ? Text : "";
+
+        /// <summary>改了值成员，所选值随之改变（Windows 上的 ListControl 如此通知，Mono 不通知）</summary>
+        protected override void OnValueMemberChanged(EventArgs e)
+        {
+            base.OnValueMemberChanged(e);
+            OnSelectedValueChanged(EventArgs.Empty);
+        }
+
+        /// <summary>下拉列表自带数据：不在窗体上（如移出的标签页）时也能绑定数据源</summary>
+        public override BindingContext BindingContext
+        {
+            get => base.BindingContext ?? (base.BindingContext = new BindingContext());
+            set => base.BindingContext = value;
+        }
+
         protected override void OnDropDown(EventArgs e)
         {
             base.OnDropDown(e);

@@ -29,6 +29,13 @@ namespace Sunny.UI
                 TextRenderer.DrawText(e.Graphics, TabPages[e.Index].Text, Font, e.Bounds, ForeColor);
         }
 
+        /// <summary>Mono 的 TabControl 移除含焦点的选项卡时，以移除前的选中序号进入控件而越界（如清空全部页面）；此时不进入</summary>
+        protected override void OnEnter(EventArgs e)
+        {
+            if (SelectedIndex >= TabCount) return;
+            base.OnEnter(e);
+        }
+
         /// <summary>查找放着指定 Guid 页面的选项卡</summary>
         internal TabPage FindPage(Guid pageGuid)
             => TabPages.Cast<TabPage>().FirstOrDefault(t => t.Controls.OfType<UIPage>().Any(p => p.PageGuid == pageGuid));

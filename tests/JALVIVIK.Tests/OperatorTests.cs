@@ -1,0 +1,73 @@
+using System;
+using System.Windows.Forms;
+using JALVIVIK.Common;
+using JALVIVIK.Models;
+using JALVIVIK.WinForms;
+using Sunny.UI;
+using Xunit;
+
+namespace JALVIVIK.Tests
+{
+    /// <summary>
+    /// 009 FrmAdmin with FrmAdminEdit (008's copy) against the host: operators are listed, added, edited, disabled,
+    /// their password reset to 123456 and deleted; the built-in admin and taken accounts are refused.
+    /// </summary>
+    [Collection("Pages")]
+    public class OperatorTests
+    {
+        public OperatorTests()
+        {
+            Pages.Login();
+            CardTypeTests.AnswerErrorBoxes();
+            CardTypeTests.Delete("Admin_Info", "Account like 'w10op%'");
+        }
+
+        static void Fill(FrmAdminEdit f, string account, string name)
+        {
+            Pages.Set(f, "txtAccount", account);
+            Pages.Set(f, "txtAdminName", name);
+            Ui.Field<UIComboBox>(f, "cbRoleID").SelectedValue = "admin";
+            Ui.Call(f, "SelectComboTreeNode", Ui.Field<UIComboTreeView>(f, "cbBusinessID"), "admin");
+            Ui.Call(f, "SelectComboTreeNode", Ui.Field<UIComboTreeView>(f, "cbOrgID"), "admin");
+        }
+
+        [Fact]
+        public void AddEditDisableResetAndDeleteAnOperator()
+        {
+            Pages.AddEditDelete<FrmAdmin, FrmAdminEdit, Admin_Info>(
+                f => { Fill(f, "w10op1", "W10操作员"); Pages.Set(f, "txtLoginPwd", "pw-1"); },
+                "select concat(AdminName,'/',LoginPwd,'/',IsEnabled) from Admin_Info where Account='w10op1'",
+                "W10操作员/" + MD5Signature.MakeMd5("w10op1pw-1" + SysHelper.GetKey()) + "/1", "W10操作员",
+                a => a.Account == "w10op1",
+                f => { Pages.Set(f, "txtAdminName", "W10改名"); Ui.Field<UIRadioButton>(f, "rbIsEnabled0").Checked = true; },
+                "W10改名");
+        }
+
+        [Fact]
+        public void ResetsAPasswordRefusesATakenAccountAndKeepsTheBuiltInAdmin()
+        {
+            LoginTests.Operator("w10op2", "old");
+            Pages.Sql("update Admin_Info set ModifyDate=now() where Account='w10op2'");
+            var page = Pages.Open<FrmAdmin>();
+            try
+            {
+                Pages.Select<Admin_Info>(page, a => a.Account == "w10op2");
+                Ui.Run(() => ((Button)Ui.Field<Control>(page, "flPnlLeft").Controls["btnIniPwd"]).PerformClick());
+                Assert.Equal(MD5Signature.MakeMd5("w10op2123456" + SysHelper.GetKey()), Pages.Sql("select LoginPwd from Admin_Info where Account='w10op2'"));
+
+                Pages.Answer<FrmAdminEdit>(f => Fill(f, "w10op2", "W10重名"));
+                Pages.Click(page, "BtnAdd_Click");
+                Assert.Equal("1", Pages.Sql("select count(*) from Admin_Info where Account='w10op2'"));
+                Assert.True(Ui.SawText("此用户名已存在"), Pages.Seen());
+
+                Pages.Select<Admin_Info>(page, a => a.ID == "admin");
+                Pages.Click(page, "BtnEdit_Click");
+                Ui.WhenMessageBox(DialogResult.OK);
+                Pages.Click(page, "BtnDelete_Click");
+                Assert.Equal("1", Pages.Sql("select count(*) from Admin_Info where ID='admin'"));
+                Assert.True(Ui.SawText("此账号不可编辑") && Ui.SawText("此账号不可删除"), Pages.Seen());
+            }
+            finally { Pages.Close(page); }
+        }
+    }
+}
