@@ -10,4 +10,26 @@ bash scripts/db.sh
 bash scripts/servers.sh restart
 trap 'bash scripts/servers.sh stop' EXIT
 RUNNER="$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)"
-xvfb-run -a mono "$RUNNER" tests/JALVIVIK.Tests/bin/Debug/JALVIVIK.Tests.dll -noshadow "$@"
+RESULTS="${TMPDIR:-/tmp}/jalvivik-tests.xml"
+rm -f "$RESULTS"
+setsid xvfb-run -a mono "$RUNNER" tests/JALVIVIK.Tests/bin/Debug/JALVIVIK.Tests.dll -noshadow -xml "$RESULTS" "$@" &
+run=$!
+# Mono may abort in libgdiplus while it frees fonts at exit and then hang in its crash dump:
+# once the results are written the run has 60 s to end, and 50 minutes in all; the results file decides.
+for ((t = 0; t < 3000; t += 5)); do
+  kill -0 "$run" 2>/dev/null || break
+  if [ -s "$RESULTS" ]; then
+    for ((w = 0; w < 60; w += 5)); do kill -0 "$run" 2>/dev/null || break; sleep 5; done
+    break
+  fi
+  sleep 5
+done
+kill -KILL -- "-$run" 2>/dev/null || true
+wait "$run" || true
+[ -s "$RESULTS" ] || { echo "no test results: the run ended before it wrote them" >&2; exit 1; }
+python3 - "$RESULTS" <<'PY'
+import sys, xml.etree.ElementTree as ET
+runs = ET.parse(sys.argv[1]).getroot().findall("assembly")
+bad = [a.get("name") for a in runs if a.get("failed") != "0" or a.get("errors", "0") != "0"]
+sys.exit("tests failed in: " + ", ".join(bad) if bad or not runs else 0)
+PY
