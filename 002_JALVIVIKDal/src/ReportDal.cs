@@ -602,6 +602,9 @@ namespace JALVIVIK.Dal
             strSql.Append("select ");
             strSql.Append(" x.ID,x.MemberCardNo,x.TerminalNo,x.TerminalCode,x.Amount,x.SubsidiesAmount,x.Times,x.GiftAmount,x.GiftBalance,x.Balance,x.Subsidies,x.SurplusTimes,x.ConsumeTime,x.ConsumeModel,x.ChargingModel,x.IncDec,x.SerialNo,x.CollectionType,x.RequestTime,x.TimeNo,x.TimeName,x.CreateDate,x.Remarks,x.ConsumeAmount,x.IsGreyRecord,x.ConsumeTimeInt,x.ModifyBy,x.ReservedFieldsThri as SDKT,x.ReservedFieldsSec,x.MemberID,x.CardType");
             strSql.Append(",b.MemberNo,b.MemberName,b.MemberCardNo as MemberCardNoM,b.MemberCardSN,b.OrgID,b.IDNO,b.MemberState,c.CardsName,d.BusinessID,e.BusinessName,f.OrgName,f.FullPath,g.DictionaryContent as PayTypeText ");
+            //公司支出：终端交易时段中本时段的补贴额；用户支出：消费金额扣除公司支出后的部分（同用户支出汇总）
+            string company = "coalesce(case x.TimeNo when 1 then h.SubsidyAmountFirst when 2 then h.SubsidyAmountSec when 3 then h.SubsidyAmountThird when 4 then h.SubsidyAmountFourth end, 0)";
+            strSql.AppendFormat(",cast({0} as decimal(10, 2)) as CompanyExpenditure,cast(case when x.ConsumeAmount+{0}<0 then x.ConsumeAmount+{0} else 0 end as decimal(10, 2)) as UserExpenditure ", company);
             strSql.AppendFormat(" from ({0}) x ", originalTable);
             strSql.AppendFormat(" left join Member_Info b on x.MemberID=b.id ");
             strSql.AppendFormat(" left join CardType_Info c on x.CardType=c.ID ");
@@ -609,6 +612,7 @@ namespace JALVIVIK.Dal
             strSql.AppendFormat(" left join Business_Info e on d.BusinessID=e.ID ");
             strSql.AppendFormat(" left join Org_Info f on b.OrgID=f.id ");
             strSql.AppendFormat(" left join DataDictionary_Info g on x.PayType=g.id ");
+            strSql.AppendFormat(" left join TradingTimedetails_Info h on d.TradingTimeID=h.TradingTimeID ");
 
             DataTable dt = GetRecordList(strSql.ToString(), queryField, strWhere, orderby, groupby, offset, limit, ref recordcount, bpage);
             return dt;
@@ -1068,6 +1072,8 @@ namespace JALVIVIK.Dal
             strSql.Append(",mb.MemberNo,mb.MemberName,mb.MemberCardNo,mb.MemberCardSN,mb.IDNO,mb.OrgID,org.OrgName,org.FullPath");
             strSql.Append(",1 as MemberCount");
             strSql.Append(",md.MealDeliveryName,md.MealCartID,mc.MealCartName");
+            if (Factory.Broker.DatabaseType == DatabaseType.MySql) strSql.Append(",(select group_concat(concat(r.FoodName,' ',z.CopiesNo,'份; ') separator '') from MemberOrderFoodDetails_Info z, WeeklyFoodDetails_Info r where z.WeeklyFoodDetailsID = r.id and z.MemberOrderFoodID = x.ID) as FoodDetails");
+            else
             strSql.Append(",(select convert(varchar,r.foodname)+' '+ convert(varchar,z.CopiesNo,0)+'份; ' from MemberOrderFoodDetails_Info z, WeeklyFoodDetails_Info r where z.WeeklyFoodDetailsID = r.id and z.MemberOrderFoodID = x.ID FOR XML PATH('')) as FoodDetails");
             strSql.AppendFormat(" from ({0}) x", queryTable);
             strSql.AppendFormat(" left join Member_Info mb on x.MemberID = mb.id");
@@ -1512,6 +1518,8 @@ namespace JALVIVIK.Dal
             StringBuilder strSql = new StringBuilder();
             strSql.Append(" select x.ID,x.MemberID,x.DeliveriesName,x.DeliveriesIDNO,x.DeliveriesPhone,x.DeliveriesAddr,x.FamilyRelations,x.Amount,x.ReceiptsAmount,x.DeliveryMethod,x.CreateBy,x.CreateDate,x.Remarks,x.DeliveriesJSH,x.DeliveriesDAH");
             strSql.Append(",mb.MemberNo,mb.MemberName,mb.MemberCardNo,mb.MemberCardSN,mb.IDNO,mb.ReservedFieldsFri,mb.ReservedFieldsSec");
+            if (Factory.Broker.DatabaseType == DatabaseType.MySql) strSql.Append(",(select group_concat(concat(z.GoodsName,' ',z.GoodsColor,' X',z.Quantity,'; ') separator '') from DeliveriesDetails_Info z where z.DeliveriesID = x.ID) as DeliveriesDetails");
+            else
             strSql.Append(",(select convert(varchar,z.GoodsName)+' '+convert(varchar,z.GoodsColor)+' X'+ convert(varchar,z.Quantity,0)+'; ' from DeliveriesDetails_Info z where z.DeliveriesID = x.ID FOR XML PATH('')) as DeliveriesDetails");
             strSql.AppendFormat(" from Deliveries_Info x", startDate.ToString("yyyy-MM-dd HH:mm:ss"), endDate.ToString("yyyy-MM-dd HH:mm:ss"));
             strSql.AppendFormat(" left join Member_Info mb on x.MemberID = mb.ID");

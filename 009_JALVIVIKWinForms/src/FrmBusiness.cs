@@ -32,6 +32,7 @@ namespace JALVIVIK.WinForms
         public FrmBusiness()
         {
             InitializeComponent();
+            AddToolButton("门店设置", 61459, CounterSetting_Click);
         }
 
         /// <summary>
@@ -347,6 +348,7 @@ namespace JALVIVIK.WinForms
             if (EditValidated() && GridSelected is Business_Info model)
             {
                 FrmCounterEdit frm = new FrmCounterEdit(model) { Text = "创建商家信息" };
+                frm.Initialize();
                 frm.RefreshGrid += Frm_RefreshGrid;
                 if (frm.ShowDialog() == DialogResult.OK) { }
             }

@@ -23,6 +23,7 @@ namespace JALVIVIK.WinForms
         {
             InitializeComponent();
             SetBtnVisible(true, true, true, false, false, false, false);
+            AddToolButton("绑定送餐点", 61708, BindMealDelivery_Click);
         }
 
         public override void InitializeData()

@@ -67,7 +67,8 @@ namespace JALVIVIK.WinForms
                             var frmAuthorit = new FrmRoleAuthority()
                             {
                                 Text = "",
-                                RoleID = roleID
+                                RoleID = roleID,
+                                RoleName = selectedItem.RoleName
                             };
                             frmAuthorit.Initialize();
                             HideWaitForm();

@@ -90,6 +90,26 @@ namespace JALVIVIK.WinUtils
         }
 
         /// <summary>
+        /// 在工具栏左侧加一个按钮（如“门店设置”“绑定送餐点”），点击时调用 click
+        /// </summary>
+        protected void AddToolButton(string text, int symbol, EventHandler click)
+        {
+            Sunny.UI.UISymbolButton button = new Sunny.UI.UISymbolButton
+            {
+                Cursor = Cursors.Hand,
+                Font = new System.Drawing.Font("微软雅黑", 12F),
+                Size = new System.Drawing.Size(text.Length * 18 + 45, 35),
+                Style = Sunny.UI.UIStyle.Green,
+                StyleCustomMode = true,
+                Symbol = symbol,
+                Text = text
+            };
+            button.Click += click;
+            flPnlLeft.Controls.Add(button);
+            flPnlLeft.Width += button.Width + 5;
+        }
+
+        /// <summary>
         /// 工具栏按钮显示
         /// </summary>
         protected virtual void SetBtnVisible(bool add, bool edit, bool delete, bool query, bool filter, bool export, bool print)

@@ -55,6 +55,17 @@ namespace Sunny.UI
             OnBindingContextChanged(EventArgs.Empty);
         }
 
+        /// <summary>
+        /// 数据源换成更短的列表时，Mono 的 BindingSource 先发 PropertyDescriptorChanged，表格清行重建后按未校正的旧当前位置选行
+        /// （越界抛 ArgumentOutOfRange "y"；给 Position 赋值又先结束旧位置的编辑而越界）：清行时把当前位置直接移到新列表的末行
+        /// </summary>
+        protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
+        {
+            if (DataSource is BindingSource source && source.Position >= source.Count)
+                typeof(CurrencyManager).GetField("listposition", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(source.CurrencyManager, source.Count - 1);
+            base.OnRowsRemoved(e);
+        }
+
         private T Add<T>(T column, string columnName, string dataPropertyName, int fillWeight, bool visible) where T : DataGridViewColumn
         {
             column.HeaderText = columnName;

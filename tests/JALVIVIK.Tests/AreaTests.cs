@@ -72,6 +72,46 @@ namespace JALVIVIK.Tests
             finally { Pages.Close(buildings); }
         }
 
+        /// <summary>Clicks a toolbar button of the page as the user does (by its text).</summary>
+        internal static void ClickTool(Form page, string text) =>
+            Pages.Run(text, () => Ui.Field<FlowLayoutPanel>(page, "flPnlLeft").Controls.OfType<Button>().First(b => b.Text == text).PerformClick());
+
+        [Fact]
+        public void AdminPickedInTransferIsSavedAndShownOnReopen()
+        {
+            string t = Tick(), area = "W8区" + t, member = "w8m" + t;
+            Pages.Sql("insert into Area_Info(ID,AreaNo,AreaName,Node,ParentNode,IsEnabled,MerchantID) values(@p0,@p0,@p1,@p2,0,1,'admin')", "w8a" + t, area, 700000 + int.Parse(t.Substring(5)));
+            Pages.Sql("insert into Member_Info(ID,MemberNo,MemberName,OrgID,IsEnabled,MerchantID) values(@p0,@p0,@p1,'admin',1,'admin')", member, "W8管理员" + t);
+            var page = Pages.Open<FrmArea>();
+            try
+            {
+                Pages.Select<Area_Info>(page, a => a.AreaName == area);
+                Pages.Answer<FrmAreaAdminTransfer>(f =>
+                {
+                    Ui.Field<Sunny.UI.UIComboBox>(f, "cbKeyWord").SelectedValue = "MemberNo";
+                    Pages.Set(f, "txtKeyWord", member);
+                    Ui.Call(f, "BtnQuery_Click", f, EventArgs.Empty);
+                    Pages.Tick<Member_Info>(f, "gridLeft", m => m.ID == member);
+                    Ui.Call(f, "BtnToRight_Click", f, EventArgs.Empty);
+                });
+                ClickTool(page, "绑定");
+                Assert.True(Pages.Sql("select MemberID from AreaAdmin_Info where AreaID=@p0", "w8a" + t) == member, "not saved: " + Pages.Seen());
+                Assert.True(Ui.SawText("操作成功"), Pages.Seen());
+
+                string[] shown = null;
+                Pages.Answer<FrmAreaAdminTransfer>(f => shown = Pages.Texts(f, "gridRight"), "btnCancel_Click");
+                ClickTool(page, "绑定");
+                Assert.Contains("W8管理员" + t, shown);
+            }
+            finally
+            {
+                Pages.Sql("delete from AreaAdmin_Info where AreaID=@p0", "w8a" + t);
+                Pages.Sql("delete from Area_Info where ID=@p0", "w8a" + t);
+                Pages.Sql("delete from Member_Info where ID=@p0", member);
+                Pages.Close(page);
+            }
+        }
+
         [Fact]
         public void DuplicatesRefusedAreaWithAdminKeptEmptyAreaDeletedWithChildren()
         {

@@ -56,6 +56,7 @@ namespace JALVIVIK.Tests
 
                 Delete(page, name);
                 Assert.Equal("0", Pages.Sql("select count(*) from DataDictionary_Info where DictionaryContent=@p0", name));
+                Assert.False(Ui.SawText("异常信息"), Pages.Seen());
                 Assert.DoesNotContain(name, Pages.GridTexts(page));
             }
             finally { Pages.Close(page); }

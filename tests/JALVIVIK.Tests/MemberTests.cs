@@ -40,6 +40,8 @@ namespace JALVIVIK.Tests
             Ui.When<FrmMemberEdit>(f => Cards.Do(f, () =>
             {
                 Ui.Call(f, "btnOpen_Click", f, EventArgs.Empty);
+                Ui.Field<CheckBox>(f, "CheckNumberingRules").Checked = false;
+                Assert.True(Ui.Field<Control>(f, "txtMemberNo").Enabled);
                 Pages.Set(f, "txtMemberNo", no);
                 Pages.Set(f, "txtMemberName", "开户" + no.Substring(no.Length - 2));
                 Ui.Field<ComboBox>(f, "cbCardType").SelectedValue = Cards.CardTypeID;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using JALVIVIK.Common;
 using JALVIVIK.Models;
@@ -41,6 +42,34 @@ namespace JALVIVIK.Tests
                 a => a.Account == "w10op1",
                 f => { Pages.Set(f, "txtAdminName", "W10改名"); Ui.Field<UIRadioButton>(f, "rbIsEnabled0").Checked = true; },
                 "W10改名");
+        }
+
+        [Fact]
+        public void DisablingAnOperatorShowsItAndRefusesItsSignInUntilEnabled()
+        {
+            LoginTests.Operator("w10op3", "pw-3");
+            Pages.Sql("update Admin_Info set ModifyDate=now() where Account='w10op3'");
+            var page = Pages.Open<FrmAdmin>();
+            Ui.Run(() => { FrmLogin.Instance.Dispose(); FrmLogin.Instance.Show(); });
+            try
+            {
+                foreach (var state in new[] { "0禁用", "1启用" })
+                {
+                    Pages.Select<Admin_Info>(page, a => a.Account == "w10op3");
+                    Pages.Answer<FrmAdminEdit>(f => Ui.Field<UIRadioButton>(f, "rbIsEnabled" + state[0]).Checked = true);
+                    Pages.Click(page, "BtnEdit_Click");
+                    Assert.True(state[0].ToString() == Pages.Sql("select IsEnabled from Admin_Info where Account='w10op3'"), Pages.Seen());
+                    Assert.Equal(state.Substring(1), Pages.Run("status", () => Ui.Field<DataGridView>(page, "grid").Rows.Cast<DataGridViewRow>()
+                        .Where(r => ((Admin_Info)r.DataBoundItem).Account == "w10op3").SelectMany(r => r.Cells.Cast<DataGridViewCell>())
+                        .Single(c => c.OwningColumn.DataPropertyName == "IsEnabled").FormattedValue));
+                    if (state[0] == '0')
+                    {
+                        LoginTests.SignIn("w10op3", "pw-3");
+                        Assert.True(Ui.SawText("帐户未启用！") && CurrentUser.UserModel.UserID == "admin", Pages.Seen());
+                    }
+                }
+            }
+            finally { Pages.Close(page); Ui.Run(() => FrmLogin.Instance.Dispose()); }
         }
 
         [Fact]

@@ -91,7 +91,43 @@ namespace JALVIVIK.Tests
             finally { Pages.Close(page); }
         }
 
-        [Fact(Skip = "Mono DataGridView throws ArgumentOutOfRange (y) when the list reloaded after the delete no longer holds the current row")]
+        [Fact]
+        public void DeliveryPointsBoundToDepartmentShownCheckedAndReplacedOnSave()
+        {
+            string t = Tick(), org = "w8o" + t, d1 = "w8d1" + t, d2 = "w8d2" + t;
+            Pages.Sql("insert into Org_Info(ID,OrgName,Node,ParentNode,FullPath,IsEnabled,MerchantID) values(@p0,@p1,@p2,1,@p1,1,'admin')", org, "W8部门" + t, 700000 + int.Parse(t.Substring(5)));
+            foreach (var d in new[] { d1, d2 })
+                Pages.Sql("insert into MealDelivery_Info(ID,MealDeliveryNo,MealDeliveryName,IsEnabled,MerchantID) values(@p0,@p0,@p1,1,'admin')", d, "W8送餐点" + d);
+            var page = Pages.Open<FrmOrg>();
+            try
+            {
+                Pick(page, 1);
+                Pages.Select<Org_Info>(page, o => o.ID == org);
+                Pages.Answer<FrmMealDeliveryOrg>(f => { foreach (var d in new[] { d1, d2 }) Ui.Field<TreeView>(f, "tvList").Nodes[d].Checked = true; }, "btnSave_Click");
+                AreaTests.ClickTool(page, "绑定送餐点");
+                Assert.True(Pages.Sql("select group_concat(MealDeliveryID order by MealDeliveryID) from MealDeliveryOrg_Info where OrgID=@p0", org) == d1 + "," + d2, "not saved: " + Pages.Seen());
+
+                bool[] shown = null;
+                Pages.Answer<FrmMealDeliveryOrg>(f =>
+                {
+                    var nodes = Ui.Field<TreeView>(f, "tvList").Nodes;
+                    shown = new[] { nodes[d1].Checked, nodes[d2].Checked };
+                    nodes[d2].Checked = false;
+                }, "btnSave_Click");
+                AreaTests.ClickTool(page, "绑定送餐点");
+                Assert.Equal(new[] { true, true }, shown);
+                Assert.Equal(d1, Pages.Sql("select group_concat(MealDeliveryID) from MealDeliveryOrg_Info where OrgID=@p0", org));
+            }
+            finally
+            {
+                Pages.Sql("delete from MealDeliveryOrg_Info where OrgID=@p0", org);
+                Pages.Sql("delete from Org_Info where ID=@p0", org);
+                Pages.Sql("delete from MealDelivery_Info where ID in (@p0,@p1)", d1, d2);
+                Pages.Close(page);
+            }
+        }
+
+        [Fact]
         public void PostAddEditDelete()
         {
             string t = Tick(), name = "W11职务" + t;

@@ -46,7 +46,12 @@ namespace JALVIVIK.Tests
             try
             {
                 if (!task.Wait(TimeSpan.FromSeconds(90)))
+                {
+                    // A message box left open blocks every later test: answer it so the run goes on.
+                    Ui.WhenMessageBox(DialogResult.OK);
+                    System.Threading.Thread.Sleep(500);
                     throw new TimeoutException(what + " did not return; windows open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)) + "\n" + Seen());
+                }
                 return task.Result;
             }
             catch (AggregateException ex) { throw ex.InnerException; }
