@@ -249,6 +249,7 @@ namespace JALVIVIK.Dal
             var tables =  Factory.Broker.GetTableName();
             string nameFormat = "";
             string originalTable = "";
+            bool defaultField = string.IsNullOrEmpty(queryField);
             if (type == 0)
             {
                 originalTable = "Record_Info";
@@ -319,6 +320,8 @@ namespace JALVIVIK.Dal
                     queryField = GetFields(typeof(WaterControlOrder_Info));
                 }                
             }
+            //水控记录的用量（Usage 为 MySql 保留字，加引号）
+            if (defaultField && (type == 3 || type == 8 || type == 9)) queryField += Factory.Broker.DatabaseType == DatabaseType.MySql ? ",`Usage`" : ",Usage";
             for (int m = 0; m <= monthCount; m++)
             {
                 nameFormat = GenerateTableName(originalTable, startDate.AddMonths(m));
@@ -1072,6 +1075,8 @@ namespace JALVIVIK.Dal
             strSql.Append(",mb.MemberNo,mb.MemberName,mb.MemberCardNo,mb.MemberCardSN,mb.IDNO,mb.OrgID,org.OrgName,org.FullPath");
             strSql.Append(",1 as MemberCount");
             strSql.Append(",md.MealDeliveryName,md.MealCartID,mc.MealCartName");
+            //性别、金额、餐次、开餐日期（页面列）
+            strSql.Append(",case mb.Sex when 0 then '男' when 1 then '女' else '保密' end as Sex,x.OrderAmount as FoodAmount,case x.MealType when 0 then '早餐' when 1 then '午餐' when 2 then '晚餐' when 3 then '夜宵' else '' end as MealTypeName,x.OrderDate as LaunchDate");
             if (Factory.Broker.DatabaseType == DatabaseType.MySql) strSql.Append(",(select group_concat(concat(r.FoodName,' ',z.CopiesNo,'份; ') separator '') from MemberOrderFoodDetails_Info z, WeeklyFoodDetails_Info r where z.WeeklyFoodDetailsID = r.id and z.MemberOrderFoodID = x.ID) as FoodDetails");
             else
             strSql.Append(",(select convert(varchar,r.foodname)+' '+ convert(varchar,z.CopiesNo,0)+'份; ' from MemberOrderFoodDetails_Info z, WeeklyFoodDetails_Info r where z.WeeklyFoodDetailsID = r.id and z.MemberOrderFoodID = x.ID FOR XML PATH('')) as FoodDetails");
@@ -1501,7 +1506,7 @@ namespace JALVIVIK.Dal
             StringBuilder strSql = new StringBuilder();
             strSql.Append(" select x.*");
             strSql.Append(",case x.PayType when 0 then '支付宝' when 1 then '微信' when 2 then '银联' when 3 then '扫呗' when 4 then '随行付' when 6 then '账户余额' else '' end as PayTypeText");
-            strSql.Append(",mb.MemberNo,mb.MemberName,mb.MemberCardNo as MemberCardNoM,mb.MemberCardSN,mb.IDNO,mb.OrgID,org.OrgName,org.FullPath");
+            strSql.Append(",mb.MemberNo,mb.MemberName,mb.MemberCardNo,mb.MemberCardSN,mb.IDNO,mb.OrgID,org.OrgName,org.FullPath");
             strSql.Append(",tl.TerminalName,tl.TerminalNo,tl.BusinessID,bi.BusinessName");
             strSql.AppendFormat(" from ({0}) x", queryTable);
             strSql.AppendFormat(" left join Member_Info mb on x.MemberID = mb.id");

@@ -341,6 +341,8 @@ namespace JALVIVIK.WinForms
         protected override void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             base.Grid_CellFormatting(sender, e);
+            //未上传照片：Mono 绘制图片列时不接受 DBNull，按空图显示
+            if (e.Value is System.DBNull && grid.Columns[e.ColumnIndex] is DataGridViewImageColumn) e.Value = null;
             if (!object.Equals(e.Value, null) && !object.Equals(e.Value, System.DBNull.Value))
             {
                 if (grid.Columns[e.ColumnIndex].DataPropertyName == "UploadPic1" || grid.Columns[e.ColumnIndex].DataPropertyName == "UploadPic2" || grid.Columns[e.ColumnIndex].DataPropertyName == "UploadPic3")

@@ -365,6 +365,7 @@ namespace JALVIVIK.WinForms
                         QueryField.AppendFormat(@"t.{0},", field.Field);
                     }
                     QueryField.AppendFormat(@"t.{0},", @"ID");
+                    QueryField.AppendFormat(@"t.{0},", @"MemberID");
                 }
 
                 queryWhere.Clear();

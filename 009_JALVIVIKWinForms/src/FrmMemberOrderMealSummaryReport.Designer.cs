@@ -153,7 +153,7 @@ namespace JALVIVIK.WinForms
 
             if (CountType.Equals("tabp_date", StringComparison.OrdinalIgnoreCase))
             {
-                FieldList.Add(new JALVIVIK.WinUtils.FieldInfo() { Field = cbQueryDate.Text ?? "OperationDate", Title = cbQueryDate.Text ?? "操作日期", Width = 145, Frozen = true });
+                FieldList.Add(new JALVIVIK.WinUtils.FieldInfo() { Field = "OperationDate", Title = cbQueryDate.Text ?? "操作日期", Width = 145, Frozen = true });
             }
             else if (CountType.Equals("tabp_foodpackage", StringComparison.OrdinalIgnoreCase))
             {
@@ -170,17 +170,17 @@ namespace JALVIVIK.WinForms
             }
             else if (CountType.Equals("tabp_datefoodpackage", StringComparison.OrdinalIgnoreCase))
             {
-                FieldList.Add(new JALVIVIK.WinUtils.FieldInfo() { Field = cbQueryDate.Text ?? "OperationDate", Title = cbQueryDate.Text ?? "操作日期", Width = 145, Frozen = true });
+                FieldList.Add(new JALVIVIK.WinUtils.FieldInfo() { Field = "OperationDate", Title = cbQueryDate.Text ?? "操作日期", Width = 145, Frozen = true });
                 FieldList.Add(new JALVIVIK.WinUtils.FieldInfo() { Field = "FoodPackage", Title = "套餐名称", Width = 145, Frozen = true });
             }
             else if (CountType.Equals("tabp_datepaytype", StringComparison.OrdinalIgnoreCase))
             {
-                FieldList.Add(new JALVIVIK.WinUtils.FieldInfo() { Field = cbQueryDate.Text ?? "OperationDate", Title = cbQueryDate.Text ?? "操作日期", Width = 145, Frozen = true });
+                FieldList.Add(new JALVIVIK.WinUtils.FieldInfo() { Field = "OperationDate", Title = cbQueryDate.Text ?? "操作日期", Width = 145, Frozen = true });
                 FieldList.Add(new JALVIVIK.WinUtils.FieldInfo() { Field = "PayType", Title = "支付方式", Width = 145, Frozen = true });
             }
             else if (CountType.Equals("tabp_datememberno", StringComparison.OrdinalIgnoreCase))
             {
-                FieldList.Add(new JALVIVIK.WinUtils.FieldInfo() { Field = cbQueryDate.Text ?? "OperationDate", Title = cbQueryDate.Text ?? "操作日期", Width = 145, Frozen = true });
+                FieldList.Add(new JALVIVIK.WinUtils.FieldInfo() { Field = "OperationDate", Title = cbQueryDate.Text ?? "操作日期", Width = 145, Frozen = true });
                 FieldList.Add(new JALVIVIK.WinUtils.FieldInfo() { Field = "MemberNo", Title = "人员编号", Width = 145, Frozen = true });
                 FieldList.Add(new JALVIVIK.WinUtils.FieldInfo() { Field = "MemberName", Title = "人员姓名", Width = 145, Frozen = true });
             }
@@ -333,23 +333,23 @@ namespace JALVIVIK.WinForms
 
                         if ("PackagePrice".Equals(item.Field, StringComparison.OrdinalIgnoreCase) || "DecAmount".Equals(item.Field, StringComparison.OrdinalIgnoreCase) || "DecSubsidiesAmount".Equals(item.Field, StringComparison.OrdinalIgnoreCase) || "DecGiftAmount".Equals(item.Field, StringComparison.OrdinalIgnoreCase) || "IncAmount".Equals(item.Field, StringComparison.OrdinalIgnoreCase) || "IncSubsidiesAmount".Equals(item.Field, StringComparison.OrdinalIgnoreCase) || "IncGiftAmount".Equals(item.Field, StringComparison.OrdinalIgnoreCase))
                         {
-                            f.AppendFormat("sum(t.{0}) as '{1}',", item.Field, item.Title);
+                            f.AppendFormat("sum(t.{0}) as '{1}',", item.Field, item.Field);
                         }
                         else if ("OrderCount".Equals(item.Field, StringComparison.OrdinalIgnoreCase))
                         {
-                            f.AppendFormat("count({0}) as '{1}',", "*", item.Title);
+                            f.AppendFormat("count({0}) as '{1}',", "*", item.Field);
                         }
                         else if ("RefundAmount".Equals(item.Field, StringComparison.OrdinalIgnoreCase))
                         {
-                            f.AppendFormat("sum(case T.PayState when 3 then t.RefundAmount else 0 end) as '{0}',", item.Title);
+                            f.AppendFormat("sum(case T.PayState when 3 then t.RefundAmount else 0 end) as '{0}',", item.Field);
                         }
                         else if ("RefundCount".Equals(item.Field, StringComparison.OrdinalIgnoreCase))
                         {
-                            f.AppendFormat("sum(case T.PayState when 3 then 1 else 0 end) as '{0}',", item.Title);
+                            f.AppendFormat("sum(case T.PayState when 3 then 1 else 0 end) as '{0}',", item.Field);
                         }
                         else if ("SumAmount".Equals(item.Field, StringComparison.OrdinalIgnoreCase))
                         {
-                            f.AppendFormat("sum(t.PackagePrice) - sum(case T.PayState when 3 then t.RefundAmount else 0 end) as '{0}',", item.Title);
+                            f.AppendFormat("sum(t.PackagePrice) - sum(case T.PayState when 3 then t.RefundAmount else 0 end) as '{0}',", item.Field);
                         }
                     }
 

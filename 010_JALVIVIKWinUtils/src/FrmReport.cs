@@ -252,7 +252,7 @@ namespace JALVIVIK.WinUtils
             RowIndex = e.RowIndex;
             if (RowIndex < 0) return;
             // Applies only when FieldList contains a field named "RowIndex".
-            if (grid.Columns.Contains("RowIndex"))//存在行号
+            if (grid.Columns.Contains("RowIndex") && !Equals(grid.Rows[RowIndex].Cells["RowIndex"].Value, RowIndex + 1))//存在行号（值相同时不再赋值，避免重绘循环）
             {
                 grid.Rows[RowIndex].Cells["RowIndex"].Value = RowIndex + 1;
             }

@@ -388,8 +388,8 @@ namespace JALVIVIK.WinUtils
             // page-relative: the first row shows 1 on every page.
             RowIndex = e.RowIndex;
             if (RowIndex < 0) return;
-            //存在序号列时
-            if (grid.Columns.Contains("RowIndex"))
+            //存在序号列时（值相同时不再赋值，避免重绘循环）
+            if (grid.Columns.Contains("RowIndex") && !Equals(grid.Rows[RowIndex].Cells["RowIndex"].Value, RowIndex + 1))
             {
                 //将序号设置为单元格的值 RowIndex
                 grid.Rows[RowIndex].Cells["RowIndex"].Value = RowIndex + 1;

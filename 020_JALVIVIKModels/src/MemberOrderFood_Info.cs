@@ -91,6 +91,12 @@ namespace JALVIVIK.Models
         public DateTime? SigningTime { get; set; }
 
         /// <summary>
+        /// 订单金额
+        /// </summary>
+        [DataMember, TableColumn]
+        public decimal? OrderAmount { get; set; }
+
+        /// <summary>
         /// 扣现金金额
         /// </summary>
         [DataMember, TableColumn]
