@@ -23,12 +23,11 @@ namespace JALVIVIK.Tests
         {
             Ui.Run(() =>
             {
-                var tn = Nodes(Ui.Field<TreeView>(page, "TreeMenuList").Nodes).First(n => (n.Tag as Area_Info)?.ID == id);
+                var tn = Pages.Nodes(Ui.Field<TreeView>(page, "TreeMenuList").Nodes).First(n => (n.Tag as Area_Info)?.ID == id);
                 Ui.Call(page, "TreeMenuList_MenuItemClick", tn, new Sunny.UI.NavMenuItem(), 0);
             });
         }
 
-        static System.Collections.Generic.IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
 
         static void Add(FrmArea page, string no, string name)
         {

@@ -22,7 +22,6 @@ namespace JALVIVIK.Tests
             CardTypeTests.Delete("Business_Info", "BusinessNo like 'w10%'");
         }
 
-        static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
 
         /// <summary>Clicks the tree node of this outlet, as a mouse click does.</summary>
         static void ClickNode(FrmBusiness page, string name)
@@ -30,7 +29,7 @@ namespace JALVIVIK.Tests
             Ui.Run(() =>
             {
                 var tree = Ui.Field<TreeView>(page, "TreeMenuList");
-                var node = Nodes(tree.Nodes).First(n => n.Text == name);
+                var node = Pages.Nodes(tree.Nodes).First(n => n.Text == name);
                 Ui.Call(tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
             });
         }
@@ -49,7 +48,7 @@ namespace JALVIVIK.Tests
                 Pages.Click(page, "BtnAdd_Click");
                 Assert.Equal("W10食堂/张三/1", Pages.Sql("select concat(BusinessName,'/',Personliable,'/',ParentNode) from Business_Info where BusinessNo='w10b1'"));
                 Assert.True(Pages.GridTexts(page).Contains("W10食堂"), Pages.Seen());
-                Assert.Contains("W10食堂", Ui.Run(() => Nodes(Ui.Field<TreeView>(page, "TreeMenuList").Nodes).Select(n => n.Text).ToList()));
+                Assert.Contains("W10食堂", Ui.Run(() => Pages.Nodes(Ui.Field<TreeView>(page, "TreeMenuList").Nodes).Select(n => n.Text).ToList()));
 
                 Pages.Select<Business_Info>(page, b => b.BusinessNo == "w10b1");
                 Pages.Answer<FrmBusinessEdit>(f => Pages.Set(f, "txtName", "W10二食堂"));
@@ -62,7 +61,7 @@ namespace JALVIVIK.Tests
                 Pages.Click(page, "BtnDelete_Click");
                 Assert.Equal("", Pages.Sql("select ID from Business_Info where BusinessNo='w10b1'"));
                 Assert.False(Ui.SawText("异常信息"), Pages.Seen());
-                Assert.DoesNotContain("W10二食堂", Ui.Run(() => Nodes(Ui.Field<TreeView>(page, "TreeMenuList").Nodes).Select(n => n.Text).ToList()));
+                Assert.DoesNotContain("W10二食堂", Ui.Run(() => Pages.Nodes(Ui.Field<TreeView>(page, "TreeMenuList").Nodes).Select(n => n.Text).ToList()));
                 Assert.DoesNotContain("W10二食堂", Pages.GridTexts(page));
             }
             finally { Pages.Close(page); }

@@ -37,12 +37,7 @@ namespace JALVIVIK.Tests
         }
 
         /// <summary>Puts a blank card with this serial (8 hex digits) on the reader.</summary>
-        static void PutCard(string serial)
-        {
-            var p = Process.Start(new ProcessStartInfo(Path.Combine(Pages.Root, "stubs/ICXF/icxf-card"), serial + " " + CardFile) { UseShellExecute = false, RedirectStandardOutput = true });
-            p.WaitForExit();
-            Assert.Equal(0, p.ExitCode);
-        }
+        static void PutCard(string serial) => Pages.PutCard(serial, CardFile);
 
         static bool Read()
         {

@@ -39,17 +39,6 @@ namespace JALVIVIK.Tests
             lock (answers) answers.Add(new System.Collections.Generic.KeyValuePair<Func<Form, bool>, Action<Form>>(match, answer));
         }
 
-        /// <summary>Answers the next open-file dialog (Mono's): types the path and presses Open.</summary>
-        internal static void ChooseFile(string path)
-        {
-            WhenForm(d => d.GetType().Name == "DialogForm", d =>
-            {
-                var dialog = Ui.Field<FileDialog>(d, "owner");
-                Ui.Field<Control>(dialog, "fileNameComboBox").Text = path;
-                Ui.Call(dialog, "OnClickOpenSaveButton", dialog, EventArgs.Empty);
-            });
-        }
-
         /// <summary>A terminal of this test class (unique serial and number).</summary>
         internal static string Terminal(string id, string no, string name)
         {

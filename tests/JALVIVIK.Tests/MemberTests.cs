@@ -318,7 +318,6 @@ namespace JALVIVIK.Tests
     /// </summary>
     public static class Cards
     {
-        public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
         public static readonly string CardFile = Path.Combine(Path.GetTempPath(), "w3-card.bin");
         public const string CardTypeID = "w3ct";
 
@@ -349,9 +348,7 @@ namespace JALVIVIK.Tests
             byte[] uid = new byte[4];
             random.NextBytes(uid);
             string hex = BitConverter.ToString(uid).Replace("-", "");
-            var p = Process.Start(new ProcessStartInfo(Path.Combine(Root, "stubs/ICXF/icxf-card"), hex + " " + CardFile) { UseShellExecute = false, RedirectStandardOutput = true });
-            p.WaitForExit();
-            Assert.Equal(0, p.ExitCode);
+            Pages.PutCard(hex, CardFile);
             return string.Format("{0:D10}", Convert.ToUInt32(hex, 16));
         }
 

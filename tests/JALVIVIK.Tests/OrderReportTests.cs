@@ -188,8 +188,7 @@ namespace JALVIVIK.Tests
                 {
                     var main = FrmMain.Instance;
                     main.Initialize();
-                    IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
-                    return Nodes(Ui.Field<TreeView>(main, "Aside").Nodes).Select(n => (n.Tag as Menu_Info)?.FormName).Where(f => f != null).ToList();
+                    return Pages.Nodes(Ui.Field<TreeView>(main, "Aside").Nodes).Select(n => (n.Tag as Menu_Info)?.FormName).Where(f => f != null).ToList();
                 });
             }
             finally { Ui.Run(() => { FrmMain.Instance.MyClosing = true; FrmMain.Instance.Close(); FrmLogin.Instance.Dispose(); }); }

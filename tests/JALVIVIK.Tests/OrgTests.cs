@@ -24,12 +24,11 @@ namespace JALVIVIK.Tests
             Ui.Run(() =>
             {
                 var tree = Ui.Field<TreeView>(page, "TreeMenuList");
-                var tn = Nodes(tree.Nodes).First(n => (n.Tag as Org_Info)?.Node == node);
+                var tn = Pages.Nodes(tree.Nodes).First(n => (n.Tag as Org_Info)?.Node == node);
                 Ui.Call(page, "TreeMenuList_MenuItemClick", tn, new Sunny.UI.NavMenuItem(), 0);
             });
         }
 
-        static System.Collections.Generic.IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
 
         static void Add(FrmOrg page, string name)
         {

@@ -145,15 +145,18 @@ namespace JALVIVIK.Tests
             finally { Close(page); }
         }
 
-        /// <summary>Puts a blank card with this serial number on the reader stand-in (a card file of this test run).</summary>
-        public static void PutCard(string serial)
+        /// <summary>Puts a blank card with this serial number on the reader stand-in (a card file of this test run, or the given one).</summary>
+        public static void PutCard(string serial, string file = null)
         {
-            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "w5-card.bin");
+            file = file ?? System.IO.Path.Combine(System.IO.Path.GetTempPath(), "w5-card.bin");
             Environment.SetEnvironmentVariable("ICXF_CARD_FILE", file);
-            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(System.IO.Path.Combine(Root, "stubs/ICXF/icxf-card"), serial + " " + file) { UseShellExecute = false });
+            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(System.IO.Path.Combine(Root, "stubs/ICXF/icxf-card"), serial + " " + file) { UseShellExecute = false, RedirectStandardOutput = true });
             p.WaitForExit();
             Assert.Equal(0, p.ExitCode);
         }
+
+        /// <summary>Every node of a tree, depth first.</summary>
+        public static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
 
         /// <summary>Formatted texts of every cell the page's grid shows.</summary>
         public static List<string> GridTexts(Form page)

@@ -165,7 +165,7 @@ namespace JALVIVIK.Tests
             var f = Open(1);
             try
             {
-                CardTypeTests.ChooseFile(p12);
+                Pages.AnswerFileDialog(p12);
                 Pages.Click(f, "btnUpload_Click");
                 string path = Ui.Run(() => Ui.Field<Control>(f, "sys_28").Text);
                 Assert.True(path.EndsWith("w4-apiclient_cert.p12"), Pages.Seen());
@@ -173,7 +173,7 @@ namespace JALVIVIK.Tests
                 Assert.Equal(new byte[] { 1, 2, 3, 250 }, File.ReadAllBytes(path));
 
                 File.WriteAllText(p12 + ".txt", "x");
-                CardTypeTests.ChooseFile(p12 + ".txt");
+                Pages.AnswerFileDialog(p12 + ".txt");
                 Pages.Click(f, "btnUpload_Click");
                 Assert.True(Ui.SawText("请上传后缀为p12的证书文件"));
                 Assert.Equal(path, Ui.Run(() => Ui.Field<Control>(f, "sys_28").Text));
@@ -256,9 +256,7 @@ namespace JALVIVIK.Tests
         /// <summary>A card on the reader; a setup card's sectors 0 and 1 carry the setup key, a blank card keeps FFFFFFFFFFFF.</summary>
         static void PutSetupCard(bool setupKey)
         {
-            Environment.SetEnvironmentVariable("ICXF_CARD_FILE", CardFile);
-            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(Path.Combine(Pages.Root, "stubs/ICXF/icxf-card"), "0A0B0C0D " + CardFile) { UseShellExecute = false, RedirectStandardOutput = true });
-            p.WaitForExit();
+            Pages.PutCard("0A0B0C0D", CardFile);
             if (setupKey)
                 foreach (int sector in new[] { 0, 1 })
                     Assert.True(XFCardFactory.Instance.MKSecret("FFFFFFFFFFFF", "AABBCCDDEEFF", false, sector));

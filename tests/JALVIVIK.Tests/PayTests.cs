@@ -40,7 +40,8 @@ namespace JALVIVIK.Tests
             Config("PaiDuiAesKey", "0123456789abcdef"); Config("GtAppSecret", "gtsecret"); Config("AbcClientSecret", "abcsecret");
         }
 
-        private static string Post(string path, string body)
+        /// <summary>Posts to the payment stand-in (its test hooks).</summary>
+        internal static string Post(string path, string body)
         {
             using (var wc = new WebClient { Encoding = Encoding.UTF8 })
             {

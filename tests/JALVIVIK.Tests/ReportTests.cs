@@ -166,7 +166,7 @@ namespace JALVIVIK.Tests
             // the merchant's WeChat keys, saved encrypted through the parameters service (which reloads the host's cache)
             var saved = new[] { 23, 24, 25 }.Select(n => (n, Pages.Sql("select ParameterValue from SystemConfig_Info where MerchantID='admin' and ParameterNo=@p0", n))).ToArray();
             string Enc(string v) => JALVIVIK.Common.Crypto3Des.Encrypt(v, JALVIVIK.Common.SysHelper.GetKey());
-            Reports.PayServer("/_test/config", "WxKey=wxkey");
+            PayTests.Post("/_test/config", "WxKey=wxkey");
             Cards.Params((23, Enc("wxapp")), (24, Enc("mch1")), (25, Enc("wxkey")));
             try
             {
@@ -184,7 +184,7 @@ namespace JALVIVIK.Tests
                 Reports.CheckPay(page);
                 Assert.True(Ui.SawText("用户订单未支付"), Pages.Seen());
 
-                Reports.PayServer("/_test/paid?out_trade_no=" + order, "");
+                PayTests.Post("/_test/paid?out_trade_no=" + order, "");
                 Ui.Clear();
                 Reports.CheckPay(page);
                 // paid at WeChat: the result goes to the API's PaymentResult, which books it (the stand-in books nothing and says unpaid)
@@ -274,16 +274,6 @@ namespace JALVIVIK.Tests
             Insert(RecordTable(time), new Dictionary<string, object> { { "TerminalCode", terminalCode }, { "MemberID", memberId }, { "Amount", amount }, { "SubsidiesAmount", subsidies }, { "GiftAmount", 0m }, { "Times", 0 }, { "Balance", balance }, { "Subsidies", 0m }, { "GiftBalance", 0m }, { "SurplusTimes", 0 }, { "ConsumeTime", time }, { "ConsumeModel", 0 }, { "ChargingModel", 0 }, { "IncDec", 0 }, { "IsGreyRecord", 0 }, { "CardType", "dict33" }, { "TimeName", timeName }, { "TimeNo", timeNo }, { "CreateDate", time }, { "IsEnabled", 1 } });
         }
 
-        /// <summary>Posts to the payment stand-in (its test hooks).</summary>
-        public static void PayServer(string path, string body)
-        {
-            using (var wc = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 })
-            {
-                wc.Headers[System.Net.HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
-                wc.UploadString("http://127.0.0.1:8090" + path, body);
-            }
-        }
-
         /// <summary>Presses 支付校验 on the net recharge page for the current (first) row.</summary>
         public static void CheckPay(Form page) => Pages.Run("pay check", () => Ui.Call(Ui.Field<FlowLayoutPanel>(page, "flPnlLeft").Controls["btnCheckPayState"], "OnClick", EventArgs.Empty));
 
@@ -361,7 +351,7 @@ namespace JALVIVIK.Tests
                 Ui.Field<UIComboBox>(f, "cbFileType").SelectedValue = fileType;
                 Ui.Field<UIComboBox>(f, "cbRecordType").SelectedValue = "2";
             });
-            SaveAs(path);
+            Pages.AnswerFileDialog(path);
             Pages.Click(page, "BtnExport_Click");
             Assert.True(File.Exists(path), "export file not written: " + string.Join(";", Ui.Seen));
             return path;
@@ -371,7 +361,7 @@ namespace JALVIVIK.Tests
         public static string ExportSummary(Form page, string fileType)
         {
             string path = Path.Combine(Path.GetTempPath(), "report" + Guid.NewGuid().ToString("N") + "." + fileType);
-            SaveAs(path);
+            Pages.AnswerFileDialog(path);
             Pages.Run("export summary", () =>
             {
                 foreach (var (field, value) in new (string, object)[] { ("FileType", fileType), ("RecordType", 1), ("IndexMin", 1), ("IndexMax", 4000) })
@@ -380,18 +370,6 @@ namespace JALVIVIK.Tests
             });
             Assert.True(File.Exists(path), "export file not written: " + string.Join(";", Ui.Seen));
             return path;
-        }
-
-        /// <summary>Answers Mono's save-file dialog (the next form whose type is the dialog's): types the path and presses Save.</summary>
-        static void SaveAs(string path)
-        {
-            Ui.When<Form>(d =>
-            {
-                if (d.GetType().Name != "DialogForm") { SaveAs(path); return; }
-                var dialog = Ui.Field<FileDialog>(d, "owner");
-                Ui.Field<Control>(dialog, "fileNameComboBox").Text = path;
-                Ui.Call(dialog, "OnClickOpenSaveButton", dialog, EventArgs.Empty);
-            });
         }
 
         /// <summary>Print preview, as the print menu's 预览 item does: all records through the page's template.</summary>

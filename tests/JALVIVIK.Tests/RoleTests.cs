@@ -24,7 +24,6 @@ namespace JALVIVIK.Tests
             CardTypeTests.Delete("MenuPermissions_Info", "RoleID='w10grant'");
         }
 
-        static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
 
         /// <summary>Ticks a node's box as a mouse click does (Mono's TreeView sets check_reason ByMouse, then Checked).</summary>
         static void Tick(TreeNode node)
@@ -45,7 +44,7 @@ namespace JALVIVIK.Tests
                 Pages.Select<Role_Info>(page, r => r.ID == "w10grant");
                 Pages.Answer<FrmRoleAuthority>(f =>
                 {
-                    foreach (var n in Nodes(Ui.Field<TreeView>(f, "tvList").Nodes).Where(n => n.Text == "系统管理" || n.Text == "组织机构").ToList()) Tick(n);
+                    foreach (var n in Pages.Nodes(Ui.Field<TreeView>(f, "tvList").Nodes).Where(n => n.Text == "系统管理" || n.Text == "组织机构").ToList()) Tick(n);
                     Ui.Call(f, "btnSave_Click", f, EventArgs.Empty);
                     Ui.Call(f, "btnClose_Click", f, EventArgs.Empty);
                 }, null);

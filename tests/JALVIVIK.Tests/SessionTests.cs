@@ -51,12 +51,11 @@ namespace JALVIVIK.Tests
             Ui.Run(() =>
             {
                 var aside = Ui.Field<TreeView>(main, "Aside");
-                var node = Nodes(aside.Nodes).First(n => (n.Tag as Menu_Info)?.FormName == formName);
+                var node = Pages.Nodes(aside.Nodes).First(n => (n.Tag as Menu_Info)?.FormName == formName);
                 Ui.Call(aside, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
             });
         }
 
-        static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
 
         List<string> Tabs() => Ui.Run(() => main.MainTabControl.TabPages.Cast<TabPage>().Select(t => t.Name).ToList());
 
@@ -68,7 +67,7 @@ namespace JALVIVIK.Tests
             var tops = Ui.Run(() => Ui.Field<TreeView>(main, "Aside").Nodes.Cast<TreeNode>().Select(n => n.Text).ToList());
             Assert.Equal(new[] { "系统管理", "人员管理", "设备管理", "餐饮管理", "报表中心", "校园管理" }, tops);
             var types = Ui.Field<Dictionary<string, Type>>(main, "dicTypeS");
-            var leaves = Ui.Run(() => Nodes(Ui.Field<TreeView>(main, "Aside").Nodes).Where(n => n.Nodes.Count == 0).Select(n => (Menu_Info)n.Tag).ToList());
+            var leaves = Ui.Run(() => Pages.Nodes(Ui.Field<TreeView>(main, "Aside").Nodes).Where(n => n.Nodes.Count == 0).Select(n => (Menu_Info)n.Tag).ToList());
             Assert.True(leaves.Count > 80);
             foreach (var menu in leaves)
             {

@@ -218,7 +218,7 @@ namespace JALVIVIK.Tests
             {
                 var tree = Ui.Field<TreeView>(f, "tvList");
                 Assert.Contains("w4t-up2|9432|W4升级二", Ui.Run(() => tree.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray()));
-                CardTypeTests.ChooseFile(bin);
+                Pages.AnswerFileDialog(bin);
                 Pages.Click(f, "btnSelectFile_Click");
                 Assert.True(Ui.SawText("上传升级文件成功"), Pages.Seen());
                 Ui.Run(() =>
