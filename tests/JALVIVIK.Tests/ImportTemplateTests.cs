@@ -39,7 +39,7 @@ namespace JALVIVIK.Tests
         [Fact]
         public void MemberTemplateFilledWithTwoRowsImportsBothWithThePageDefaults()
         {
-            Pages.Sql("insert ignore into CardType_Info (ID, CardsNo, CardsName, PeriodDays, IsEnabled, MerchantID) values ('h21ct', 'H21', 'H21卡', 365, 1, 'admin')");
+            Pages.Sql("insert ignore into CardType_Info (ID, CardsNo, CardsName, PeriodDays, IsEnabled, MerchantID) values ('impct', 'IMP', 'IMP卡', 365, 1, 'admin')");
             string tag = DateTime.Now.ToString("HHmmssfff");
             var page = Pages.Open<FrmMemberLoad>();
             try
@@ -51,9 +51,9 @@ namespace JALVIVIK.Tests
                 for (int r = 1; r <= 2; r++)
                 {
                     var row = sheet.CreateRow(r);
-                    row.CreateCell(0).SetCellValue("H21" + tag + r);
+                    row.CreateCell(0).SetCellValue("IMP" + tag + r);
                     row.CreateCell(1).SetCellValue("导入" + r);
-                    row.CreateCell(2).SetCellValue(r == 1 ? "H21" : "H21卡");
+                    row.CreateCell(2).SetCellValue(r == 1 ? "IMP" : "IMP卡");
                 }
                 using (var fs = File.Create(file)) book.Write(fs);
 
@@ -61,8 +61,8 @@ namespace JALVIVIK.Tests
                 Pages.Click(page, "btnSelectFile_Click");
                 Pages.Run("rows", () => { Pages.Set(page, "txtStartRow", "2"); Pages.Set(page, "txtTotalRows", "2"); });
                 Pages.Click(page, "btnSave_Click");
-                Assert.True(Pages.Sql("select group_concat(concat_ws('|', MemberNo, MemberName, CardType, MemberState) order by MemberNo) from Member_Info where MemberNo like @p0", "H21" + tag + "%")
-                    == $"H21{tag}1|导入1|h21ct|1,H21{tag}2|导入2|h21ct|1", Pages.Seen());
+                Assert.True(Pages.Sql("select group_concat(concat_ws('|', MemberNo, MemberName, CardType, MemberState) order by MemberNo) from Member_Info where MemberNo like @p0", "IMP" + tag + "%")
+                    == $"IMP{tag}1|导入1|impct|1,IMP{tag}2|导入2|impct|1", Pages.Seen());
             }
             finally { Pages.Close(page); }
         }
@@ -70,7 +70,7 @@ namespace JALVIVIK.Tests
         /// <summary>Presses 下载模板 and answers its save dialog with a new file in the temp folder: the file is saved.</summary>
         static string Download(Form form, string name)
         {
-            string file = Path.Combine(Path.GetTempPath(), "h21-" + form.GetType().Name + "-" + name);
+            string file = Path.Combine(Path.GetTempPath(), "template-" + form.GetType().Name + "-" + name);
             File.Delete(file);
             Pages.AnswerFileDialog(file);
             Pages.Click(form, "btnLoadTemplate_Click");
