@@ -1,7 +1,10 @@
 namespace JALVIVIK.DBUtility
 {
+    using JALVIVIK.IDBUtility;
+    using MySql.Data.MySqlClient;
     using System;
     using System.Data.SqlClient;
+    using System.Diagnostics;
     using System.IO;
     using System.Threading;
     using System.Threading.Tasks;
@@ -169,6 +172,11 @@ namespace JALVIVIK.DBUtility
             SqlConnection conn = null;
             try
             {
+                //MySql（MariaDB）：用 mariadb-dump 导出
+                if (DbCommon.Factory.Broker.DatabaseType == DatabaseType.MySql)
+                {
+                    return RunMySqlDump(new MySqlConnectionStringBuilder(connectString), dbBackupPath, dbName);
+                }
                 // A backup can run for a long time, so the connect timeout is raised to 3600
                 // seconds. This does not change the command timeout.
                 var builder = new SqlConnectionStringBuilder(connectString)
@@ -221,6 +229,56 @@ namespace JALVIVIK.DBUtility
             {
                 if (conn != null)
                     conn.Close();
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// MySql（MariaDB）备份：mariadb-dump 导出为 yyyyMMddHHmmss.sql，密码由环境变量 MYSQL_PWD 传入（不出现在命令行上）
+        /// </summary>
+        /// <param name="builder">连接字符串（服务器、端口、用户、密码）</param>
+        /// <param name="dbBackupPath">备份目录</param>
+        /// <param name="dbName">数据库名称</param>
+        /// <returns>成功 true 失败 false</returns>
+        private bool RunMySqlDump(MySqlConnectionStringBuilder builder, string dbBackupPath, string dbName)
+        {
+            var backupPathFileName = Path.Combine(dbBackupPath, string.Format("{0:yyyyMMddHHmmss}.{1}", DateTime.Now, "sql"));
+            try
+            {
+                var info = new ProcessStartInfo("mariadb-dump", string.Format(
+                    "--protocol=tcp --host=\"{0}\" --port={1} --user=\"{2}\" --single-transaction --result-file=\"{3}\" \"{4}\"",
+                    builder.Server, builder.Port, builder.UserID, backupPathFileName, dbName))
+                {
+                    UseShellExecute = false,
+                    RedirectStandardError = true
+                };
+                info.EnvironmentVariables["MYSQL_PWD"] = builder.Password;
+                using (var process = Process.Start(info))
+                {
+                    string error = process.StandardError.ReadToEnd();
+                    process.WaitForExit();
+                    if (process.ExitCode != 0)
+                    {
+                        throw new Exception(error.Trim());
+                    }
+                }
+
+                Console.WriteLine(string.Format("\r\n{0:yyyy-MM-dd HH:mm:ss} {1}", DateTime.Now,
+                    "备份数据库成功在\"" + backupPathFileName + "\""));
+                return true;
+            }
+            catch (Exception ex)
+            {
+                //失败时 mariadb-dump 也已建了文件，删去不完整的备份
+                if (File.Exists(backupPathFileName))
+                {
+                    File.Delete(backupPathFileName);
+                }
+                Common.Log4NetHelper.Error(typeof(DataBaseBackupTask),
+                    string.Format("执行数据库备份脚本失败，数据库名称:{0}，备份目录:{1}", dbName, dbBackupPath));
+
+                Console.WriteLine(string.Format("\r\n{0:yyyy-MM-dd HH:mm:ss} {1}", DateTime.Now,
+                    string.Format("备份数据库失败：{0}", ex.Message)));
             }
             return false;
         }

@@ -42,6 +42,11 @@ namespace JALVIVIK.Host
                 Log("数据库连接失败：" + ex.Message);
             }
 
+            // 季度分表：启动时和此后每天一次，建好今天起 TablePartitionMonths 个月内各季度的表
+            int.TryParse(config.TablePartitionMonths, out int partitionMonths);
+            CreateQuarterTables(partitionMonths);
+            var quarterTimer = new System.Threading.Timer(_ => CreateQuarterTables(partitionMonths), null, TimeSpan.FromDays(1), TimeSpan.FromDays(1));
+
             var container = WcfHost.BuildContainer();
             var wcfHost = WcfHost.Open(container, ip, config.WcfTcpPort, config.WcfHttpPort, url => Log("已开启 " + url));
             Log(string.Format("共开启 {0} 个服务", wcfHost.Hosts.Count));
@@ -57,6 +62,7 @@ namespace JALVIVIK.Host
             new Thread(ReadCommands) { IsBackground = true }.Start();
             StopEvent.WaitOne();
 
+            quarterTimer.Dispose();
             DataBaseBackupTask.Instance.Stop();
             wcfHost.Dispose();
             container.Dispose();
@@ -74,6 +80,18 @@ namespace JALVIVIK.Host
                     StopEvent.Set();
                     return;
                 }
+            }
+        }
+
+        private static void CreateQuarterTables(int months)
+        {
+            try
+            {
+                Log("季度分表已就绪：" + string.Join(",", QuarterTables.Create(DateTime.Now, months)));
+            }
+            catch (Exception ex)
+            {
+                Log("季度分表创建失败：" + ex.Message);
             }
         }
 
