@@ -1,5 +1,6 @@
 // Stand-in for the Sunny.UI control library (not the real one): buttons, labels, panels, check boxes and similar
-// controls derived from the matching WinForms controls; colour and shape settings are kept but not drawn.
+// controls derived from the matching WinForms controls; colour and shape settings are kept but not drawn,
+// except a button's fill and border (blue with white text unless set) and a check box's own dark text.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -7,14 +8,16 @@ namespace Sunny.UI
 {
     public class UIButton : Button
     {
+        public UIButton() { ForeColor = Color.White; }
+
         public UIStyle Style { get; set; }
         public bool StyleCustomMode { get; set; }
-        public Color FillColor { get; set; }
+        public Color FillColor { get; set; } = Color.FromArgb(80, 160, 255);
         public Color FillHoverColor { get; set; }
         public Color FillPressColor { get; set; }
         public Color FillSelectedColor { get; set; }
         public Color FillDisableColor { get; set; }
-        public Color RectColor { get; set; }
+        public Color RectColor { get; set; } = Color.FromArgb(80, 160, 255);
         public Color RectHoverColor { get; set; }
         public Color RectPressColor { get; set; }
         public Color RectSelectedColor { get; set; }
@@ -25,6 +28,20 @@ namespace Sunny.UI
         public UICornerRadiusSides RadiusSides { get; set; } = UICornerRadiusSides.All;
         public ToolStripStatusLabelBorderSides RectSides { get; set; } = ToolStripStatusLabelBorderSides.All;
         public string TagString { get; set; }
+
+        /// <summary>以 FillColor 填充、RectColor 描边，文字按 ForeColor 与 TextAlign 写出；禁用时灰显</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            Rectangle rect = new Rectangle(0, 0, Width - 1, Height - 1);
+            using (SolidBrush brush = new SolidBrush(Enabled ? FillColor : SystemColors.ControlLight))
+                e.Graphics.FillRectangle(brush, rect);
+            using (Pen pen = new Pen(Enabled ? RectColor : SystemColors.ControlDark))
+                e.Graphics.DrawRectangle(pen, rect);
+            TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine
+                | ((TextAlign & (ContentAlignment.TopLeft | ContentAlignment.MiddleLeft | ContentAlignment.BottomLeft)) != 0 ? TextFormatFlags.Left
+                : (TextAlign & (ContentAlignment.TopRight | ContentAlignment.MiddleRight | ContentAlignment.BottomRight)) != 0 ? TextFormatFlags.Right : TextFormatFlags.HorizontalCenter);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, flags);
+        }
     }
 
     /// <summary>带字体图标的按钮（图标编号仅保存）</summary>
@@ -89,6 +106,9 @@ namespace Sunny.UI
     public class UICheckBox : CheckBox
     {
         public delegate void OnValueChanged(object sender, bool value);
+
+        /// <summary>文字用自己的深色，不随所在面板（如登录框的白色）</summary>
+        public UICheckBox() { ForeColor = Color.FromArgb(48, 48, 48); }
 
         public UIStyle Style { get; set; }
         public bool StyleCustomMode { get; set; }

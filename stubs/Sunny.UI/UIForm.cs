@@ -1,4 +1,5 @@
-// Stand-in for the Sunny.UI control library (not the real one): UIForm, UIPage and UIMainFrame as plain WinForms forms.
+// Stand-in for the Sunny.UI control library (not the real one): UIForm, UIPage and UIMainFrame as plain WinForms forms
+// in 微软雅黑 12pt that keep their designed sizes.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -16,6 +17,18 @@ namespace Sunny.UI
         public Color TitleColor { get; set; }
         public bool ShowRect { get; set; } = true;
         public bool ShowTitle { get; set; } = true;
+
+        /// <summary>字体为窗体布局时所用的微软雅黑 12pt（设计器的 AutoScaleDimensions 即按此字体），窗体保持设计尺寸</summary>
+        public UIForm()
+        {
+            Font = new Font("微软雅黑", 12F);
+        }
+
+        /// <summary>不按字体缩放子控件：Mono 量得的字体大小与设计时不同，缩放后的控件矮于字体而不显示文字</summary>
+        protected override bool ScaleChildren => false;
+
+        /// <summary>窗体自身同样不缩放</summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified) => base.ScaleControl(new SizeF(1F, 1F), specified);
 
         /// <summary>按 Esc 键关闭窗体</summary>
         public bool EscClose { get; set; }

@@ -1,4 +1,4 @@
-// Stand-in for the Sunny.UI control library (not the real one): tab control, navigation bar, navigation menu, tree view.
+// Stand-in for the Sunny.UI control library (not the real one): tab control, navigation bar, navigation menu (draws its own nodes), tree view.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -115,10 +115,16 @@ namespace Sunny.UI
             if (Nodes.Count > 0) SelectedNode = Nodes[0];
         }
 
-        /// <summary>设计器设为全自绘时按默认样式绘制节点</summary>
+        /// <summary>设计器设为全自绘时自绘节点：整行铺 BackColor（选中时 SelectedColor），文字用 ForeColor（选中时 SelectedForeColor）</summary>
         protected override void OnDrawNode(DrawTreeNodeEventArgs e)
         {
-            e.DrawDefault = true;
+            bool selected = e.Node.IsSelected;
+            Rectangle row = new Rectangle(0, e.Bounds.Y, Width, e.Bounds.Height);
+            using (SolidBrush brush = new SolidBrush(selected ? SelectedColor : BackColor))
+                e.Graphics.FillRectangle(brush, row);
+            row.X = 16 + e.Node.Level * Indent;
+            row.Width -= row.X;
+            TextRenderer.DrawText(e.Graphics, e.Node.Text, Font, row, selected ? SelectedForeColor : ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.SingleLine);
             base.OnDrawNode(e);
         }
 
