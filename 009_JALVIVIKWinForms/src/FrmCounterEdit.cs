@@ -149,7 +149,7 @@ namespace JALVIVIK.WinForms
             // The header row has index -1 and gets no number.
             if (RowNo < 0) return;
 
-            if (grid.Columns.Contains("RowIndex"))
+            if (grid.Columns.Contains("RowIndex") && !Equals(grid.Rows[RowNo].Cells["RowIndex"].Value, RowNo + 1))//值相同时不再赋值，避免重绘循环
             {
                 // Row numbers are 1-based, so row 0 shows 1. This applies only when a column named
                 // RowIndex exists.

@@ -80,7 +80,7 @@ namespace JALVIVIK.WinForms
             int rowIndex = e.RowIndex;
             if (rowIndex < 0)
                 return;
-            if (gridLeft.Columns.Contains("RowIndex"))
+            if (gridLeft.Columns.Contains("RowIndex") && !Equals(gridLeft.Rows[rowIndex].Cells["RowIndex"].Value, rowIndex + 1))//值相同时不再赋值，避免重绘循环
             {
                 gridLeft.Rows[rowIndex].Cells["RowIndex"].Value = (rowIndex + 1);
             }
@@ -90,7 +90,7 @@ namespace JALVIVIK.WinForms
             int rowIndex = e.RowIndex;
             if (rowIndex < 0)
                 return;
-            if (gridRight.Columns.Contains("RowIndex"))
+            if (gridRight.Columns.Contains("RowIndex") && !Equals(gridRight.Rows[rowIndex].Cells["RowIndex"].Value, rowIndex + 1))//值相同时不再赋值，避免重绘循环
             {
                 gridRight.Rows[rowIndex].Cells["RowIndex"].Value = (rowIndex + 1);
             }

@@ -89,6 +89,7 @@ namespace JALVIVIK.WinForms
                     ModifyBy = CurrentUser.UserModel.UserID,
                     ModifyDate = DateTime.Now,
                     OperationType = 1,
+                    Balance = 0, Subsidies = 0,//加减时钱包列须有值才进入更新，按增减量加
                     IncDecAmount = txtRefundAmount.DoubleValue.ToDecimalEx(),
                     IncDecSubsidies = txtRefundSubsidiesAmount.DoubleValue.ToDecimalEx()
                 };

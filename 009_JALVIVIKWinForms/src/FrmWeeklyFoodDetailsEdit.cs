@@ -271,7 +271,7 @@ namespace JALVIVIK.WinForms
         {
             int rowindex = e.RowIndex;
             if (rowindex < 0) return;
-            if (grid.Columns.Contains("RowIndex"))
+            if (grid.Columns.Contains("RowIndex") && !Equals(grid.Rows[rowindex].Cells["RowIndex"].Value, rowindex + 1))//值相同时不再赋值，避免重绘循环
             {
                 grid.Rows[rowindex].Cells["RowIndex"].Value = (rowindex + 1);
             }

@@ -172,7 +172,7 @@ namespace JALVIVIK.WinForms
             // Header cells paint with row index -1.
             if (rowIndex < 0)
                 return;
-            if (this.grid.Columns.Contains("RowIndex"))
+            if (this.grid.Columns.Contains("RowIndex") && !Equals(this.grid.Rows[rowIndex].Cells["RowIndex"].Value, rowIndex + 1))//值相同时不再赋值，避免重绘循环
             {
                 // Rows are numbered from 1. FieldList defines no RowIndex column, so this runs
                 // only if one is added.

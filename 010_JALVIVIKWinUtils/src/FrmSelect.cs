@@ -127,13 +127,13 @@ namespace JALVIVIK.WinUtils
         private void Grid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
             // The number is each row's 1-based position within the current page, so it restarts at
-            // 1 on every page. It is rewritten on each cell paint. Header cells have index -1 and
+            // 1 on every page. It is set on a cell paint when it differs. Header cells have index -1 and
             // are skipped.
             this.RowIndex = e.RowIndex;
             if (this.RowIndex < 0) return;
 
-            //自动生成序号
-            if (grid.Columns.Contains("RowIndex"))
+            //自动生成序号（值相同时不再赋值，避免重绘循环）
+            if (grid.Columns.Contains("RowIndex") && !Equals(grid.Rows[this.RowIndex].Cells["RowIndex"].Value, this.RowIndex + 1))
             {
                 grid.Rows[this.RowIndex].Cells["RowIndex"].Value = (this.RowIndex + 1);
             }

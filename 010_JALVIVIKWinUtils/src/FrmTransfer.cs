@@ -230,7 +230,7 @@ namespace JALVIVIK.WinUtils
             if (RowIndex < 0) return;
 
             var gv = sender as UIDataGridView;
-            if (gv.Columns.Contains("RowIndex"))
+            if (gv.Columns.Contains("RowIndex") && !Equals(gv.Rows[RowIndex].Cells["RowIndex"].Value, RowIndex + 1))//值相同时不再赋值，避免重绘循环
             {
                 gv.Rows[RowIndex].Cells["RowIndex"].Value = RowIndex + 1;
             }

@@ -63,7 +63,7 @@ namespace JALVIVIK.WinUtils
             RowIndex = e.RowIndex;
             // The header row paints with RowIndex -1 and gets no number.
             if (RowIndex < 0) return;
-            if (grid.Columns.Contains("RowIndex"))
+            if (grid.Columns.Contains("RowIndex") && !Equals(grid.Rows[RowIndex].Cells["RowIndex"].Value, RowIndex + 1))//值相同时不再赋值，避免重绘循环
             {
                 // Row numbers are written while cells paint, so they restart at 1 on every page:
                 // grid row 0 shows 1, row 19 shows 20.

@@ -322,19 +322,19 @@ namespace JALVIVIK.Models
         public int? OperationType { get; set; }
 
         [DataMember]
-        public decimal? IncDecAmount { get; set; }
+        public decimal IncDecAmount { get; set; }
 
         [DataMember]
-        public decimal? IncDecSubsidies { get; set; }
+        public decimal IncDecSubsidies { get; set; }
 
         [DataMember]
-        public decimal? IncDecGiftAmount { get; set; }
+        public decimal IncDecGiftAmount { get; set; }
 
         [DataMember]
-        public int? IncDecTimes { get; set; }
+        public int IncDecTimes { get; set; }
 
         [DataMember]
-        public int? IncDecIntegral { get; set; }
+        public int IncDecIntegral { get; set; }
 
         /// <summary>
         /// 操作员

@@ -1,0 +1,115 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using JALVIVIK.Models;
+using JALVIVIK.WinForms;
+using Xunit;
+
+namespace JALVIVIK.Tests
+{
+    /// <summary>
+    /// Jobs 13-15 and 17: batch operations (FrmBatch), manual deduction, refund by mistake from the consumption details
+    /// and management cards, with the card on the reader stand-in.
+    /// </summary>
+    [Collection("Pages")]
+    public class CardJobsTests : IDisposable
+    {
+        public CardJobsTests()
+        {
+            Pages.Login();
+            Cards.Setup();
+        }
+
+        public void Dispose()
+        {
+            Cards.Params((16, "0"), (55, "0"));
+        }
+
+        [Fact]
+        public void BatchSubsidyListsCardHoldersAndRaisesOnlyTheTickedSubsidies()
+        {
+            var a = Cards.Member(8, 95);
+            var b = Cards.Member(8, 40);
+            // the page lists the card holders as it opens; their row numbers paint once (they once repainted the grid without end)
+            var page = Pages.Open<FrmBatch>();
+            Pages.Run("paint", () => Application.DoEvents());
+            Pages.Run("batch subsidy", () =>
+            {
+                Ui.Field<ComboBox>(page, "cbOT1").SelectedValue = 27;
+                Pages.Set(page, "txtAmount", "30");
+                Pages.Tick<Member_Info>(page, "grid", r => r.ID == a.ID || r.ID == b.ID);
+                Ui.Call(page, "btnSave_Click", page, EventArgs.Empty);
+            });
+            Pages.Close(page);
+            Assert.True(Ui.SawText("操作成功[2]"), Pages.Seen());
+            // a wallet whose change is not set stays as it was
+            const string wallets = "concat_ws('|', ifnull(Balance, 'null'), ifnull(Subsidies, 'null'), ifnull(GiftBalance, 'null'), ifnull(Times, 'null'), ifnull(Integral, 'null'))";
+            Assert.Equal("95.00|30.00|0.00|0|0", Cards.Of(a, wallets));
+            Assert.Equal("40.00|30.00|0.00|0|0", Cards.Of(b, wallets));
+            Assert.Equal("dict27:30.00", Pages.Sql("select group_concat(RechargeType, ':', Amount) from Recharge_Info where MemberID=@p0", b.ID));
+        }
+
+        [Fact]
+        public void ManualDeductionTakesTheAmountAtTheChosenTerminal()
+        {
+            var m = Cards.Member(8, 100.50m);
+            Pages.Sql("insert ignore into Terminal_Info (ID, TerminalCode, TerminalNo, TerminalName, TerminalType, BusinessID, IsEnabled, MerchantID) values ('h20term', 'H20SN91', '91', 'H20消费机', 'dict4', 'admin', 1, 'admin')");
+            var page = Pages.Open<FrmManualDeduction>();
+            Pages.Run("deduct", () =>
+            {
+                Ui.Field<ComboBox>(page, "cbDevice").SelectedValue = "H20SN91";
+                Ui.Call(page, "btnReadCard_Click", page, EventArgs.Empty);
+                Ui.Call(page, "btnSave_Click", page, EventArgs.Empty);
+                Ui.Call(page, "btnReadCard_Click", page, EventArgs.Empty);
+                Pages.Set(page, "txtDeductionBalance", "5.50");
+                Ui.Call(page, "btnSave_Click", page, EventArgs.Empty);
+            });
+            Pages.Close(page);
+            Assert.True(Ui.SawText("请输入扣费信息") && Ui.SawText("操作成功！"), Pages.Seen());
+            Assert.Equal("95.00", Cards.Of(m, "Balance"));
+            Assert.Equal("5.50|91", Pages.Sql("select concat_ws('|', Amount, TerminalNo) from " + Reports.RecordTable(DateTime.Now) + " where MemberID=@p0", m.ID));
+        }
+
+        [Fact]
+        public void RefundByMistakeAddsTheRefundToTheBalance()
+        {
+            var m = Cards.Member(8, 95);
+            Reports.Record(m.ID, DateTime.Now, 5.50m, 0m, "午餐", balance: 95);
+            var page = Reports.Query<FrmRecordReport>(DateTime.Today, DateTime.Today.AddDays(1).AddSeconds(-1), "MemberNo", m.MemberNo);
+            Pages.Select<DataRowView>(page, r => Equals(r["MemberNo"], m.MemberNo));
+            Pages.Answer<FrmReturnedByMistake>(f =>
+            {
+                Ui.Call(f, "btnOK_Click", f, EventArgs.Empty);
+                Pages.Set(f, "txtRefundAmount", "6");
+                Ui.Call(f, "btnOK_Click", f, EventArgs.Empty);
+                Pages.Set(f, "txtRefundAmount", "3");
+            });
+            Pages.Click(page, "btnReturnedByMistake_Click");
+            Pages.Close(page);
+            Assert.True(Ui.SawText("请输入退还金额") && Ui.SawText("退现金金额不能大于扣现金金额") && Ui.SawText("操作成功！"), Pages.Seen());
+            Assert.Equal("98.00|0.00", Cards.Of(m, "concat_ws('|', Balance, Subsidies)"));
+            Assert.Equal("dict30:3.00", Pages.Sql("select group_concat(RechargeType, ':', Amount) from Recharge_Info where MemberID=@p0", m.ID));
+        }
+
+        [Fact]
+        public void ManagementCardNeedsTheReaderAndSellsTheLibraryCard()
+        {
+            var page = Pages.Open<FrmManagementCard>();
+            Pages.Answer<FrmManagementCardEdit>(f => Ui.Field<ComboBox>(f, "cbAdminID").SelectedValue = "admin");
+            Pages.Click(page, "BtnAdd_Click");
+            string sn = Cards.Put();
+            Pages.Answer<FrmManagementCardEdit>(f =>
+            {
+                Ui.Call(f, "btnReadCard_Click", f, EventArgs.Empty);
+                Ui.Field<ComboBox>(f, "cbCardFunctionType").SelectedValue = 2;
+                Ui.Field<ComboBox>(f, "cbAdminID").SelectedValue = "admin";
+            });
+            Pages.Click(page, "BtnAdd_Click");
+            Assert.True(Ui.SawText("请读卡") && Ui.SawText("操作成功！"), Pages.Seen());
+            string cardNo = Pages.Sql("select lpad(CustomCardNo, 6, '0') from CardLibrary_Info where CardSN=@p0 and CardSate=1", sn);
+            Assert.Equal("2|8|admin", Pages.Sql("select concat_ws('|', CardFunctionType, CardSate, AdminID) from ManagementCard_Info where CardNo=@p0", cardNo));
+            Assert.Contains(cardNo, Pages.GridTexts(page));
+            Pages.Close(page);
+        }
+    }
+}
