@@ -346,7 +346,11 @@ namespace JALVIVIK.DBUtility
         /// <returns></returns>
         public override bool SqlBulkCopyUpdate(DataTable dataSource)
         {
-            throw new Exception("不支持");
+            // MySql 无 SqlBulkCopy：按 ID 逐行带参数 update（ID 以外的列），在一个事务中执行
+            var columns = dataSource.Columns.Cast<DataColumn>().Where(c => !"ID".Equals(c.ColumnName, StringComparison.OrdinalIgnoreCase)).ToList();
+            string sql = string.Format("update {0} set {1} where ID={2}ID", dataSource.TableName, string.Join(",", columns.Select(c => c.ColumnName + "=" + ParameterChar + c.ColumnName)), ParameterChar);
+            var commands = dataSource.Rows.Cast<DataRow>().Select(row => (IDbCommandInfo)new DbCommandInfo(sql, columns.Select(c => CreateDbParameter(c.ColumnName, row[c])).Concat(new[] { CreateDbParameter("ID", row["ID"]) }).ToArray())).ToList();
+            return ExecuteNonQueryByTrans(commands) > 0;
         }
 
         /// <summary>

@@ -519,9 +519,6 @@ namespace JALVIVIK.WinForms
 
                 lbRechargeAmount.Text = "预存金额";
 
-                cbIDType.SelectedIndex = 0;
-                cbCardType.SelectedIndex = 0;
-
                 btnSelectImage.Visible = Util.AllowsSavePhotos;
                 btnTakingPic.Visible = Util.AllowsSavePhotos;
                 BtnDelImage.Visible = Util.AllowsSavePhotos;

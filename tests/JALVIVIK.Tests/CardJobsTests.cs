@@ -53,11 +53,11 @@ namespace JALVIVIK.Tests
         public void ManualDeductionTakesTheAmountAtTheChosenTerminal()
         {
             var m = Cards.Member(8, 100.50m);
-            Pages.Sql("insert ignore into Terminal_Info (ID, TerminalCode, TerminalNo, TerminalName, TerminalType, BusinessID, IsEnabled, MerchantID) values ('h20term', 'H20SN91', '91', 'H20消费机', 'dict4', 'admin', 1, 'admin')");
+            Pages.Sql("insert ignore into Terminal_Info (ID, TerminalCode, TerminalNo, TerminalName, TerminalType, BusinessID, IsEnabled, MerchantID) values ('term91', 'SN91', '91', '91消费机', 'dict4', 'admin', 1, 'admin')");
             var page = Pages.Open<FrmManualDeduction>();
             Pages.Run("deduct", () =>
             {
-                Ui.Field<ComboBox>(page, "cbDevice").SelectedValue = "H20SN91";
+                Ui.Field<ComboBox>(page, "cbDevice").SelectedValue = "SN91";
                 Ui.Call(page, "btnReadCard_Click", page, EventArgs.Empty);
                 Ui.Call(page, "btnSave_Click", page, EventArgs.Empty);
                 Ui.Call(page, "btnReadCard_Click", page, EventArgs.Empty);
@@ -111,5 +111,26 @@ namespace JALVIVIK.Tests
             Assert.Contains(cardNo, Pages.GridTexts(page));
             Pages.Close(page);
         }
+
+        [Fact]
+        public void BatchLoadAddsCashByMemberNoAndSkipsAnUnknownRow()
+        {
+            var m = Cards.Member(8, 95);
+            string file = Pages.Xlsx("batchload", new[] { "编号", "金额" }, new[] { "X" + m.MemberNo, "5" }, new[] { m.MemberNo, "20" });
+            var page = Pages.Open<FrmBatch>();
+            Pages.AnswerFileDialog(file);
+            Ui.WhenMessageBox(DialogResult.OK);
+            Pages.Answer<FrmBatchLoad>(f =>
+            {
+                Ui.Call(f, "btnSelectFile_Click", f, EventArgs.Empty);
+                Pages.Set(f, "txtStartRow", "2"); Pages.Set(f, "txtTotalRows", "2");
+            }, "btnSave_Click");
+            Pages.Click(page, "BtnLoad_Click");
+            Pages.Close(page);
+            Assert.True(Ui.SawText("未匹配到人员"), Pages.Seen());
+            Assert.Equal("115.00|0.00", Cards.Of(m, "concat_ws('|', Balance, Subsidies)"));
+            Assert.Equal("dict22:20.00:115.00", Pages.Sql("select group_concat(RechargeType, ':', Amount, ':', Balance) from Recharge_Info where MemberID=@p0", m.ID));
+        }
+
     }
 }

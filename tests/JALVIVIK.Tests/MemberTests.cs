@@ -192,6 +192,9 @@ namespace JALVIVIK.Tests
         public void SubmitCardOpensAnImportedMemberOnTheCard()
         {
             var m = Cards.Member(1, 30, withCard: false);
+            // a member of a card type that is not the first in the list keeps its type and its pre-stored amount
+            Pages.Sql("insert ignore into CardType_Info (ID, CardsNo, CardsName, Deposit, LimitMoney, PeriodDays, IsEnabled, MerchantID) values ('w3ct2', 'W3B', 'W3B卡', 20, 50, 365, 1, 'admin')");
+            Pages.Sql("update Member_Info set CardType='w3ct2' where ID=@p0", m.ID);
             string sn = Cards.Put();
             Edit(Find(m), "tsmiCommitcard_Click", f =>
             {
@@ -200,7 +203,7 @@ namespace JALVIVIK.Tests
             });
             Assert.True(Ui.SawText("开户成功"), Pages.Seen());
             string cardNo = Pages.Sql("select lpad(CustomCardNo, 6, '0') from CardLibrary_Info where CardSN=@p0 and CardSate=1", sn);
-            Assert.Equal("8|" + cardNo + "|" + sn + "|30.00", Cards.Of(m, "concat_ws('|', MemberState, MemberCardNo, MemberCardSN, Balance)"));
+            Assert.Equal("8|" + cardNo + "|" + sn + "|30.00|w3ct2", Cards.Of(m, "concat_ws('|', MemberState, MemberCardNo, MemberCardSN, Balance, CardType)"));
             Assert.Equal(cardNo, Cards.Read().CardNO);
         }
 
