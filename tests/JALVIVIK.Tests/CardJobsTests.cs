@@ -131,6 +131,5 @@ namespace JALVIVIK.Tests
             Assert.Equal("115.00|0.00", Cards.Of(m, "concat_ws('|', Balance, Subsidies)"));
             Assert.Equal("dict22:20.00:115.00", Pages.Sql("select group_concat(RechargeType, ':', Amount, ':', Balance) from Recharge_Info where MemberID=@p0", m.ID));
         }
-
     }
 }
