@@ -80,7 +80,7 @@ namespace JALVIVIK.Bll
                 {//如果目录不存在，则创建
                     Directory.CreateDirectory(CanteenMenuImageFile);
                 }
-                CanteenMenuImageFile = Path.Combine(CanteenMenuImageFile, fileName); //路径加文件名
+                CanteenMenuImageFile = Path.Combine(CanteenMenuImageFile, Path.GetFileName(fileName)); //路径加文件名
                 byte[] bytes = Convert.FromBase64String(fileContext);
                 using (FileStream fs = System.IO.File.Create(CanteenMenuImageFile))
                 {   //将文件流保存到本地
