@@ -27,7 +27,7 @@ namespace JALVIVIK.Bll
             if (res)
             {
                 if (list != null)
-                    list.Clear();
+                    list = null;
                 GetDataDictionary("");//刷新列表
             }
             return res;
@@ -39,7 +39,7 @@ namespace JALVIVIK.Bll
             if (res)
             {
                 if (list != null)
-                    list.Clear();
+                    list = null;
                 GetDataDictionary("");//刷新列表
             }
             return res;
@@ -51,7 +51,7 @@ namespace JALVIVIK.Bll
             if (res)
             {
                 if (list != null)
-                    list.Clear();
+                    list = null;
                 GetDataDictionary("");//刷新列表
             }
             return res;
@@ -64,16 +64,18 @@ namespace JALVIVIK.Bll
 
         public IList<DataDictionary_Info> GetDataDictionary(string merchantID)
         {
-            if (list == null || list.Count == 0)
+            IList<DataDictionary_Info> current = list;
+            if (current == null || current.Count == 0)
             {
-                list = ModelConverter.ToList<DataDictionary_Info>(GetDataTable("t.IsEnabled=1"));
+                current = ModelConverter.ToList<DataDictionary_Info>(GetDataTable("t.IsEnabled=1"));
+                list = current;
             }
             if (!string.IsNullOrEmpty(merchantID))
             {
-                return list.Where(a => a.MerchantID == merchantID).ToList();
+                return current.Where(a => a.MerchantID == merchantID).ToList();
             }
             else
-                return list;
+                return current;
         }
     }
 }
