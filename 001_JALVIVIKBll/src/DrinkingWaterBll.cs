@@ -28,7 +28,7 @@ namespace JALVIVIK.Bll
                 {//如果目录不存在，则创建
                     Directory.CreateDirectory(DrinkingWaterImageFile);
                 }
-                DrinkingWaterImageFile = Path.Combine(DrinkingWaterImageFile, fileName); //路径加文件名
+                DrinkingWaterImageFile = Path.Combine(DrinkingWaterImageFile, Path.GetFileName(fileName)); //路径加文件名
                 byte[] bytes = Convert.FromBase64String(fileContext);
                 using (FileStream fs = File.Create(DrinkingWaterImageFile))
                 {   //将文件流保存到本地
