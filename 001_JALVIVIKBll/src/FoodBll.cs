@@ -28,7 +28,7 @@ namespace JALVIVIK.Bll
                 {//如果目录不存在，则创建
                     Directory.CreateDirectory(FoodImageFile);
                 }
-                FoodImageFile = Path.Combine(FoodImageFile, fileName); //路径加文件名
+                FoodImageFile = Path.Combine(FoodImageFile, Path.GetFileName(fileName)); //路径加文件名
                 byte[] bytes = Convert.FromBase64String(fileContext);
                 using (FileStream fs = File.Create(FoodImageFile))
                 {   //将文件流保存到本地
