@@ -36,7 +36,7 @@ namespace JALVIVIK.Bll
                 {
                     Directory.CreateDirectory(FoodScoreImagePath);
                 }
-                fileName = Path.Combine(FoodScoreImagePath, fileName);
+                fileName = Path.Combine(FoodScoreImagePath, Path.GetFileName(fileName));
 
                 var mBytes = Convert.FromBase64String(fileContext);
                 using (var mFileStream = File.Create(fileName))
