@@ -118,7 +118,7 @@ namespace JALVIVIK.Bll
                 {
                     Directory.CreateDirectory(filePath);
                 }
-                fileName = Path.Combine(filePath, fileName);
+                fileName = Path.Combine(filePath, Path.GetFileName(fileName));
 
                 var mBytes = Convert.FromBase64String(fileContext);
 
