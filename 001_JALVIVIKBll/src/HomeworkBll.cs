@@ -108,7 +108,13 @@ namespace JALVIVIK.Bll
                 {
                     Directory.CreateDirectory(basePath);
                 }
-                basePath = Path.Combine(basePath, fileName);
+                string fullBase = Path.GetFullPath(basePath).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+                string target = Path.Combine(basePath, fileName);
+                if (!Path.GetFullPath(target).StartsWith(fullBase, StringComparison.OrdinalIgnoreCase))
+                {
+                    throw new ArgumentException("fileName");
+                }
+                basePath = target;
                 byte[] fbytes = Convert.FromBase64String(fileContext);
                 using (FileStream fstream = File.Create(basePath))
                 {
