@@ -71,7 +71,7 @@ namespace JALVIVIK.Bll
                 {
                     Directory.CreateDirectory(basePath);
                 }
-                basePath = Path.Combine(basePath, fileName);
+                basePath = Path.Combine(basePath, Path.GetFileName(fileName));
                 byte[] fbytes = Convert.FromBase64String(fileContext);
                 using (FileStream fstream = File.Create(basePath))
                 {
@@ -147,7 +147,9 @@ namespace JALVIVIK.Bll
         {
             try
             {
-                string filePath = Path.Combine(SysHelper.BaseDirectory, "template", fileName);
+                string templateDir = Path.GetFullPath(Path.Combine(SysHelper.BaseDirectory, "template"));
+                string filePath = Path.GetFullPath(Path.Combine(templateDir, fileName));
+                if (!filePath.StartsWith(templateDir + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase)) return null;
                 if (!File.Exists(filePath)) return null;
                 using (FileStream fstram = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                 {
