@@ -105,7 +105,7 @@ namespace JALVIVIK.Bll
                 {
                     Directory.CreateDirectory(newFilePath);
                 }
-                newFilePath = Path.Combine(newFilePath, fileName);
+                newFilePath = Path.Combine(newFilePath, Path.GetFileName(fileName));
 
                 byte[] imageBytes = Convert.FromBase64String(fileContext);
                 using (FileStream fs = System.IO.File.Create(newFilePath))
