@@ -40,6 +40,7 @@ namespace JALVIVIK.Bll
         /// also added to the other by GetSystemConfig.
         /// </summary>
         private static Dictionary<string, PayParameters> PayParametersList = new Dictionary<string, PayParameters>();
+        private static readonly object SysParametersLock = new object();
 
         /// <summary>
         /// Inserts parameter rows that the database does not have yet, then updates the whole list.
@@ -110,10 +111,13 @@ namespace JALVIVIK.Bll
             if (string.IsNullOrEmpty(merchantID)) merchantID = "admin";
             // Entries are created before the query runs. If the query returns no rows, callers get
             // an empty object instead of a missing key.
-            if (!SysParametersList.ContainsKey(merchantID))
-                SysParametersList.Add(merchantID, new SysParameters());
-            if (!PayParametersList.ContainsKey(merchantID))
-                PayParametersList.Add(merchantID, new PayParameters());
+            lock (SysParametersLock)
+            {
+                if (!SysParametersList.ContainsKey(merchantID))
+                    SysParametersList.Add(merchantID, new SysParameters());
+                if (!PayParametersList.ContainsKey(merchantID))
+                    PayParametersList.Add(merchantID, new PayParameters());
+            }
 
             StringBuilder sb = new StringBuilder("IsEnabled=1");
             // Doubling single quotes keeps a merchant ID such as O'Neil inside the quoted filter
@@ -123,6 +127,7 @@ namespace JALVIVIK.Bll
             DataTable dt = this.GetDataTable(sb.ToString());
             // With no rows, the cached objects are left as they were. A merchant that loaded
             // values before keeps them.
+            lock (SysParametersLock)
             if (dt != null && dt.Rows.Count > 0)
             {
                 // HLReverse and the local IP come from the application settings, not from the
@@ -339,12 +344,15 @@ namespace JALVIVIK.Bll
             if (string.IsNullOrEmpty(merchantID)) merchantID = "admin";
 
             // GetSystemConfig always adds the key, so the indexer below cannot miss.
-            if (!SysParametersList.ContainsKey(merchantID))
+            lock (SysParametersLock)
             {
-                this.GetSystemConfig(merchantID);
-            }
+                if (!SysParametersList.ContainsKey(merchantID))
+                {
+                    this.GetSystemConfig(merchantID);
+                }
 
-            return SysParametersList[merchantID];
+                return SysParametersList[merchantID];
+            }
         }
 
         /// <summary>
@@ -353,12 +361,15 @@ namespace JALVIVIK.Bll
         public PayParameters GetPayParameters(string merchantID)
         {
             if (string.IsNullOrEmpty(merchantID)) merchantID = "admin";
-            if (!PayParametersList.ContainsKey(merchantID))
+            lock (SysParametersLock)
             {
-                this.GetSystemConfig(merchantID);
-            }
+                if (!PayParametersList.ContainsKey(merchantID))
+                {
+                    this.GetSystemConfig(merchantID);
+                }
 
-            return PayParametersList[merchantID];
+                return PayParametersList[merchantID];
+            }
         }
 
         public bool SetAppSettingsValue(string key, string value, string filePath = "")
