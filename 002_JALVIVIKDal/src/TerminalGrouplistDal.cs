@@ -83,9 +83,8 @@ namespace JALVIVIK.Dal
                 strSql.Append(field);
 
             strSql.Append(" FROM ( SELECT ROW_NUMBER() OVER (");
-            // orderby is trimmed here without a null check, so a null orderby throws at this
-            // point; the default sorts by ID descending.
-            if (!string.IsNullOrEmpty(orderby.Trim()))
+            // A null or blank orderby uses the default, which sorts by ID descending.
+            if (!string.IsNullOrEmpty(orderby?.Trim()))
             {
                 strSql.Append("order by " + orderby);
             }
