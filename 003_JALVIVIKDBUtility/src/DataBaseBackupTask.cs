@@ -86,11 +86,12 @@ namespace JALVIVIK.DBUtility
             {
                 _cancellationTokenSource = new CancellationTokenSource();
             }
+            var token = _cancellationTokenSource.Token;
             Task.Factory.StartNew(() =>
             {
                 _isRunning = true;
                 DateTime? runTime = null;
-                while (!_cancellationTokenSource.IsCancellationRequested)
+                while (!token.IsCancellationRequested)
                 {
                     // Any backupType other than 0 falls through to the hourly branch.
                     if (backupType == 0)
@@ -101,14 +102,13 @@ namespace JALVIVIK.DBUtility
                         {
                             RunBackupDb(dbBackupPath, connectString, dbName);
                             runTime = DateTime.Now;
-                            // This sleeps a full 24 hours and does not watch the token, so Stop
-                            // takes effect only after the sleep ends, and each day's backup drifts
-                            // later by however long the backup took.
-                            Thread.Sleep(1000 * 60 * 60 * 24);
+                            // Waits one minute on the token; the date check above keeps the backup
+                            // to once a day at the configured time.
+                            token.WaitHandle.WaitOne(1000 * 60);
                         }
                         else
                         {
-                            Thread.Sleep(1000 * 60);
+                            token.WaitHandle.WaitOne(1000 * 60);
                         }
                     }
                     else
@@ -118,11 +118,11 @@ namespace JALVIVIK.DBUtility
                         {
                             RunBackupDb(dbBackupPath, connectString, dbName);
                             runTime = DateTime.Now;
-                            Thread.Sleep(1000 * 60 * 60);
+                            token.WaitHandle.WaitOne(1000 * 60 * 60);
                         }
                         else
                         {
-                            Thread.Sleep(1000 * 60);
+                            token.WaitHandle.WaitOne(1000 * 60);
                         }
                     }
                 }
@@ -165,8 +165,16 @@ namespace JALVIVIK.DBUtility
             if (!Directory.Exists(dbBackupPath))
             {
                 // CreateDirectory also creates any missing parent folders. It throws if the path
-                // is invalid, and that exception is raised outside the try below.
-                Directory.CreateDirectory(dbBackupPath);
+                // is invalid, and that is reported as a failure.
+                try
+                {
+                    Directory.CreateDirectory(dbBackupPath);
+                }
+                catch (Exception)
+                {
+                    Common.Log4NetHelper.Error(typeof(DataBaseBackupTask), string.Format("备份目录创建失败：{0}", dbBackupPath));
+                    return false;
+                }
             }
 
             SqlConnection conn = null;
@@ -178,7 +186,7 @@ namespace JALVIVIK.DBUtility
                     return RunMySqlDump(new MySqlConnectionStringBuilder(connectString), dbBackupPath, dbName);
                 }
                 // A backup can run for a long time, so the connect timeout is raised to 3600
-                // seconds. This does not change the command timeout.
+                // seconds. The command timeout is set to the same value below.
                 var builder = new SqlConnectionStringBuilder(connectString)
                 {
                     ConnectTimeout = 3600
@@ -188,6 +196,7 @@ namespace JALVIVIK.DBUtility
                 using (
                     var command = new SqlCommand("use master;backup database @name to disk=@path;", conn))
                 {
+                    command.CommandTimeout = builder.ConnectTimeout;
                     try
                     {
                         // The file name is the current local time to the second, such as
