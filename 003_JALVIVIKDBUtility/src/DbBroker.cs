@@ -55,10 +55,11 @@ namespace JALVIVIK.DBUtility
         }
         public int ExecuteNonQuery(string commandText, CommandType commandType, DbTransaction transaction, params DbParameter[] parameters)
         {
-            // A caller's transaction connection is disposed here too, so it is closed after the
-            // first statement run through this overload.
-            using (DbConnection cn = (transaction == null ? CreateConnection() : transaction.Connection))
+            // A caller's transaction connection is left open; only a connection created here is
+            // disposed.
+            using (DbConnection own = (transaction == null ? CreateConnection() : null))
             {
+                DbConnection cn = own ?? transaction.Connection;
                 if (cn.State != ConnectionState.Open)
                     cn.Open();
                 // Blank text returns 0 only after the connection has been opened.
@@ -205,15 +206,15 @@ namespace JALVIVIK.DBUtility
             return ExecuteReader(commandText, CommandType.Text, parameters);
         }
         /// <summary>
-        /// Neither the connection nor the command is disposed here. CloseConnection ties the
+        /// On success neither the connection nor the command is disposed here. CloseConnection ties the
         /// connection's life to the reader, so the caller must dispose the reader.
         /// </summary>
         public DbDataReader ExecuteReader(string commandText, CommandType commandType, params DbParameter[] parameters)
         {
+            DbConnection conn = CreateConnection();
+            DbCommand cmd = CreateCommand();
             try
             {
-                DbConnection conn = CreateConnection();
-                DbCommand cmd = CreateCommand();
                 PrepareCommand(cmd, conn, null, commandText, commandType, parameters);
                 DbDataReader rdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
                 cmd.Parameters.Clear();
@@ -221,6 +222,8 @@ namespace JALVIVIK.DBUtility
             }
             catch (Exception ex)
             {
+                cmd.Dispose();
+                conn.Dispose();
                 // Logs under the ExecuteNonQuery name, so reader failures appear in that log.
                 LogMsg.WriteLog(1, "ExecuteNonQuery", "ExecuteNonQuery" + DateTime.Now.ToString("yyyyMMddHHmm"), ex.Message + "--------sql=" + commandText);
                 throw new Exception(ex.Message + "--------ExecuteNonQuery sql=" + commandText);
@@ -242,8 +245,9 @@ namespace JALVIVIK.DBUtility
         {
             // Unlike ExecuteNonQuery, blank command text is not short-circuited and goes to the
             // provider.
-            using (DbConnection cn = (transaction == null ? CreateConnection() : transaction.Connection))
+            using (DbConnection own = (transaction == null ? CreateConnection() : null))
             {
+                DbConnection cn = own ?? transaction.Connection;
                 using (DbCommand cmd = CreateCommand())
                 {
                     try
@@ -302,8 +306,9 @@ namespace JALVIVIK.DBUtility
         {
             try
             {
-                using (DbConnection cn = (transaction == null ? CreateConnection() : transaction.Connection))
+                using (DbConnection own = (transaction == null ? CreateConnection() : null))
                 {
+                    DbConnection cn = own ?? transaction.Connection;
                     using (DbCommand cmd = CreateCommand())
                     {
                         PrepareCommand(cmd, cn, transaction, commandText, commandType, parameters);
