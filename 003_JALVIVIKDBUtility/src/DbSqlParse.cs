@@ -86,7 +86,7 @@ namespace JALVIVIK.DBUtility
             StringBuilder sb_sets = new StringBuilder();
             foreach (var prop in typeInfo.Properties)
             {
-                if (prop.IdentityInsert)
+                if (prop.IdentityInsert && prop.DbFieldInfoName != typeInfo.PrimaryKey.DbFieldInfoName)
                     continue;
                 var val = prop.Property.GetValue(value, null);
                 // This runs before the null check, so a null key still gets a parameter and the
@@ -136,8 +136,8 @@ namespace JALVIVIK.DBUtility
             {
                 if (hasWrite)
                     sb_sql.Append(",");
-                // Each parameter takes the column name, so a column used in both set and where
-                // adds two parameters with the same name.
+                // Each set parameter takes the column name. Where parameters carry a "w_" prefix,
+                // so a column used in both set and where gets two distinct parameters.
                 sb_sql.AppendFormat("{0}={1}{0}", item.Item1, DbCommon.Factory.Broker.ParameterChar);
                 ls_dps.Add(DbCommon.Factory.Broker.CreateDbParameter(item.Item1, item.Item2));
                 hasWrite = true;
@@ -149,8 +149,8 @@ namespace JALVIVIK.DBUtility
             {
                 if (hasWrite)
                     sb_sql.Append(" and ");
-                sb_sql.AppendFormat("{0}{1}{2}{0}", item.Item1,item.Item2, DbCommon.Factory.Broker.ParameterChar);
-                ls_dps.Add(DbCommon.Factory.Broker.CreateDbParameter(item.Item1, item.Item3));
+                sb_sql.AppendFormat("{0}{1}{2}w_{0}", item.Item1,item.Item2, DbCommon.Factory.Broker.ParameterChar);
+                ls_dps.Add(DbCommon.Factory.Broker.CreateDbParameter("w_" + item.Item1, item.Item3));
                 hasWrite = true;
             }
 
