@@ -80,7 +80,7 @@ namespace JALVIVIK.DBUtility
             SqlParameter dbParameter = new SqlParameter()
             {
                 ParameterName = ParameterChar + ParametersHelper.GetParameter(parameterName),
-                Value = parameterValue,
+                Value = ParametersHelper.GetParameter(parameterValue),
                 DbType = dbType,
                 Size = parameterSize,
                 Direction = parameterDirection,
@@ -338,7 +338,7 @@ namespace JALVIVIK.DBUtility
                         i = cmd.ExecuteNonQuery();
 
                         //对获取结构临时表进行Insert进行一次数据批量插入操作
-                        using (SqlBulkCopy bulkCopy = new SqlBulkCopy(con))
+                        using (SqlBulkCopy bulkCopy = new SqlBulkCopy(con, SqlBulkCopyOptions.KeepIdentity, null))
                         {
                             foreach (DataColumn c in dataSource.Columns)
                             {
@@ -412,7 +412,7 @@ namespace JALVIVIK.DBUtility
                         i = cmd.ExecuteNonQuery();
 
                         //对获取结构临时表进行Insert进行一次数据批量插入操作
-                        using (SqlBulkCopy bulkCopy = new SqlBulkCopy(con))
+                        using (SqlBulkCopy bulkCopy = new SqlBulkCopy(con, SqlBulkCopyOptions.KeepIdentity, null))
                         {
                             foreach (DataColumn c in dataSource.Columns)
                             {
