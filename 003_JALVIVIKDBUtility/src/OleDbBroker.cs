@@ -141,8 +141,8 @@ namespace JALVIVIK.DBUtility
         {
             var parameter = new OleDbParameter
             {
-                ParameterName = ParameterChar + ParametersHelper.GetParameter(parameterName),
-                Value = parameterValue,
+                ParameterName = ParameterChar + parameterName,
+                Value = ParametersHelper.GetParameter(parameterValue),
                 DbType = dbType,
                 Size = parameterSize,
                 Direction = parameterDirection
