@@ -80,8 +80,8 @@ namespace JALVIVIK.DBUtility
         {
             OracleParameter dbParameter = new OracleParameter()
             {
-                ParameterName = ParameterChar + ParametersHelper.GetParameter(parameterName),
-                Value = parameterValue,
+                ParameterName = ParameterChar + parameterName,
+                Value = ParametersHelper.GetParameter(parameterValue),
                 DbType = dbType,
                 Size = parameterSize,
                 Direction = parameterDirection,
