@@ -55,6 +55,7 @@ namespace JALVIVIK.Pay.Icbc.Request
         [DataContract]
         public class CardbusinessEpayh5UiConsumptionRequestV2Biz : BizContent
         {
+            [DataMember]
             public string interfaceName { get; set; } = "ICBC_EPAY_QUICKPAY";
             [DataMember]
             public string interfaceVersion { get; set; } = "1.0.0.0";
