@@ -374,7 +374,7 @@ namespace JALVIVIK.Pay
         public CardbusinessAggregatepayB2cOnlineRefundQryResponseV1 CardbusinessAggregatepayB2cOnlineRefundQry(JALVIVIK.Common.PayData data)
         {
             CardbusinessAggregatepayB2cOnlineRefundqryRequestV1 req = new CardbusinessAggregatepayB2cOnlineRefundqryRequestV1();
-            req.setServiceUrl("https://gw.open.icbc.com.cn/api/cardbusiness/aggregatepay/b2c/online/merrefund/V1");
+            req.setServiceUrl("https://gw.open.icbc.com.cn/api/cardbusiness/aggregatepay/b2c/online/refundqry/V1");
             //组装业务参数model,当然你也可以直接传入biz格式的json，不过对字符串格式(UTF-8)敏感，请自行转换。
             CardbusinessAggregatepayB2cOnlineRefundqryRequestV1.CardbusinessAggregatepayB2cOnlineRefundqryRequestV1Biz bizModel = new CardbusinessAggregatepayB2cOnlineRefundqryRequestV1.CardbusinessAggregatepayB2cOnlineRefundqryRequestV1Biz
             {
