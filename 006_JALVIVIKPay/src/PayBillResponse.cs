@@ -6,6 +6,7 @@ namespace JALVIVIK.Pay
     /// <summary>
     /// 缴费返回对象
     /// </summary>
+    [DataContract]
     public class PayBillResponse
     {
 
