@@ -131,7 +131,8 @@ namespace JALVIVIK.Pay
             {
                 query.Append(String.Format("{0}={1}&", "access_token", paydata.GetValue("access_token")));
             }
-            var verifysign = MD5Signature.MakeSign(paydata.GetQueryContent(false));
+            query.Append(String.Format("{0}={1}", "access_token", this.access_token));
+            var verifysign = MD5Signature.MakeSign(query.ToString().Trim('&'));
             if (!verifysign.Equals(paydata.GetValue("key_sign")?.ToString(), StringComparison.OrdinalIgnoreCase))
             {
                 throw new Exception("扫呗验签失败");
