@@ -29,12 +29,11 @@ namespace JALVIVIK.Pay.SOLMEREN
             AccessToken accessTokenInfo = _cache.GetCache<AccessToken>(m_cacheKey + code);
             if (accessTokenInfo != null)
             {
-                // Whole minutes elapsed since the token object was created locally, truncated. For
-                // example, 119 seconds gives 1 minute. The value is compared against expires_in as
-                // if expires_in were in minutes.
-                int minute = (int)((DateTime.Now - accessTokenInfo.create_time).TotalSeconds / 60);
+                // Whole seconds elapsed since the token object was created locally, truncated. The
+                // value is compared against expires_in, which is in seconds.
+                int second = (int)(DateTime.Now - accessTokenInfo.create_time).TotalSeconds;
                 //访问token过期或为空，则刷新token
-                if (minute > accessTokenInfo.expires_in || string.IsNullOrEmpty(accessTokenInfo.access_token))
+                if (second > accessTokenInfo.expires_in || string.IsNullOrEmpty(accessTokenInfo.access_token))
                 {
                     Dictionary<string, object> parameters = new Dictionary<string, object>();
                     parameters["grant_type"] = "refresh_token";
@@ -43,7 +42,7 @@ namespace JALVIVIK.Pay.SOLMEREN
                     parameters["refresh_token"] = accessTokenInfo.refresh_token;
 
                     string response = WebUtil.PostHttpResponseStr(OAuth_Token_Url, parameters);
-                    Log4NetHelper.Debug(MethodBase.GetCurrentMethod().DeclaringType, OAuth_Token_Url + "?" + ToLogJson(parameters) + ",response=" + response);
+                    Log4NetHelper.Debug(MethodBase.GetCurrentMethod().DeclaringType, OAuth_Token_Url + "?" + ToLogJson(parameters) + ",response=" + ToLogResponse(response));
                     // A failed refresh can leave a parsed object with an empty access_token. That
                     // object is not cached but is still returned below, so the caller gets "".
                     accessTokenInfo = JsonNetHelper.ToObject<AccessToken>(response);
@@ -84,7 +83,7 @@ namespace JALVIVIK.Pay.SOLMEREN
                 // The request is sent through WebUtil.PostHttpResponseStr with the parameters
                 // dictionary. The log entry goes through ToLogJson so the secret is masked.
                 string response = WebUtil.PostHttpResponseStr(OAuth_Token_Url, parameters);
-                Log4NetHelper.Debug(MethodBase.GetCurrentMethod().DeclaringType, OAuth_Token_Url + "?" + ToLogJson(parameters) + ",response=" + response);
+                Log4NetHelper.Debug(MethodBase.GetCurrentMethod().DeclaringType, OAuth_Token_Url + "?" + ToLogJson(parameters) + ",response=" + ToLogResponse(response));
                 accessTokenInfo = JsonNetHelper.ToObject<AccessToken>(response);
                 // Only responses with a non-blank access_token are cached. An error response is
                 // not stored, so the next call retries the exchange.
@@ -95,9 +94,9 @@ namespace JALVIVIK.Pay.SOLMEREN
             }
             else
             {
-                int minute = (int)((DateTime.Now - accessTokenInfo.create_time).TotalSeconds / 60);
+                int second = (int)(DateTime.Now - accessTokenInfo.create_time).TotalSeconds;
                 //访问token过期或为空，则刷新token
-                if (minute > accessTokenInfo.expires_in || string.IsNullOrEmpty(accessTokenInfo.access_token))
+                if (second > accessTokenInfo.expires_in || string.IsNullOrEmpty(accessTokenInfo.access_token))
                 {
                     Dictionary<string, object> parameters = new Dictionary<string, object>();
                     parameters["grant_type"] = "refresh_token";
@@ -106,7 +105,7 @@ namespace JALVIVIK.Pay.SOLMEREN
                     parameters["refresh_token"] = accessTokenInfo.refresh_token;
 
                     string response = WebUtil.PostHttpResponseStr(OAuth_Token_Url, parameters);
-                    Log4NetHelper.Debug(MethodBase.GetCurrentMethod().DeclaringType, OAuth_Token_Url + "?" + ToLogJson(parameters) + ",response=" + response);
+                    Log4NetHelper.Debug(MethodBase.GetCurrentMethod().DeclaringType, OAuth_Token_Url + "?" + ToLogJson(parameters) + ",response=" + ToLogResponse(response));
                     accessTokenInfo = JsonNetHelper.ToObject<AccessToken>(response);
                     if (accessTokenInfo != null && !string.IsNullOrWhiteSpace(accessTokenInfo.access_token))
                     {
@@ -143,6 +142,23 @@ namespace JALVIVIK.Pay.SOLMEREN
             return JsonNetHelper.ToJson(masked);
         }
 
+        /// <summary>
+        /// Parses the token response and masks the access token and refresh token before logging.
+        /// </summary>
+        private static string ToLogResponse(string response)
+        {
+            Dictionary<string, object> fields = JsonNetHelper.ToObject<Dictionary<string, object>>(response);
+            if (fields == null)
+            {
+                return string.Empty;
+            }
+            if (fields.ContainsKey("access_token"))
+            {
+                fields["access_token"] = "***";
+            }
+            return ToLogJson(fields);
+        }
+
 
         /// <summary>
         /// A local token model. Its defaults make a sparse response parse into empty strings and
@@ -158,7 +174,7 @@ namespace JALVIVIK.Pay.SOLMEREN
                 this.token_type = string.Empty;
                 this.refresh_token = string.Empty;
                 this.scope = string.Empty;
-                // A zero expires_in means the cache entry expires at once, and any elapsed minute
+                // A zero expires_in means the cache entry expires at once, and any elapsed second
                 // triggers a refresh.
                 this.expires_in = 0;
                 this.errcode = 0;
