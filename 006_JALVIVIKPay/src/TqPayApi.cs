@@ -378,7 +378,7 @@ namespace JALVIVIK.Pay
                 }
             }
 
-            if (data.GetValue("tradeSource").ToString().Trim() == "03")
+            if (data.IsSet("tradeSource") && data.GetValue("tradeSource").ToString().Trim() == "03")
             {
                 if (!data.IsSet("terminalId"))
                 {
