@@ -21,13 +21,16 @@ namespace JALVIVIK.Pay
             int count = 0;
             byte[] buffer = new byte[1024];
             StringBuilder builder = new StringBuilder();
+            Decoder decoder = Encoding.UTF8.GetDecoder();
+            char[] chars = new char[Encoding.UTF8.GetMaxCharCount(1024)];
             // Reads the whole request body in 1024-byte chunks.
             while ((count = s.Read(buffer, 0, 1024)) > 0)
             {
-                // Each chunk is decoded on its own, so a multi-byte character split across chunks
-                // can be garbled.
-                builder.Append(Encoding.UTF8.GetString(buffer, 0, count));
+                // A stateful decoder carries a multi-byte character split across chunks into the next read.
+                int charCount = decoder.GetChars(buffer, 0, count, chars, 0);
+                builder.Append(chars, 0, charCount);
             }
+            builder.Append(chars, 0, decoder.GetChars(buffer, 0, 0, chars, 0, true));
             s.Flush();
             s.Close();
             s.Dispose();
