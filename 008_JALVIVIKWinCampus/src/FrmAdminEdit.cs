@@ -71,6 +71,7 @@ namespace JALVIVIK.WinForms
             {
                 txtAccount.Text = editModel.Account;
                 txtAdminName.Text = editModel.AdminName;
+                txtContactInfo.Text = editModel.ContactInfo;
                 cbPermissionType.SelectedValue = editModel.PermissionType.GetValueOrDefault().ToString();
                 rbIsEnabled1.Checked = editModel.IsEnabled.GetValueOrDefault() == 1;
                 rbIsEnabled0.Checked = !rbIsEnabled1.Checked;
