@@ -550,7 +550,7 @@ namespace JALVIVIK.WinCampus
                 if (!txtKeyWord.IsEmpty)
                 {
                     var keyWord = txtKeyWord.Text.Replace("'", "''");
-                    if (cbKeyWord.SelectedText == "人员姓名")
+                    if (cbKeyWord.Text == "人员姓名")
                     {
                         sbWhere.AppendFormat(" and t.{0} like '%{1}%'", cbKeyWord.SelectedValue, keyWord);
                     }
@@ -670,7 +670,7 @@ namespace JALVIVIK.WinCampus
                 {
                     amount = txtAmount.Text.ToDecimalEx();
                     int ot1Value = cbOT1.SelectedValue.ToIntEx(0);
-                    operContent = cbOT1.SelectedText;
+                    operContent = cbOT1.Text;
                     decimal incAmount = amount;
                     periodNo = GetDataDictionaryID(ot1Value);
                     times = 0;
@@ -790,8 +790,10 @@ namespace JALVIVIK.WinCampus
                                 var card = cardTypes.FirstOrDefault(a => a.ID == model.CardType);
                                 if (card?.SubsidyMode == 1)
                                 {
-                                    string startTime = DateTime.Now.ToString("yyyy-MM-") + Convert.ToInt32(card?.SubsidyDay ?? 1).ToString("D2") + " 00:00:00";
-                                    string endTime = DateTime.Now.AddMonths(1).ToString("yyyy-MM-") + Convert.ToInt32(card?.SubsidyDay ?? 1).ToString("D2") + " 00:00:00";
+                                    DateTime nowTime = DateTime.Now;
+                                    DateTime nextTime = nowTime.AddMonths(1);
+                                    string startTime = nowTime.ToString("yyyy-MM-") + Math.Min(Convert.ToInt32(card?.SubsidyDay ?? 1), DateTime.DaysInMonth(nowTime.Year, nowTime.Month)).ToString("D2") + " 00:00:00";
+                                    string endTime = nextTime.ToString("yyyy-MM-") + Math.Min(Convert.ToInt32(card?.SubsidyDay ?? 1), DateTime.DaysInMonth(nextTime.Year, nextTime.Month)).ToString("D2") + " 00:00:00";
                                     sqlList.Add("Update MemberAttach_Info set SubsidTime='" + startTime + "',ClearSubsidyTime='" + endTime + "'  where MemberID='" + model.ID + "'");
                                 }
                             }
@@ -828,7 +830,7 @@ namespace JALVIVIK.WinCampus
                     {
                         transactionType = "1";
                         int ot2Value = cbOT2.SelectedValue.ToIntEx(0);
-                        operContent = cbOT2.SelectedText;
+                        operContent = cbOT2.Text;
                         if (ot2Value == 0)
                         {
                             periodNo = GetDataDictionaryID(25);
@@ -914,7 +916,7 @@ namespace JALVIVIK.WinCampus
                         var outType = cbOT1.SelectedValue.ToIntEx(0);
                         var chargingType = OrderingMealsSet?.ChargingType ?? 0;
                         var otherOrdering = cbOT2.SelectedValue.ToIntEx(0);
-                        if (otherOrdering == 1 && cbOrderingMealID.SelectedText.IsNullOrEmptyEx())
+                        if (otherOrdering == 1 && cbOrderingMealID.Text.IsNullOrEmptyEx())
                         {
                             this.ShowWarningTip(this, "请选择" + lbOrderingMealID.Text);
                             return;
@@ -1204,7 +1206,7 @@ namespace JALVIVIK.WinCampus
                                         if (!string.IsNullOrEmpty(item.MemberCardSN))
                                             listRefreshC.Add(new CardLibrary_Info() { CardSate = -1, CardSN = item.MemberCardSN, CardSerialNo = Crypto3Des.Encrypt(item.MemberCardSN, SysHelper.GetKey()) });
 
-                                        listCardBusiness.Add(Util.CreateCardBusiness(SysHelper.GetNewGuid(), item.ID, model.MemberCardNo, 4, "",
+                                        listCardBusiness.Add(Util.CreateCardBusiness(SysHelper.GetNewGuid(), item.ID, item.MemberCardNo, 4, "",
                                     memberBalance, memberSubsidies, balanceBack, 0, balanceBack, memberBalance, memberSubsidies, 1, "无卡注销", this.SysParameters?.DeviceNO));
 
                                         if (listMember.Count == defaultCount)
