@@ -73,7 +73,8 @@ namespace JALVIVIK.WinCampus
         {
             if (ActionNode != null && sender is Business_Info model)
             {
-                TreeMenuList.CreateChildNode(ActionNode, 0, 24, model.BusinessName, Convert.ToInt32(model.Node));
+                var newNode = TreeMenuList.CreateChildNode(ActionNode, 0, 24, model.BusinessName, Convert.ToInt32(model.Node));
+                newNode.Tag = model;
             }
         }
         private void Frm_RefreshGrid(object sender, EventArgs e)
@@ -154,6 +155,8 @@ namespace JALVIVIK.WinCampus
                         if (bol)
                         {
                             ShowSuccessTip(this, "删除成功！");
+                            ActionModel = null;
+                            ActionNode = null;
                             GetList(Offset, Limit);
                             TreeMenuList.ClearAll();
                             var source = Business_Info.ToList(Create<IBusinessWcfService>().GetDataTable("", ""));
