@@ -156,7 +156,7 @@ namespace JALVIVIK.WinForms
                         XFCardFactory.Instance.Beep(1);
                         // The text box is filled according to the selected keyword. Card number
                         // takes CardNO, serial takes CardID, and name takes UserName. Any other
-                        // keyword switches the combo to card number and fills CardID.
+                        // keyword switches the combo to card serial and fills CardID.
                         if ("MemberCardNo".Equals(cbKeyWord.SelectedValue.ToStringEx(), StringComparison.OrdinalIgnoreCase))
                         {
                             txtKeyWord.Text = XFCardFactory.Instance.CardNO;
@@ -171,7 +171,7 @@ namespace JALVIVIK.WinForms
                         }
                         else
                         {
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
 
 
@@ -184,7 +184,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep(1);
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -415,7 +415,7 @@ namespace JALVIVIK.WinForms
 
                 if (!string.IsNullOrEmpty(this.txtAmount.Text))
                 {
-                    queryWhere.AppendFormat(" and t.{0}{1}'{2}'", "ConsumeAmount", this.cbAmount.SelectedText, this.txtAmount.Text.Replace("'", "''"));
+                    queryWhere.AppendFormat(" and t.{0}{1}'{2}'", "ConsumeAmount", this.cbAmount.Text, this.txtAmount.Text.Replace("'", "''"));
                 }
 
                 foreach (var key in MoreCondition.Keys)
@@ -451,11 +451,11 @@ namespace JALVIVIK.WinForms
                         // example, "a, b" gives in ('a','b').
                         if (this.MoreCondition[key].Contains(","))
                         {
-                            queryWhere.AppendFormat(" and t.{0} in ({1})", key, string.Join(",", MoreCondition[key].Split(',').Select(v => $"'{QuoteValue(v.Trim())}'")));
+                            queryWhere.AppendFormat(" and t.{0} in ({1})", key, string.Join(",", MoreCondition[key].Replace("'", "").Split(',').Select(v => $"'{QuoteValue(v.Trim())}'")));
                         }
                         else
                         {
-                            queryWhere.AppendFormat(" and t.{0}='{1}'", key, QuoteValue(MoreCondition[key]));
+                            queryWhere.AppendFormat(" and t.{0}='{1}'", key, QuoteValue(MoreCondition[key].Replace("'", "")));
                         }
  
                     }
@@ -466,9 +466,9 @@ namespace JALVIVIK.WinForms
                     }
                 }
 
-                // The permission filter by organisation is added only when no OrgID condition is
-                // already in the text. The check is a substring test on the whole WHERE text.
-                if (!queryWhere.ToString().Contains("OrgID"))
+                // The permission filter by organisation is added only when the extra conditions
+                // do not name an OrgID.
+                if (!this.MoreCondition.Keys.Contains("OrgID"))
                 {
                     queryWhere = GetPermissionsListByOrgAuth(queryWhere, "", "t.OrgID");
                 }
