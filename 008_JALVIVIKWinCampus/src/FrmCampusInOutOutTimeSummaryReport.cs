@@ -90,7 +90,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -98,7 +98,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep(1);
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -294,7 +294,7 @@ namespace JALVIVIK.WinForms
                             queryWhere.AppendFormat(" and t.{0}='{1}'", k, MoreCondition[k]?.Replace("'", "''"));
                         }
                     }
-                    else if (k == "BusinessID" && !CountType.Equals("tabp_memberno", StringComparison.OrdinalIgnoreCase))
+                    else if (k == "BusinessID")
                     {
                         if (MoreCondition[k].Contains(","))
                         {
@@ -302,7 +302,7 @@ namespace JALVIVIK.WinForms
                         }
                         else
                         {
-                            queryWhere.AppendFormat(" and t.{0}='{1}'", k, MoreCondition[k]?.Replace("'", "''"));
+                            queryWhere.AppendFormat(" and t.{0}='{1}'", k, MoreCondition[k]?.Replace("'", ""));
                         }
                     }
                     else if (k == "OperatorName")
