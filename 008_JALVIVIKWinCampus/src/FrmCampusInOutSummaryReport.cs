@@ -134,7 +134,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -142,7 +142,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep(1);
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -449,17 +449,17 @@ namespace JALVIVIK.WinForms
                             queryWhere.AppendFormat(" and t.{0}='{1}'", key, MoreCondition[key]?.Replace("'", "''"));
                         }
                     }
-                    else if (key == "BusinessID" && !CountType.Equals("tabp_memberno", StringComparison.OrdinalIgnoreCase))
+                    else if (key == "BusinessID")
                     {
                         if (MoreCondition[key].Contains(","))
                         {
-                            var ids = MoreCondition[key].Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
+                            var ids = MoreCondition[key].Replace("'", "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
                                 .Select(id => $"'{id.Trim().Replace("'", "''")}'");
                             queryWhere.AppendFormat(" and t.{0} in ({1})", key, string.Join(",", ids));
                         }
                         else
                         {
-                            queryWhere.AppendFormat(" and t.{0}='{1}'", key, MoreCondition[key]?.Replace("'", "''"));
+                            queryWhere.AppendFormat(" and t.{0}='{1}'", key, MoreCondition[key]?.Replace("'", ""));
                         }
                     }
                     else if (key == "OperatorName")
@@ -467,7 +467,7 @@ namespace JALVIVIK.WinForms
                         queryWhereEx.AppendFormat(" and {0}='{1}'", "CreateBy", MoreCondition[key]?.Replace("'", "''"));
                     }
                 }
-                if (!(queryWhere.ToString().Contains("OrgID")))
+                if (!MoreCondition.Keys.Contains("OrgID"))
                 {
                     queryWhere = GetPermissionsListByOrgAuth(queryWhere, "", "t.OrgID");
                 }
