@@ -103,13 +103,14 @@ namespace JALVIVIK.WinForms
                         dtLog.Columns.Add("ModifyDate", typeof(DateTime));
                         string ip = SysHelper.GetLocationIP().ToString();
                         string hostName = Dns.GetHostName();
+                        HashSet<string> readCardSNs = new HashSet<string>();
                         stopwatch.Start();
                         while ((text = sr.ReadLine()) != null)
                         {
                             if (string.IsNullOrWhiteSpace(text)) continue;
                             text = text.Trim().PadLeft(10, '0');
                             //检查卡是否存在
-                            if (Create<ICardLibraryWcfService>().Exists($"CardSN='{text.Replace("'", "''")}'")) continue;
+                            if (!readCardSNs.Add(text) || Create<ICardLibraryWcfService>().Exists($"CardSN='{text.Replace("'", "''")}'")) continue;
                             //-----------------------
                             var row = dtCardLibrary.NewRow();
                             row["CardSN"] = text;
