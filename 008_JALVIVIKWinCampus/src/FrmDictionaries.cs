@@ -85,7 +85,8 @@ namespace JALVIVIK.WinCampus
             // ActionNode, the node clicked last.
             if(ActionNode==null || !(sender is DataDictionary_Info)) return;
             var ret = sender as DataDictionary_Info;
-            TreeMenuList.CreateChildNode(ActionNode, 0x0000, 0x0018, ret.DictionaryContent, Convert.ToInt32(ret.Node ?? 0));
+            var newNode = TreeMenuList.CreateChildNode(ActionNode, 0x0000, 0x0018, ret.DictionaryContent, Convert.ToInt32(ret.Node ?? 0));
+            newNode.Tag = ret;
         }
         
         private void Frm_RefreshGrid(object sender, EventArgs e)
