@@ -123,7 +123,7 @@ namespace JALVIVIK.WinCampus
                                 else
                                 {
                                     this.cbKeyWord.SelectedValue = "MemberCardNo";
-                                    this.txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                                    this.txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                                 }
                             }
                         }
@@ -134,7 +134,7 @@ namespace JALVIVIK.WinCampus
                         if (flag6)
                         {
                             XFCardFactory.Instance.Beep(1);
-                            this.cbKeyWord.SelectedValue = "MemberCardNo";
+                            this.cbKeyWord.SelectedValue = "MemberCardSN";
                             this.txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -452,7 +452,7 @@ namespace JALVIVIK.WinCampus
                         }
                     }
                 }
-                bool flag14 = !this.queryWhere.ToString().Contains("OrgID");
+                bool flag14 = !this.MoreCondition.Keys.Contains("OrgID");
                 if (flag14)
                 {
                     this.queryWhere = base.GetPermissionsListByOrgAuth(this.queryWhere, "", "t.OrgID", "", "");
