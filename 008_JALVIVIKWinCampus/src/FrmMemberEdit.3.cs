@@ -292,7 +292,7 @@ namespace JALVIVIK.WinCampus
                             return;
                         }
                     }
-                    if (jey_RechargeAmount <= 0)
+                    if (jey_RechargeAmount <= 0 && sbz_RechargeTimes <= 0)
                     {
                         this.ShowWarningTip(this, $"{lbRechargeAmount.Text}不允许为0元");
                         return;
@@ -424,7 +424,7 @@ namespace JALVIVIK.WinCampus
                                 atm_GiftBalance -= jey_GivenAmount;
                                 atm_IncDecGiftAmount += jey_GivenAmount;
                             }
-                            if (atm_GiftBalance < 0)
+                            if (atm_GiftBalance < 0 || (GiftWalletType == 0 && atm_Balance < 0) || (GiftWalletType == 1 && sbz_Subsidies < 0))
                             {
                                 this.ShowErrorTip(this, "赠送钱包余额不足");
                                 return;
@@ -625,8 +625,10 @@ namespace JALVIVIK.WinCampus
                                         if (cardTypeInfo?.SubsidyMode == 1)
                                         {
                                             //更新下发起始结束时间
-                                            string subsidTime = $"{DateTime.Now.ToString("yyyy-MM-")}{(cardTypeInfo?.SubsidyDay ?? 1).ToString("D2")} 00:00:00";
-                                            string clearSubsidyTime = $"{DateTime.Now.AddMonths(1).ToString("yyyy-MM-")}{(cardTypeInfo?.SubsidyDay ?? 1).ToString("D2")} 00:00:00";
+                                            DateTime nowTime = DateTime.Now;
+                                            DateTime nextTime = nowTime.AddMonths(1);
+                                            string subsidTime = $"{nowTime.ToString("yyyy-MM-")}{Math.Min(cardTypeInfo?.SubsidyDay ?? 1, DateTime.DaysInMonth(nowTime.Year, nowTime.Month)).ToString("D2")} 00:00:00";
+                                            string clearSubsidyTime = $"{nextTime.ToString("yyyy-MM-")}{Math.Min(cardTypeInfo?.SubsidyDay ?? 1, DateTime.DaysInMonth(nextTime.Year, nextTime.Month)).ToString("D2")} 00:00:00";
                                             Create<IMemberWcfService>().ExecuteSql($"Update MemberAttach_Info set SubsidTime='{subsidTime}',ClearSubsidyTime='{clearSubsidyTime}'  where MemberID='{MemberModel.ID?.Replace("'", "''")}'");
                                         }
                                     }
