@@ -306,7 +306,7 @@ namespace JALVIVIK.WinCampus
                         //重置卡片
                         XFCardFactory.Instance.InitData();
                         XFCardFactory.Instance.UserName = modifyMemberModel.MemberName ?? MemberModel.MemberName ?? "";
-                        XFCardFactory.Instance.LogOutTime = (!modifyMemberModel.Period.HasValue) ? MemberModel.Period.Value : modifyMemberModel.Period.Value;
+                        XFCardFactory.Instance.LogOutTime = modifyMemberModel.Period ?? MemberModel.Period ?? datePeriodModify.Value;
                         XFCardFactory.Instance.Cash = 0;
                         XFCardFactory.Instance.Subsidy = 0;
                         XFCardFactory.Instance.SKGB = 0;
@@ -414,6 +414,10 @@ namespace JALVIVIK.WinCampus
                 //退款金额
                 decimal amountRefund = txtAmountRefund.Text.ToDecimalEx();
 
+                var oldBalance = MemberModel.Balance;
+                var oldSubsidies = MemberModel.Subsidies;
+                var oldDeposit = MemberModel.Deposit;
+
                 //人员信息
                 MemberModel.MemberState = 0;
                 MemberModel.Balance = 0;
@@ -435,8 +439,8 @@ namespace JALVIVIK.WinCampus
 
                 //交易集合
                 List<CardBusiness_Info> listCardBusinessModel = new List<CardBusiness_Info> { Util.CreateCardBusiness(SysHelper.GetNewGuid(), MemberModel.ID, MemberModel.MemberCardNo, 4, "",
-                       MemberModel.Balance, MemberModel.Subsidies,//充值金额,补贴金额
-                       MemberModel.Deposit, 0, amountRecharge,
+                       oldBalance, oldSubsidies,//充值金额,补贴金额
+                       oldDeposit, 0, amountRecharge,
                        amountGiving, overdraftAmount,
                        IsHaveCard ? 0:1, IsHaveCard ? "有卡注销" : "无卡注销",sysParameters?.DeviceNO) };
 
