@@ -90,7 +90,7 @@ namespace JALVIVIK.WinCampus
             txtRefundBalance.Tag = MemberModel?.Balance ?? 0;
             txtRefundSubsidies.Tag = MemberModel?.Subsidies ?? 0;
             txtRefundGiven.Tag = MemberModel?.GiftBalance ?? 0;
-            pbMemberPic.Image = SysHelper.ConvertStringToImage(Create<IMemberWcfService>().GetImageFile(MemberModel.MemberPic));
+            pbMemberPic.Image = MemberModel == null ? null : SysHelper.ConvertStringToImage(Create<IMemberWcfService>().GetImageFile(MemberModel.MemberPic));
             if (cbCanteen.Visible)
             {
                 cbCanteen.Text = MemberModel?.CanteenName ?? ""; //人员所属食堂
