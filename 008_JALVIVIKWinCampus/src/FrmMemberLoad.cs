@@ -481,7 +481,8 @@ namespace JALVIVIK.WinCampus
                         return;
                     }
                     //编号存在
-                    var existsTest = Create<IMemberWcfService>().Exists($"MemberNo='{colDicText[1].Replace("'", "''")}'");
+                    var existsTest = Create<IMemberWcfService>().Exists($"MemberNo='{colDicText[1].Replace("'", "''")}'")
+                        || dtMember.Select($"MemberNo='{colDicText[1].Replace("'", "''")}'").Length > 0;
                     if (existsTest)
                     {
                         this.BeginInvoke(new MethodInvoker(delegate
@@ -531,9 +532,9 @@ namespace JALVIVIK.WinCampus
                         {
                             colDicText[4] = dtTemp.Rows[i][dicCol[4]].ToStringEx().Trim();
                             idcardTypeInfo = ddInfos?.FirstOrDefault(a => a.ParentNode == 3 && a.DictionaryContent == colDicText[4]);
-                            if (idcardTypeInfo == null)
+                            if (idcardTypeInfo == null && !string.IsNullOrEmpty(colDicText[4]))
                             {
-                                // A missing ID type is created under ParentNode 3, which is the
+                                // A missing, non-blank ID type is created under ParentNode 3, which is the
                                 // same parent the lookup above filters on. Once inserted it is
                                 // added to ddInfos, so later rows find it without another insert.
                                 idcardTypeInfo = new DataDictionary_Info() { ID = SysHelper.GetNewGuid(), Node = SysHelper.GetMinValue(dtIDType, "Node"), ParentNode = 3, DictionaryContent = colDicText[4] };
@@ -572,9 +573,9 @@ namespace JALVIVIK.WinCampus
                         {
                             colDicText[7] = dtTemp.Rows[i][dicCol[7]].ToStringEx().Trim();
                             // Organisations are matched on their exact name. A missing one is
-                            // created under ParentNode deptid and cached in orgInfos.
+                            // created under ParentNode deptid and cached in orgInfos. A blank name creates nothing.
                             orgInfo = orgInfos?.FirstOrDefault(a => a.OrgName == colDicText[7]);
-                            if (orgInfo == null)
+                            if (orgInfo == null && !string.IsNullOrEmpty(colDicText[7]))
                             {
                                 orgInfo = new Org_Info() { ID = SysHelper.GetNewGuid(), Node = SysHelper.GetMinValue(dtOrg, "Node"), ParentNode = deptid, OrgName = colDicText[7] };
                                 if (Create<IOrgWcfService>().Insert(orgInfo))
@@ -593,7 +594,7 @@ namespace JALVIVIK.WinCampus
                             // Posts are matched on their exact name. A missing one is created
                             // under ParentNode deptid and cached in postInfos.
                             postInfo = postInfos?.FirstOrDefault(a => a.PostName == colDicText[8]);
-                            if (postInfo == null)
+                            if (postInfo == null && !string.IsNullOrEmpty(colDicText[8]))
                             {
                                 postInfo = new Post_Info() { ID = SysHelper.GetNewGuid(), Node = SysHelper.GetMinValue(dtPost, "Node"), ParentNode = deptid, PostName = colDicText[8] };
                                 if (Create<IPostWcfService>().Insert(postInfo))
@@ -821,6 +822,11 @@ namespace JALVIVIK.WinCampus
                             rowC["ModifyBy"] = CurrentUser.UserModel?.UserID ?? "";
                             rowC["ModifyDate"] = DateTime.Now;
                             dtCardLibrary.Rows.Add(rowC);
+                        }
+                        else
+                        {
+                            SetWaitFormDescription($"卡片已在本批导入中使用({ dataRow["MemberCardSN"]})。");
+                            continue;
                         }
                         // This overrides the formal-card state set above, but only for members who
                         // get a card.
