@@ -57,7 +57,7 @@ namespace JALVIVIK.WinCampus
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            this.txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            this.txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -65,7 +65,7 @@ namespace JALVIVIK.WinCampus
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep(1);
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             this.txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -164,15 +164,12 @@ namespace JALVIVIK.WinCampus
                         whereCondition.AppendFormat(" and t.{0}='{1}'", "OrgID", cbtOrgID.SelectedNode.Tag.ToStringEx());
                     }
                 }
-                if (!whereCondition.ToString().Contains("OrgID"))
+                if (!(pnlOrgID.Visible && this.CheckOrgID.Checked))
                 {
                     whereCondition = this.GetPermissionsListByOrgAuth(whereCondition, "","t.OrgID");
                 }
 
-                if (!whereCondition.ToString().Contains("BusinessID"))
-                {
-                    whereCondition = this.GetPermissionsList(whereCondition, "");
-                }
+                whereCondition = this.GetPermissionsList(whereCondition, "");
                 var queryResult = Create<IMemberWcfService>().GetDataTable(whereCondition.ToString(), sortParameter, "", offset, limit, true);
 
                 var data = queryResult.Item2.ToList<JALVIVIK.Models.Member_Info>();
