@@ -188,6 +188,8 @@ namespace JALVIVIK.WinCampus
                         if (b)
                         {
                             this.ShowSuccessTip(this, "删除成功！", 1000);
+                            ActionModel = null;
+                            ActionNode = null;
                             GetList(Offset, Limit);
                             // After a delete the tree is rebuilt from scratch so the removed
                             // departments disappear from it.
