@@ -123,6 +123,8 @@ namespace JALVIVIK.WinCampus
                     // The update sends a new object carrying only ID, the four text fields,
                     // IsEnabled and the modify stamps. Create, merchant and node fields keep their
                     // defaults.
+                    if (!MyValidated(new Org_Info { ID = m.ID, OrgName = m.OrgName, ParentNode = -1 })) return;
+
                     isSuccess = Create<IWcfService.IOrgWcfService>().Update(m);
 
                     // Old values are appended after the new ones, so one log line holds both.
