@@ -103,7 +103,7 @@ namespace JALVIVIK.WinCampus
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -111,7 +111,7 @@ namespace JALVIVIK.WinCampus
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             ((FKQ)XFCardFactory.Instance).Beep(1);
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -309,7 +309,7 @@ namespace JALVIVIK.WinCampus
                             queryWhere.AppendFormat(" and t.{0}='{1}'", item, EscapeSql(MoreCondition[item]));
                         }
                     }
-                    else if (item == "BusinessID" && !CountType.Equals("tabp_memberno", StringComparison.OrdinalIgnoreCase))
+                    else if (item == "BusinessID")
                     {
                         if (MoreCondition[item].Contains(","))
                         {
@@ -326,7 +326,7 @@ namespace JALVIVIK.WinCampus
                     }
                 }
 
-                if (!queryWhere.ToString().Contains("OrgID"))
+                if (!MoreCondition.Keys.Contains("OrgID"))
                 {
                     queryWhere = GetPermissionsListByOrgAuth(queryWhere, "", "t.OrgID", "", "");
                 }
