@@ -125,13 +125,13 @@ namespace JALVIVIK.WinForms
                     else
                     {
                         cbKeyWord.SelectedValue = "MemberCardNo";
-                        txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                        txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                     }
                 }
                 else if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                 {
                     XFCardFactory.Instance.Beep(1);
-                    cbKeyWord.SelectedValue = "MemberCardNo";
+                    cbKeyWord.SelectedValue = "MemberCardSN";
                     txtKeyWord.Text = XFCardFactory.Instance.CardID;
                 }
                 else
@@ -279,7 +279,7 @@ namespace JALVIVIK.WinForms
                 }
                 if (!string.IsNullOrEmpty(txtAmount.Text))
                 {
-                    queryWhere.AppendFormat(" and t.{0}{1}'{2}'", "ConsumeAmount", cbAmount.SelectedText, txtAmount.Text.Replace("'", "''"));
+                    queryWhere.AppendFormat(" and t.{0}{1}'{2}'", "ConsumeAmount", cbAmount.Text, txtAmount.Text.Replace("'", "''"));
                 }
                 foreach (var key in MoreCondition.Keys)
                 {
@@ -302,12 +302,12 @@ namespace JALVIVIK.WinForms
                     {
                         if (MoreCondition[key].Contains(","))
                         {
-                            var ids = string.Join(",", MoreCondition[key].Split(',').Select(id => "'" + SqlText(id.Trim()) + "'"));
+                            var ids = string.Join(",", MoreCondition[key].Replace("'", "").Split(',').Select(id => "'" + SqlText(id.Trim()) + "'"));
                             queryWhere.AppendFormat(" and t.{0} in ({1})", key, ids);
                         }
                         else
                         {
-                            queryWhere.AppendFormat(" and t.{0}='{1}'", key, SqlText(MoreCondition[key].Trim()));
+                            queryWhere.AppendFormat(" and t.{0}='{1}'", key, SqlText(MoreCondition[key].Trim().Replace("'", "")));
                         }
                     }
                     else if (key == "OperatorName")
