@@ -93,7 +93,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -103,7 +103,7 @@ namespace JALVIVIK.WinForms
                         {
                             XFCardFactory.Instance.Beep(1);
                             //默认卡号
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -378,11 +378,11 @@ namespace JALVIVIK.WinForms
         }
 
         /// <summary>
-        /// 将逗号分隔的编号转换为数字列表
+        /// 将逗号分隔的编号（可带引号）转换为带引号的列表
         /// </summary>
         private static string ToIdList(string value)
         {
-            return string.Join(",", value.Split(',').Select(v => long.Parse(v.Trim())));
+            return string.Join(",", value.Replace("'", "").Split(',').Select(v => "'" + v.Trim() + "'"));
         }
     }
 }
