@@ -46,6 +46,7 @@ namespace JALVIVIK.WinForms {
             if (editModel != null) {
                 txtAccount.Text = editModel.Account;
                 txtAdminName.Text = editModel.AdminName;
+                txtContactInfo.Text = editModel.ContactInfo;
                 cbPermissionType.SelectedValue = (editModel.PermissionType ?? 0).ToString();
                 rbIsEnabled1.Checked = editModel.IsEnabled == 1;
                 rbIsEnabled0.Checked = !rbIsEnabled1.Checked;
