@@ -69,7 +69,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -77,7 +77,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep(1);
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -230,14 +230,11 @@ namespace JALVIVIK.WinForms
                             sbWhere.AppendFormat(" and t.{0}='{1}'", "OrgID", cbtOrgID.SelectedNode.Tag.ToStringEx());
                     }
                 }
-                if (!sbWhere.ToString().Contains("OrgID"))
+                if (!(pnlOrgID.Visible && CheckOrgID.Checked))
                 {
                     sbWhere = GetPermissionsListByOrgAuth(sbWhere, "", $"t.OrgID", "", "");
                 }
-                if (!sbWhere.ToString().Contains("BusinessID"))
-                {
-                    sbWhere = GetPermissionsList(sbWhere, "");
-                }
+                sbWhere = GetPermissionsList(sbWhere, "");
 
                 Tuple<int, DataTable> result = Create<IMemberWcfService>().GetDataTable(sbWhere.ToString(), orderBy, "", offset, limit);
 
