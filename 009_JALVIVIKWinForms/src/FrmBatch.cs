@@ -472,7 +472,7 @@ namespace JALVIVIK.WinForms
                 if (!this.txtKeyWord.IsEmpty)
                 {
                     string keyWord = (this.txtKeyWord.Text ?? "").Replace("'", "''");
-                    if (this.cbKeyWord.SelectedText == "人员姓名")
+                    if (this.cbKeyWord.Text == "人员姓名")
                     {
                         strWhere.AppendFormat(" and t.{0} like '%{1}%'", this.cbKeyWord.SelectedValue, keyWord);
                     }
@@ -593,7 +593,7 @@ namespace JALVIVIK.WinForms
                     //操作金额
                     operationAmount = this.txtAmount.Text.ToDecimalEx();
                     int secondType = this.cbOT1.SelectedValue.ToIntEx(0);
-                    operationType = this.cbOT1.SelectedText;
+                    operationType = this.cbOT1.Text;
                     rechargeAmount = operationAmount;
                     serviceType = GetDataDictionaryID(secondType);
                     int times_n = 0;
@@ -728,10 +728,10 @@ namespace JALVIVIK.WinForms
                                 {
                                     //1指定时间
                                     var setTime = DateTime.Now;
-                                    string subsidyDate = setTime.ToString("yyyy-MM-") + Convert.ToInt32(c?.SubsidyDay ?? 1).ToString("D2") + " 00:00:00";
+                                    string subsidyDate = setTime.ToString("yyyy-MM-") + Math.Min(Convert.ToInt32(c?.SubsidyDay ?? 1), DateTime.DaysInMonth(setTime.Year, setTime.Month)).ToString("D2") + " 00:00:00";
                                     setTime = DateTime.Now;
                                     setTime = setTime.AddMonths(1);
-                                    string clearSubsidyDate = setTime.ToString("yyyy-MM-") + Convert.ToInt32(c?.SubsidyDay ?? 1).ToString("D2") + " 00:00:00";
+                                    string clearSubsidyDate = setTime.ToString("yyyy-MM-") + Math.Min(Convert.ToInt32(c?.SubsidyDay ?? 1), DateTime.DaysInMonth(setTime.Year, setTime.Month)).ToString("D2") + " 00:00:00";
                                     listSql.Add($"Update MemberAttach_Info set SubsidTime='{subsidyDate}',ClearSubsidyTime='{clearSubsidyDate}'  where MemberID='{model.ID}'");
                                 }
                             }
@@ -771,7 +771,7 @@ namespace JALVIVIK.WinForms
                 {
                     giveOutType = 1;
                     int secondType = this.cbOT2.SelectedValue.ToIntEx(0);
-                    operationType = this.cbOT2.SelectedText;
+                    operationType = this.cbOT2.Text;
                     if (secondType == 0)
                     {
                         serviceType = GetDataDictionaryID(25);
@@ -851,7 +851,7 @@ namespace JALVIVIK.WinForms
                     }
                     int operatMealType = cbOT1.SelectedValue.ToIntEx(0);
                     int ordType = cbOT2.SelectedValue.ToIntEx(0);
-                    if (ordType == 1 && string.IsNullOrEmpty(cbOrderingMealID.SelectedText))
+                    if (ordType == 1 && string.IsNullOrEmpty(cbOrderingMealID.Text))
                     {
                         this.ShowWarningTip(this, $"请选择{lbOrderingMealID.Text}", 1000, true);
                         return;
@@ -953,7 +953,7 @@ namespace JALVIVIK.WinForms
                             times = model.Times ?? 0;
                             giftAmount = model.GiftBalance ?? 0;
                             oldDeposit = model.Deposit ?? 0;
-                            if (cardType?.IsReturnDeposit == 1 && oldDeposit > 0)
+                            if (model.IsReturnDeposit == 1 && oldDeposit > 0)
                             {
                                 rechargeList.Add(CreateRechargeInfo(SysHelper.GetNewGuid(), model.ID, model.MemberCardNo, oldDeposit, 0, balance, subsidies, giftAmount, 0, times, 0, 1, 0, 0, GetDataDictionaryID(26), remarks, "改级别", "", model.CardType, model.SerialNo, "批量"));
                             }
