@@ -370,10 +370,12 @@ namespace JALVIVIK.WinForms
                     }
                     var model = modellist[0];
 
-                    balance = model.Balance ?? 0;
-                    subsidies = model.Subsidies ?? 0;
-                    times = model.Times ?? 0;
-                    giftbalance = model.GiftBalance ?? 0;
+                    DataRow[] pendingRows = dtMember.Select($"ID='{(model.ID ?? "").Replace("'", "''")}'");
+                    DataRow pendingRow = pendingRows.Length > 0 ? pendingRows[pendingRows.Length - 1] : null;
+                    balance = pendingRow != null ? Convert.ToDecimal(pendingRow["Balance"]) : model.Balance ?? 0;
+                    subsidies = pendingRow != null ? Convert.ToDecimal(pendingRow["Subsidies"]) : model.Subsidies ?? 0;
+                    times = pendingRow != null ? Convert.ToInt32(pendingRow["Times"]) : model.Times ?? 0;
+                    giftbalance = pendingRow != null ? Convert.ToDecimal(pendingRow["GiftBalance"]) : model.GiftBalance ?? 0;
                     amount = realamount;
 
                     //计算金额
@@ -482,8 +484,10 @@ namespace JALVIVIK.WinForms
                         if (ctmodel != null && ctmodel.SubsidyMode == (int)SubsidyMode.Monthly)
                         {
                             //计算下次补贴时间和下次清除时间
-                            string subsidTime = DateTime.Now.ToString("yyyy-MM-") +Convert.ToInt32(ctmodel?.SubsidyDay??1).ToString("D2") + " 00:00:00";
-                            string clearSubsidyTime = DateTime.Now.AddMonths(1).ToString("yyyy-MM-") + Convert.ToInt32(ctmodel?.SubsidyDay ?? 1).ToString("D2") + " 00:00:00";
+                            DateTime nowTime = DateTime.Now;
+                            DateTime nextTime = nowTime.AddMonths(1);
+                            string subsidTime = nowTime.ToString("yyyy-MM-") + Math.Min(Convert.ToInt32(ctmodel?.SubsidyDay ?? 1), DateTime.DaysInMonth(nowTime.Year, nowTime.Month)).ToString("D2") + " 00:00:00";
+                            string clearSubsidyTime = nextTime.ToString("yyyy-MM-") + Math.Min(Convert.ToInt32(ctmodel?.SubsidyDay ?? 1), DateTime.DaysInMonth(nextTime.Year, nextTime.Month)).ToString("D2") + " 00:00:00";
                             sqllist.Add($"Update MemberAttach_Info set SubsidTime='{subsidTime}',ClearSubsidyTime='{clearSubsidyTime}'  where MemberID='{model.ID}'");
                         }
                     }
