@@ -102,6 +102,15 @@ namespace JALVIVIK.WinForms
                 }
                 else
                 {                             
+                    DataTable dtAll = Create<IBusinessWcfService>().GetDataTable("1=1 order by Node asc", "");
+                    IList<Business_Info> allList = Business_Info.ToList(dtAll);
+                    if (allList != null && allList.Any(c => c.ID != value.ID && c.BusinessName == value.BusinessName))
+                    {
+                        ShowWarningTip(this, "区域名称已经存在");
+                        this.txtName.SelectAll();
+                        txtName.Focus();
+                        return;
+                    }
                     result = Create<IBusinessWcfService>().Update(value);
                     value.OperationType = 2;
                     // The edit log lists the new values followed by the previous ones from
