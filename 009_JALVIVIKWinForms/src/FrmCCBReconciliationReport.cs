@@ -232,7 +232,7 @@ namespace JALVIVIK.WinForms
                 }
                 if (!string.IsNullOrEmpty(txtAmount.Text))
                 {
-                    queryWhere.AppendFormat(" and t.{0}{1}'{2}'", "PayAmount", cbAmount.SelectedText, txtAmount.Text.Replace("'", "''"));
+                    queryWhere.AppendFormat(" and t.{0}{1}'{2}'", "PayAmount", cbAmount.Text, txtAmount.Text.Replace("'", "''"));
                 }
                 //更多查询(查询结果过滤)
                 foreach (string fl in MoreCondition.Keys)
