@@ -87,7 +87,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             this.cbKeyWord.SelectedValue = "MemberCardNo";
-                            this.txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            this.txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -95,7 +95,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep(1);
-                            this.cbKeyWord.SelectedValue = "MemberCardNo";
+                            this.cbKeyWord.SelectedValue = "MemberCardSN";
                             this.txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -285,11 +285,11 @@ namespace JALVIVIK.WinForms
                     {
                         if (MoreCondition[key].Contains(","))
                         {
-                            this.queryWhereEx.AppendFormat(" and x.{0} in ({1})", key, ToSqlLiteralList(MoreCondition[key]));
+                            this.queryWhereEx.AppendFormat(" and x.{0} in ({1})", key, ToSqlLiteralList(MoreCondition[key].Replace("'", "")));
                         }
                         else
                         {
-                            this.queryWhereEx.AppendFormat(" and x.{0}={1}", key, ToSqlLiteralList(MoreCondition[key]));
+                            this.queryWhereEx.AppendFormat(" and x.{0}={1}", key, ToSqlLiteralList(MoreCondition[key].Replace("'", "")));
                         }
                     }
                     else if (key == "OperatorName")
