@@ -109,6 +109,11 @@ namespace JALVIVIK.WinForms
                 value.ModifyBy = CurrentUser.UserModel.UserID;
                 value.ModifyDate = DateTime.Now;
 
+                if (!this.MyValidated(value))
+                {
+                    return;
+                }
+
                 StringBuilder detail = new StringBuilder();
                 detail.AppendFormat("编号:{0}", value.StatusNo);
                 detail.AppendFormat(",名称:{0}", value.StatusName);
@@ -224,7 +229,7 @@ namespace JALVIVIK.WinForms
             }
             
             // 验证编号和名称是否存在
-            IList<CardStatus_Info> values = CardStatus_Info.ToList(this.Create<IBusinessWcfService>().GetDataTable("", ""));
+            IList<CardStatus_Info> values = CardStatus_Info.ToList(this.Create<ICardStatusWcfService>().GetDataTable("", ""));
             if (null != values)
             {
                 // Each record is checked for a number clash before a name clash. The first
