@@ -210,6 +210,9 @@ namespace JALVIVIK.WinForms
                 //获取一次性写入记录条数
                 int batchMaxCount = Extend.ToIntEx(Create<ISystemConfigWcfService>().GetAppSettingsValue("MaxLoadRowCount"), 1000);
                 int sucessCount = 0;
+                HashSet<int> fileNos = new HashSet<int>();
+                HashSet<string> fileNames = new HashSet<string>();
+                HashSet<string> fileCodes = new HashSet<string>();
 
                 Stopwatch wath = new Stopwatch();
                 wath.Start();
@@ -235,7 +238,7 @@ namespace JALVIVIK.WinForms
 
                     //数据库数据校验
                     var commodity = dbModelData.FirstOrDefault(a => a.CommodityNo == commodityNo);
-                    if (commodity != null)
+                    if (commodity != null || !fileNos.Add(commodityNo))
                     {
                         ShowErrorTip(this, string.Format("第{0}行数据编号{1}已经存在", i, colDicText[1]), 1000);
                         return;
@@ -244,14 +247,14 @@ namespace JALVIVIK.WinForms
                     // Name and barcode are compared exactly after Trim, so a blank cell clashes
                     // with any existing product whose value is also empty.
                     var commodity1 = dbModelData.FirstOrDefault(a => a.CommodityName == colDicText[2]);
-                    if (commodity1 != null)
+                    if (commodity1 != null || !fileNames.Add(colDicText[2]))
                     {
                         ShowErrorTip(this, string.Format("第{0}行数据名称{1}已经存在", i, colDicText[2]), 1000);
                         return;
                     }
 
                     var commodity2 = dbModelData.FirstOrDefault(a => a.CommodityCode == colDicText[3]);
-                    if (commodity2 != null)
+                    if (commodity2 != null || !fileCodes.Add(colDicText[3]))
                     {
                         ShowErrorTip(this, string.Format("第{0}行数据条形码{1}已经存在", i, colDicText[3]), 1000);
                         return;
