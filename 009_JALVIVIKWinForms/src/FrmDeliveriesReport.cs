@@ -112,7 +112,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             this.cbKeyWord.SelectedValue = "MemberCardNo";
-                            this.txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            this.txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -120,7 +120,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep(1);
-                            this.cbKeyWord.SelectedValue = "MemberCardNo";
+                            this.cbKeyWord.SelectedValue = "MemberCardSN";
                             this.txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
