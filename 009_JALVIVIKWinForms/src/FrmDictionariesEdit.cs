@@ -107,6 +107,11 @@ namespace JALVIVIK.WinForms
                 }
                 else
                 {
+                    if (model.DictionaryContent != this.editModel.DictionaryContent && !MyValidated(new DataDictionary_Info { ID = model.ID, DictionaryContent = model.DictionaryContent, ParentNode = this.editModel.ParentNode }))
+                    {
+                        return;
+                    }
+
                     isok = this.Create<IDataDictionaryWcfService>().Update(model);
                     sbInfo.AppendFormat("修改前 -> 字典内容:{0}", this.editModel.DictionaryContent);
                     sbInfo.AppendFormat(",字典说明:{0}", this.editModel.Dictionarydescribe);
