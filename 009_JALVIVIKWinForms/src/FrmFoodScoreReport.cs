@@ -78,7 +78,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -86,7 +86,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             (XFCardFactory.Instance as FKQ).Beep(1);
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
