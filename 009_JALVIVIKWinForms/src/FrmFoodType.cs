@@ -72,7 +72,7 @@ namespace JALVIVIK.WinForms
             }
             // Incremental update: OperationType 1 adds a child under the selected node, 2 renames
             // it. Any other case reloads the whole tree.
-            if ( ActionNode != null && sender is FoodType_Info modelinfo ) {
+            if ( ActionNode != null && sender is FoodType_Info modelinfo && ( modelinfo.OperationType != 2 || ( ActionNode.Tag as FoodType_Info )?.ID == modelinfo.ID ) ) {
                 if ( modelinfo.OperationType == 1 ) {
                     this.TreeMenuList.CreateChildNode( this.ActionNode, 0, 24, modelinfo.FoodTypeName, Convert.ToInt32( modelinfo.Node ?? 0 ) ).Tag = modelinfo;
                 } else if ( modelinfo.OperationType == 2 ) {
@@ -80,6 +80,7 @@ namespace JALVIVIK.WinForms
                 }
             } else {
                 this.TreeMenuList.ClearAll();
+                ActionNode = null;
                 IList<FoodType_Info> list = ModelConverter.ToList<FoodType_Info>( Create<IFoodTypeWcfService>().GetDataTable( "1=1 order by Node asc", "" ) );
                 InitTreeMenuList( list, 0, null );
             }
@@ -143,6 +144,7 @@ namespace JALVIVIK.WinForms
                             // Several nodes may vanish at once, so the tree is rebuilt rather than
                             // patched.
                             TreeMenuList.ClearAll();
+                            ActionNode = null;
                             IList<FoodType_Info> list = FoodType_Info.ToList( Create<IFoodTypeWcfService>().GetDataTable( "", "" ) );
                             InitTreeMenuList( list, 0, null );
                         } else {
