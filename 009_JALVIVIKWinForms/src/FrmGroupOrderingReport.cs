@@ -99,13 +99,13 @@ namespace JALVIVIK.WinForms {
                             txtKeyWord.Text = XFCardFactory.Instance.UserName;
                         } else {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     } else {
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID)) {
                             //未写磁条的卡
                             XFCardFactory.Instance.Beep(1);
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         } else {
                             ShowErrorTip(btnReadCard.Text + "失败");
