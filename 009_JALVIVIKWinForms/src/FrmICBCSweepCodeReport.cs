@@ -275,7 +275,7 @@ namespace JALVIVIK.WinForms
 
                 if (!string.IsNullOrEmpty(txtAmount.Text))
                 {
-                    queryWhereEx.AppendFormat(" and {0}{1}'{2}'", "Amount", cbAmount.SelectedText, txtAmount.Text.Replace("'", "''"));
+                    queryWhereEx.AppendFormat(" and {0}{1}'{2}'", "Amount", cbAmount.Text, txtAmount.Text.Replace("'", "''"));
                 }
 
                 foreach (string key in MoreCondition.Keys)
@@ -294,6 +294,10 @@ namespace JALVIVIK.WinForms
                         {
                             queryWhere.AppendFormat(" and {0}='{1}'", key, MoreCondition[key]?.Replace("'", "''"));
                         }
+                    }
+                    else if (key == "BusinessID")
+                    {
+                        queryWhere.AppendFormat(" and {0} in ({1})", key, MoreCondition[key]);
                     }
                 }
 
