@@ -163,6 +163,7 @@ namespace JALVIVIK.WinForms
                 // booking.
                 cbOrderingMealID.SelectedIndex = -1;
                 cbOrderingMealID.ReadOnly = true;
+                CbMealType_SelectedValueChanged(cbMealType, EventArgs.Empty);
             }
         }
 
@@ -189,7 +190,8 @@ namespace JALVIVIK.WinForms
                 .ToList();
 
             BindingDataToComboBox(cbOrderingMealID, data, "ID", "OrderingMealName");
-            cbOrderingMealID.SelectedIndex = 0;
+            if (data.Count > 0)
+                cbOrderingMealID.SelectedIndex = 0;
         }
         /// <summary>
         /// 绑定餐别
@@ -445,6 +447,7 @@ namespace JALVIVIK.WinForms
                 decimal AmountGift = MemberModel.GiftBalance ?? 0;
                 int Times = MemberModel.Times ?? 0;
                 int Integral = MemberModel.Integral ?? 0;
+                decimal BalanceBefore = Amount, SubsidiesBefore = AmountSubsidy, GiftBalanceBefore = AmountGift;
                 decimal ReservedAmount = MemberModel.ReservedAmount ?? 0;
 
                 // The amount comes from the editable box, so a fee typed by staff wins over the
@@ -532,9 +535,9 @@ namespace JALVIVIK.WinForms
                 }
                 else
                 {
-                    MemberModel.Balance = Amount;
-                    MemberModel.Subsidies = AmountSubsidy;
-                    MemberModel.GiftBalance = AmountGift;
+                    MemberModel.Balance = BalanceBefore;
+                    MemberModel.Subsidies = SubsidiesBefore;
+                    MemberModel.GiftBalance = GiftBalanceBefore;
                     MemberModel.Times = Times;
                     MemberModel.Integral = Integral;
 
