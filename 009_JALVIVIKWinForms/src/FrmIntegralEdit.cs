@@ -86,7 +86,7 @@ namespace JALVIVIK.WinForms
         /// </summary>
         protected override void btnOK_Click(object sender, EventArgs e)
         {
-            // Every save writes IsEnabled as 1, including an update of an existing rule.
+            // A new rule is saved with IsEnabled as 1; an update keeps the rule's existing value.
             int status = 1;//默认启用
             try
             {
@@ -112,7 +112,7 @@ namespace JALVIVIK.WinForms
                 model.StartAmount = txtStartAmount.Text.ToDecimalEx(decimal.Zero);
                 model.EndAmount = txtEndAmount.Text.ToDecimalEx(decimal.Zero);
                 model.IntegralDesc = txtIntegralDesc.Text;
-                model.IsEnabled = status;
+                model.IsEnabled = editModel == null ? status : editModel.IsEnabled;
                 model.ModifyBy = CurrentUser.UserModel?.UserID;
                 model.ModifyDate = DateTime.Now;
 
