@@ -162,9 +162,18 @@ namespace JALVIVIK.WinForms
                 if (success)
                 {
                     // Points are deducted only after the exchange row is inserted. The new balance
-                    // is taken from the model loaded at lookup, for example 500 - 120 = 380.
+                    // is taken from the member reloaded just before saving, for example 500 - 120 = 380.
+                    var latestMember = Create<IMemberWcfService>().GetModel($"T.ID='{MemberModel.ID}'");
+                    if (latestMember != null)
+                    {
+                        MemberModel = latestMember;
+                    }
                     MemberModel.Integral = MemberModel.Integral - this.txtIntegration.IntValue;
-                    Create<IMemberWcfService>().Update(MemberModel);
+                    if (!Create<IMemberWcfService>().Update(MemberModel))
+                    {
+                        ShowErrorTip("操作失败！");
+                        return;
+                    }
                     ShowSuccessTip("操作成功！");
                     base.OnRefreshGrid(sender, e);
                     if (this.CheckSaveAndContinueVisible && this.SaveAndContinue)
