@@ -104,7 +104,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "b.MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -112,7 +112,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep(1);
-                            cbKeyWord.SelectedValue = "b.MemberCardNo";
+                            cbKeyWord.SelectedValue = "b.MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -278,7 +278,7 @@ namespace JALVIVIK.WinForms
 
                 if (!string.IsNullOrEmpty(txtAmount.Text))
                 {
-                    queryWhereEx.AppendFormat(" and x.{0}{1}'{2}'", "Integral", cbAmount.SelectedText, txtAmount.Text.Replace("'", "''"));
+                    queryWhereEx.AppendFormat(" and x.{0}{1}'{2}'", "Integral", cbAmount.Text, txtAmount.Text.Replace("'", "''"));
                 }
 
                 //条件查询
@@ -304,11 +304,11 @@ namespace JALVIVIK.WinForms
                         if (MoreCondition[key].Contains(","))
                         {
                             queryWhereEx.AppendFormat(" and d.{0} in ({1})", key,
-                                string.Join(",", MoreCondition[key].Split(',').Select(v => "'" + EscapeSqlValue(v.Trim()) + "'")));
+                                string.Join(",", MoreCondition[key].Replace("'", "").Split(',').Select(v => "'" + EscapeSqlValue(v.Trim()) + "'")));
                         }
                         else
                         {
-                            queryWhereEx.AppendFormat(" and d.{0}='{1}'", key, EscapeSqlValue(MoreCondition[key]));
+                            queryWhereEx.AppendFormat(" and d.{0}='{1}'", key, EscapeSqlValue(MoreCondition[key].Replace("'", "")));
                         }
                     }
                 }
