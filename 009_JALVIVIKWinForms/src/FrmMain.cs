@@ -347,8 +347,10 @@ namespace JALVIVIK.WinForms
                 #endregion
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                HideStatusForm();
+                ShowException(this, ex);
             }
             finally
             {
