@@ -120,6 +120,7 @@ namespace JALVIVIK.WinForms
         private void GetMemberInfo(string field, string value)
         {
             ClearDisplay();
+            MemberModel = null;
 
             // Single quotes are doubled so a value containing ' stays inside the quoted SQL
             // literal.
@@ -237,7 +238,7 @@ namespace JALVIVIK.WinForms
             // The page title serves both as the report heading and as the deduction method.
             dicParameters["ReportName"] = string.Format("{0}回执单", this.Text);
             dicParameters["SerialNo"] = string.Format("流水号：{0}", MemberModel?.SerialNo ?? 0);
-            dicParameters["TerminalNo"] = string.Format("机号：{0}", this.cbDevice.SelectedText);
+            dicParameters["TerminalNo"] = string.Format("机号：{0}", this.cbDevice.Text);
             dicParameters["OperatorName"] = "操作员：" + CurrentUser.UserModel?.UserName;
             dicParameters["CompanyName"] = "";
             dicParameters["Phone"] = "";
@@ -260,8 +261,8 @@ namespace JALVIVIK.WinForms
             ReceiptsDataCache.DataTableDataSource.Rows.Add(this.lbDeductionTimes.Text.Trim() + ":", string.Format("{0}", this.txtDeductionTimes.IntValue));
 
 
-            // These rows use the balances held on MemberModel, which btnSave_Click does not
-            // change.
+            // These rows use the balances held on MemberModel, which btnSave_Click updates
+            // after a successful save.
             ReceiptsDataCache.DataTableDataSource.Rows.Add(this.lbBalance.Text.Trim() + ":", string.Format("{0:0.00}", MemberModel?.Balance ?? 0));
             ReceiptsDataCache.DataTableDataSource.Rows.Add(this.lbSubsidies.Text.Trim() + ":", string.Format("{0:0.00}", MemberModel?.Subsidies ?? 0));
             ReceiptsDataCache.DataTableDataSource.Rows.Add(this.lbGiftBalance.Text.Trim() + ":", string.Format("{0:0.00}", MemberModel?.GiftBalance ?? 0));
@@ -330,8 +331,8 @@ namespace JALVIVIK.WinForms
                     return;
                 }
 
-                // These are local copies, so the member's own balances are never changed here. The
-                // remainders only go into the record and the log.
+                // These are local copies. The remainders go into the record and the log, and onto
+                // the member only once the save succeeds.
                 decimal Balance = this.MemberModel.Balance ?? 0;                //现金余额
                 decimal Subsidies = this.MemberModel.Subsidies ?? 0;            //补贴余额
                 decimal GiftBalance = this.MemberModel.GiftBalance ?? 0;        //赠送余额
@@ -430,7 +431,7 @@ namespace JALVIVIK.WinForms
                     MemberModel.CardType,
                     MemberModel.SerialNo ?? 0,
                     base.GetDataDictionaryID(14),
-                    this.cbDevice.SelectedText,
+                    this.cbDevice.Text,
                     this.cbDevice.SelectedValue.ToStringEx(),
                     this.Text
                     );
@@ -471,6 +472,10 @@ namespace JALVIVIK.WinForms
                 if (bResult)
                 {
                     ShowSuccessTip(this, "操作成功！");
+                    MemberModel.Balance = Balance;
+                    MemberModel.Subsidies = Subsidies;
+                    MemberModel.GiftBalance = GiftBalance;
+                    MemberModel.Times = Times;
                     // Printing must happen inside the try block, because it reads MemberModel,
                     // which the finally block clears.
                     this.PrintReceipts();
