@@ -33,8 +33,8 @@ namespace JALVIVIK.WinForms
             //关键字查询
             this.BindingDataToComboBox(cbKeyWord, new List<KeyValuePair<string, string>>
             {
-                new KeyValuePair<string, string>("MealDeliveryNo","编号"),
-                new KeyValuePair<string, string>("MealDeliveryName","名称"),
+                new KeyValuePair<string, string>("MealCartNo","编号"),
+                new KeyValuePair<string, string>("MealCartName","名称"),
             }, "key", "value");
             cbKeyWord.SelectedIndex = 0;
             cbKeyWordSec.SelectedIndex = 0;//精确、模糊
