@@ -157,6 +157,11 @@ namespace JALVIVIK.WinForms
                         queryWhere.AppendFormat(" and t.{0}='{1}'", cbKeyWord.SelectedValue, keyWord);
                     }
                 }
+                MealCart_Info cart = cbQC_01.SelectedItem as MealCart_Info;
+                if (cart != null && !string.IsNullOrEmpty(cart.ID))
+                {
+                    queryWhere.AppendFormat(" and t.MealCartID='{0}'", cart.ID.Replace("'", "''"));
+                }
                 Tuple<int, DataTable> t = Create<IMealDeliveryWcfService>().GetDataTable(this.queryWhere.ToString(), "t.ModifyDate desc", "", offset, limit, isCustomCount, QueryField.ToString().Trim(','));
                 if (!string.IsNullOrEmpty(this.FileType))
                 {
