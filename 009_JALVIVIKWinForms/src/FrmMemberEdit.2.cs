@@ -344,7 +344,7 @@ namespace JALVIVIK.WinForms
             {
                 // F9 reprints the last cached receipt, and only when the print option is checked.
                 // F8 opens the receipt template designer.
-                if (ReceiptsDataCache.DataTableDataSource == null || ReceiptsDataCache.DictionaryDataSource==null) ShowWarningTip(this, "无数据");
+                if (ReceiptsDataCache.DataTableDataSource == null || ReceiptsDataCache.DictionaryDataSource==null) { ShowWarningTip(this, "无数据"); return; }
                 if (checkPrintReceipts.Checked)
                 {
                     PrintReport(PrintFileTemplate, "0", ReceiptsDataCache.DataTableDataSource, ReceiptsDataCache.DictionaryDataSource);
