@@ -124,7 +124,7 @@ namespace JALVIVIK.WinForms
                         txtRechargeAmount.Focus();
                         return;
                     }
-                    if (realAmount > 0 && string.IsNullOrEmpty(cbFundsSource.SelectedText)) //需要收银
+                    if (realAmount > 0 && string.IsNullOrEmpty(cbFundsSource.Text)) //需要收银
                     {
                         ShowWarningTip(this, "请选择资金来源");
                         cbFundsSource.Focus();
@@ -189,7 +189,7 @@ namespace JALVIVIK.WinForms
                     }
                     if (PageNum == 0 || PageNum == 8) //开户
                     {
-                        if (string.IsNullOrEmpty(cbCardType.SelectedText))
+                        if (string.IsNullOrEmpty(cbCardType.Text))
                         {
                             ShowWarningTip(this, $"请选择{lbCardType.Text}");
                             cbCardType.Focus();
@@ -404,6 +404,14 @@ namespace JALVIVIK.WinForms
                                         payType = DataDictionaryType.AliBankCardPayment;
                                         fundsSource = GetDataDictionaryID(payType);
                                     }  
+                                }
+                                else //未支付成功
+                                {
+                                    foreach (Recharge_Info r in listRechargeModel) r.IsGreyRecord = -1;
+                                    Create<IMemberWcfService>().OpenCard(2, null, null, listRechargeModel, null, null); //删除未支付的流水
+                                    Create<INetRechargeWcfService>().Delete(netRechargeOrder?.ID); //删除线上订单
+                                    ShowWarningTip(this, "操作失败");
+                                    return;
                                 }
                             }
                             else
@@ -671,7 +679,7 @@ namespace JALVIVIK.WinForms
                                     giftBalance -= givenAmount;
                                     incDecGiftAmount += givenAmount;
                                 }
-                                if (giftBalance < 0)
+                                if (balance < 0 || subsidies < 0 || giftBalance < 0)
                                 {
                                     ShowErrorTip(this, "赠送钱包余额不足");
                                     return;
@@ -861,8 +869,10 @@ namespace JALVIVIK.WinForms
                                     if (modelCard?.SubsidyMode == CardSubsidyMode.AutoClear) //自动清零
                                     {
                                         int day = Convert.ToInt32(modelCard?.SubsidyDay ?? 1);
-                                        string subsidyTime = DateTime.Now.ToString("yyyy-MM-") + day.ToString("D2") + " 00:00:00";
-                                        string clearTime = DateTime.Now.AddMonths(1).ToString("yyyy-MM-") + day.ToString("D2") + " 00:00:00";
+                                        DateTime nowTime = DateTime.Now;
+                                        DateTime nextTime = nowTime.AddMonths(1);
+                                        string subsidyTime = nowTime.ToString("yyyy-MM-") + Math.Min(day, DateTime.DaysInMonth(nowTime.Year, nowTime.Month)).ToString("D2") + " 00:00:00";
+                                        string clearTime = nextTime.ToString("yyyy-MM-") + Math.Min(day, DateTime.DaysInMonth(nextTime.Year, nextTime.Month)).ToString("D2") + " 00:00:00";
                                         Create<IMemberWcfService>().ExecuteSql($"Update MemberAttach_Info set SubsidTime='{subsidyTime}',ClearSubsidyTime='{clearTime}'  where MemberID='{MemberModel.ID?.Replace("'", "''")}'");
                                     }
                                 }
