@@ -393,7 +393,7 @@ namespace JALVIVIK.WinForms
 
                 // A fee needs a chosen funds source; a zero fee skips payment entirely and goes
                 // straight to issuing the card.
-                if (ExCardFee > 0 && string.IsNullOrEmpty(cbFundsSourceChangeCard.SelectedText))
+                if (ExCardFee > 0 && string.IsNullOrEmpty(cbFundsSourceChangeCard.Text))
                 {
                     ShowWarningTip(this, "请选择资金来源");
                     cbFundsSourceChangeCard.Focus();
@@ -550,7 +550,7 @@ namespace JALVIVIK.WinForms
                 editValue.AppendFormat(",卡押金:{0:0.00}", MemberModel.Deposit ?? 0);
                 editValue.AppendFormat(",补卡费:{0:0.00}", ExCardFee);
                 editValue.AppendFormat(",补卡前:卡状态[{0}],卡号[{1}],卡序列号[{2}]", MemberModel.StatusName ?? "", txtMemberCardNo.Text, txtMemberCardSN.Text);
-                editValue.AppendFormat(";补卡后:卡状态[{0}],卡号[{1}],卡序列号[{2}]", "正常卡", txtChangeCardNo.Text, txtChangeCardSN.Text ?? txtChangeCardNo.Text);
+                editValue.AppendFormat(";补卡后:卡状态[{0}],卡号[{1}],卡序列号[{2}]", "正常卡", txtChangeCardNo.Text, string.IsNullOrEmpty(txtChangeCardSN.Text) ? txtChangeCardNo.Text : txtChangeCardSN.Text);
 
                 // back is false here only when a fee was charged and not paid.
                 if (back)
@@ -578,7 +578,7 @@ namespace JALVIVIK.WinForms
                     // The member takes the new number and serial; these must be set before the
                     // chip write, which compares and writes these values.
                     MemberModel.MemberCardNo = txtChangeCardNo.Text;        //会员卡号编号（第3步）
-                    MemberModel.MemberCardSN = txtChangeCardSN.Text ?? txtChangeCardNo.Text;//会员卡物理号码（第3步）
+                    MemberModel.MemberCardSN = string.IsNullOrEmpty(txtChangeCardSN.Text) ? txtChangeCardNo.Text : txtChangeCardSN.Text;//会员卡物理号码（第3步）
                     MemberModel.MemberState = 8;                            //会员状态: 0 停用会员,1 启用会员,2 坏卡(临时挂失),3 正式挂失,4 取消挂失,5 补卡,8 正常,9 黑名单
                     MemberModel.ModifyBy = CurrentUser.UserModel?.UserID;
                     MemberModel.ModifyDate = SysHelper.DateTimeFormat("yyyy-MM-dd HH:mm:ss.fff");
