@@ -165,6 +165,8 @@ namespace JALVIVIK.WinForms {
                     image.Save(ms, ImageFormat.Gif);
                 } else if (format.Equals(ImageFormat.Icon)) {
                     image.Save(ms, ImageFormat.Icon);
+                } else {
+                    image.Save(ms, ImageFormat.Png);
                 }
                 byte[] buffer = new byte[ms.Length];
                 //Image.Save()会改变MemoryStream的Position，需要重新Seek到Begin
