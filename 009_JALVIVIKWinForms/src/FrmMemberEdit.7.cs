@@ -372,17 +372,17 @@ namespace JALVIVIK.WinForms
                         msg.AppendFormat("[终端号:]{0} ", terModel.TerminalNo);
                         msg.AppendFormat("[终端名称:]{0} ", (terModel.TerminalName ?? ""));
                         string result = RequestAllInOne.Execute(url, "post", parameters, Authkey, 8);
-                        // The response is read without a null check, so a reply that does not
-                        // parse stops the whole batch.
+                        // A reply that does not parse is logged as a failure and the batch goes
+                        // on.
                         ResponseBase Response = JsonNetHelper.ToObject<ResponseBase>(result);
-                        if (Response.Status == 200 && Response.Success)
+                        if (Response != null && Response.Status == 200 && Response.Success)
                         {
                             msg.AppendFormat("[操作状态:]{0} ", "成功");
                         }
                         else
                         {
                             msg.AppendFormat("[操作状态:]{0} ", "失败");
-                            msg.AppendFormat("[原因:]{0} ", Response.Message);
+                            msg.AppendFormat("[原因:]{0} ", Response?.Message);
                         }
                         base.WriteLog("删除", msg.ToString(), 1, "");
                     }
