@@ -683,7 +683,7 @@ namespace JALVIVIK.WinForms
                                     }
                                    
                                 }
-                                orgModel = orgmodel!=null? orgmodel.FirstOrDefault(a => a.FullPath == colDicText[7]) : null;
+                                orgModel = orgmodel!=null? orgmodel.FirstOrDefault(a => a.FullPath == string.Join("|", names)) : null;
                             }
                             
                         }
@@ -908,6 +908,11 @@ namespace JALVIVIK.WinForms
                         // A card appears at most once per batch in the library update table, keyed
                         // by its ID.
                         DataRow[] drs = dtCardLibrary.Select(string.Format("ID = '{0}'", cardModel.ID));
+                        if (drs.Length > 0)
+                        {
+                            SetWaitFormDescription(string.Format("卡片重复({0})。", dr["MemberCardSN"]));
+                            continue;
+                        }
                         if (drs.Length == 0)
                         {
                             DataRow cdr = dtCardLibrary.NewRow();
