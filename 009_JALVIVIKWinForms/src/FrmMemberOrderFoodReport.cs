@@ -109,7 +109,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -117,7 +117,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep(1);
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -186,7 +186,7 @@ namespace JALVIVIK.WinForms
                                 string requestUrl = Path.Combine(Util.ApiUrl, "api/v1/WeChat/", "ManualVerificationFood");
                                 string response = RequestAllInOne.Execute(requestUrl, "post", parameters, apikeys, 8);
                                 ResponseBase result = JsonNetHelper.ToObject<ResponseBase>(response);
-                                if (result.Success && result.Status == 200)
+                                if (result != null && result.Success && result.Status == 200)
                                 {
                                     rCount++;
                                 }
