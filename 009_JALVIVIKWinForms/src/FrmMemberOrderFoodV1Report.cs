@@ -118,7 +118,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             this.cbKeyWord.SelectedValue = "MemberCardNo";//按卡号查询
-                            this.txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            this.txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -126,7 +126,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep(1);
-                            this.cbKeyWord.SelectedValue = "MemberCardNo";//按卡号查询
+                            this.cbKeyWord.SelectedValue = "MemberCardSN";//按卡序列号查询
                             this.txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
