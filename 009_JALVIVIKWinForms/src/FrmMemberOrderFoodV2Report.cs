@@ -145,7 +145,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -153,7 +153,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep();
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -312,7 +312,7 @@ namespace JALVIVIK.WinForms
 
                 #region 查询条件
 
-                string mealType = cbQC_03.SelectedText;
+                string mealType = cbQC_03.Text;
                 if (!cbQueryDate.SelectedValue.IsNullOrEmptyEx())
                 {
                     if ("OrderDate".Equals(cbQueryDate.SelectedValue.ToString(), StringComparison.OrdinalIgnoreCase))
@@ -393,7 +393,7 @@ namespace JALVIVIK.WinForms
                 #region 导出
                 if (!string.IsNullOrEmpty(FileType))
                 {
-                    string cd = !cbQueryDate.SelectedValue.IsNullOrEmptyEx() ? $"日期：{dateStart.Value:yyyy-MM-dd} 餐次：{mealType}  送餐车：{cbQC_02.SelectedText}||" : "查询日期：||";
+                    string cd = !cbQueryDate.SelectedValue.IsNullOrEmptyEx() ? $"日期：{dateStart.Value:yyyy-MM-dd} 餐次：{mealType}  送餐车：{cbQC_02.Text}||" : "查询日期：||";
 
                     this.LoadingDataToFile(dt, this.Text, "", FileType, "", cd);
                 }
@@ -411,7 +411,7 @@ namespace JALVIVIK.WinForms
                     Dictionary<string, string> reportInfo = new Dictionary<string, string>
                     {
                         { "ReportName", this.Text },
-                        { "QueryDate", !cbQueryDate.SelectedValue.IsNullOrEmptyEx() ? $"日期：{dateStart.Value:yyyy-MM-dd} 餐次：{mealType}  送餐车：{cbQC_02.SelectedText}" : "查询日期：" },
+                        { "QueryDate", !cbQueryDate.SelectedValue.IsNullOrEmptyEx() ? $"日期：{dateStart.Value:yyyy-MM-dd} 餐次：{mealType}  送餐车：{cbQC_02.Text}" : "查询日期：" },
                         { "CountType", "" },
                         { "OperatorName", $"制表人：{CurrentUser.UserModel?.UserName}" },
                     };
