@@ -116,7 +116,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -124,7 +124,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep(1);
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -435,7 +435,7 @@ namespace JALVIVIK.WinForms
 
                 queryWhere.Append("1=1");
                 queryWhereEx.Append("1=1");
-                string strMealType = this.cbQC_03.SelectedText;
+                string strMealType = this.cbQC_03.Text;
                 if (!cbQueryDate.SelectedValue.IsNullOrEmptyEx())
                 {
                     queryWhere.AppendFormat(" and ({2} between {0} and {1})",
@@ -517,7 +517,7 @@ namespace JALVIVIK.WinForms
 
                 if (!string.IsNullOrEmpty(FileType))
                 {
-                    var strHead = !cbQueryDate.SelectedValue.IsNullOrEmptyEx() ? $"日期：{dateStart.Value:yyyy-MM-dd} 餐次：{strMealType}  送餐车：{cbQC_02.SelectedText}||" : "查询日期：||";
+                    var strHead = !cbQueryDate.SelectedValue.IsNullOrEmptyEx() ? $"日期：{dateStart.Value:yyyy-MM-dd} 餐次：{strMealType}  送餐车：{cbQC_02.Text}||" : "查询日期：||";
                     //导出-固定
                     this.LoadingDataToFile(dtData, this.Text, "", FileType, "", strHead);
                 }
@@ -533,7 +533,7 @@ namespace JALVIVIK.WinForms
                     var header = new Dictionary<string, string>()
                     {
                         ["ReportName"] = this.Text,
-                        ["QueryDate"] = !cbQueryDate.SelectedValue.IsNullOrEmptyEx() ? $"日期：{dateStart.Value:yyyy-MM-dd} 餐次：{strMealType}  送餐车：{cbQC_02.SelectedText}" : "查询日期：",
+                        ["QueryDate"] = !cbQueryDate.SelectedValue.IsNullOrEmptyEx() ? $"日期：{dateStart.Value:yyyy-MM-dd} 餐次：{strMealType}  送餐车：{cbQC_02.Text}" : "查询日期：",
                         ["CountType"] = $"汇总方式：{TabC_Report.SelectedTab?.Text}",
                         ["OperatorName"] = $"制表人：{CurrentUser.UserModel?.UserName}"
                     };
