@@ -103,7 +103,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = @"MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -112,7 +112,7 @@ namespace JALVIVIK.WinForms
                         {
                             XFCardFactory.Instance.Beep(1);
 
-                            cbKeyWord.SelectedValue = @"MemberCardNo";
+                            cbKeyWord.SelectedValue = @"MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
