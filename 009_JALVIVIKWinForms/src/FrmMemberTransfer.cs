@@ -100,7 +100,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -108,7 +108,7 @@ namespace JALVIVIK.WinForms
                         if (!String.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep();
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -199,15 +199,12 @@ namespace JALVIVIK.WinForms
 
                 #endregion
 
-                if (!from.ToString().Contains("OrgID"))
+                if (!(pnlOrgID.Visible && CheckOrgID.Checked))
                 {
                     from = GetPermissionsListByOrgAuth(from, "", $"t.OrgID", "", "");
                 }
 
-                if (!from.ToString().Contains("BusinessID"))
-                {
-                    from = GetPermissionsList(from);
-                }
+                from = GetPermissionsList(from);
                 from.Append(Attach);
 
                 var ret = Create<IMemberWcfService>().GetDataTable(from.ToString(), order, "", offset, limit);
