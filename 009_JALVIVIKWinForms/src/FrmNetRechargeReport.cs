@@ -87,7 +87,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "b.MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -95,7 +95,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep(1);
-                            cbKeyWord.SelectedValue = "b.MemberCardNo";
+                            cbKeyWord.SelectedValue = "b.MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -324,7 +324,7 @@ namespace JALVIVIK.WinForms
 
                 if (!string.IsNullOrEmpty(txtAmount.Text))
                 {
-                    queryWhereEx.AppendFormat(" and x.{0}{1}'{2}'", "Amount", cbAmount.SelectedText, EscapeSqlText(txtAmount.Text));
+                    queryWhereEx.AppendFormat(" and x.{0}{1}'{2}'", "Amount", cbAmount.Text, EscapeSqlText(txtAmount.Text));
                 }
 
                 foreach (var Key in MoreCondition.Keys)
