@@ -97,7 +97,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "b.MemberCardNo";
-                            txtKeyWord.Text = JALVIVIK.WinUtils.XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = JALVIVIK.WinUtils.XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -105,7 +105,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(JALVIVIK.WinUtils.XFCardFactory.Instance.CardID))
                         {
                             JALVIVIK.WinUtils.XFCardFactory.Instance.Beep(1);
-                            cbKeyWord.SelectedValue = "b.MemberCardNo";
+                            cbKeyWord.SelectedValue = "b.MemberCardSN";
                             txtKeyWord.Text = JALVIVIK.WinUtils.XFCardFactory.Instance.CardID;
                         }
                         else
