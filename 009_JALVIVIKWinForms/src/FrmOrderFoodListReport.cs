@@ -87,7 +87,7 @@ namespace JALVIVIK.WinForms
                         }
                         else
                         {
-                            this.cbKeyWord.SelectedValue = "MemberCardNo";
+                            this.cbKeyWord.SelectedValue = "MemberCardSN";
                             this.txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                     }
@@ -96,7 +96,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             fkq.Beep(1);
-                            this.cbKeyWord.SelectedValue = "MemberCardNo";
+                            this.cbKeyWord.SelectedValue = "MemberCardSN";
                             this.txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -302,7 +302,7 @@ namespace JALVIVIK.WinForms
                 }
                 if (!string.IsNullOrEmpty(this.txtAmount.Text))
                 {
-                    this.queryWhereEx.AppendFormat(" and t.{0}{1}'{2}'", "FoodPrice", this.cbAmount.SelectedText, this.txtAmount.Text.Replace("'", "''"));
+                    this.queryWhereEx.AppendFormat(" and t.{0}{1}'{2}'", "FoodPrice", this.cbAmount.Text, this.txtAmount.Text.Replace("'", "''"));
                 }
                 foreach (var item in this.MoreCondition.Keys)
                 {
