@@ -102,7 +102,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -110,7 +110,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep();
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
