@@ -94,7 +94,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -102,7 +102,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep(1);
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -232,6 +232,11 @@ namespace JALVIVIK.WinForms
             }
         }
 
+        private object GetQueryDateField()
+        {
+            return cbQueryDate.SelectedValue.IsNullOrEmptyEx() ? "CreateDate" : cbQueryDate.SelectedValue;
+        }
+
         protected override Object GetList(Int32 offset, Int32 limit)
         {
             try
@@ -281,9 +286,9 @@ namespace JALVIVIK.WinForms
 
                     if (CountType.Equals("tabp_date", StringComparison.OrdinalIgnoreCase))
                     {
-                        QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0}  end as '{1}',{2}", $"CONVERT(varchar(10) , t.{cbQueryDate.SelectedValue ?? "CreateDate"}, 111 )", cbQueryDate.Text ?? "操作日期", sup);
+                        QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0}  end as '{1}',{2}", $"CONVERT(varchar(10) , t.{GetQueryDateField()}, 111 )", cbQueryDate.Text ?? "操作日期", sup);
 
-                        Groupby = $" group by rollup(CONVERT(varchar(10) , t.{cbQueryDate.SelectedValue ?? "CreateDate"}, 111 ))";
+                        Groupby = $" group by rollup(CONVERT(varchar(10) , t.{GetQueryDateField()}, 111 ))";
                         Orderby = "";
                     }
                     else if (CountType.Equals("tabp_watername", StringComparison.OrdinalIgnoreCase))
@@ -316,30 +321,30 @@ namespace JALVIVIK.WinForms
                     }
                     else if (CountType.Equals("tabp_datewatername", StringComparison.OrdinalIgnoreCase))
                     {
-                        QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0}  end as '{1}',t.WaterName as '货物名称',{2}", $"CONVERT(varchar(10) , t.{cbQueryDate.SelectedValue ?? "CreateDate"}, 111 )", cbQueryDate.Text ?? "操作日期", sup);
+                        QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0}  end as '{1}',t.WaterName as '货物名称',{2}", $"CONVERT(varchar(10) , t.{GetQueryDateField()}, 111 )", cbQueryDate.Text ?? "操作日期", sup);
 
-                        Groupby = $" group by rollup((CONVERT(varchar(10) , t.{cbQueryDate.SelectedValue ?? "CreateDate"}, 111 ),t.WaterName))";
+                        Groupby = $" group by rollup((CONVERT(varchar(10) , t.{GetQueryDateField()}, 111 ),t.WaterName))";
                         Orderby = "";
                     }
                     else if (CountType.Equals("tabp_datepaytype", StringComparison.OrdinalIgnoreCase))
                     {
-                        QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0}  end as '{1}',t.PayTypeText as '支付方式',{2}", $"CONVERT(varchar(10) , t.{cbQueryDate.SelectedValue ?? "CreateDate"}, 111 )", cbQueryDate.Text ?? "操作日期", sup);
+                        QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0}  end as '{1}',t.PayTypeText as '支付方式',{2}", $"CONVERT(varchar(10) , t.{GetQueryDateField()}, 111 )", cbQueryDate.Text ?? "操作日期", sup);
 
-                        Groupby = $" group by rollup((CONVERT(varchar(10) , t.{cbQueryDate.SelectedValue ?? "CreateDate"}, 111 ),t.PayTypeText))";
+                        Groupby = $" group by rollup((CONVERT(varchar(10) , t.{GetQueryDateField()}, 111 ),t.PayTypeText))";
                         Orderby = "";
                     }
                     else if (CountType.Equals("tabp_datememberno", StringComparison.OrdinalIgnoreCase))
                     {
-                        QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0}  end as '{1}',t.MemberNo as '人员编号',t.MemberName as '人员姓名',{2}", $"CONVERT(varchar(10) , t.{cbQueryDate.SelectedValue ?? "CreateDate"}, 111 )", cbQueryDate.Text ?? "操作日期", sup);
+                        QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0}  end as '{1}',t.MemberNo as '人员编号',t.MemberName as '人员姓名',{2}", $"CONVERT(varchar(10) , t.{GetQueryDateField()}, 111 )", cbQueryDate.Text ?? "操作日期", sup);
 
-                        Groupby = $" group by rollup((CONVERT(varchar(10) , t.{cbQueryDate.SelectedValue ?? "CreateDate"}, 111 ),t.MemberNo,t.MemberName))";
+                        Groupby = $" group by rollup((CONVERT(varchar(10) , t.{GetQueryDateField()}, 111 ),t.MemberNo,t.MemberName))";
                         Orderby = "";
                     }
                     else if (CountType.Equals("tabp_dateareaname", StringComparison.OrdinalIgnoreCase))
                     {
-                        QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0}  end as '{1}',t.AreaName as '区域',{2}", $"CONVERT(varchar(10) , t.{cbQueryDate.SelectedValue ?? "CreateDate"}, 111 )", cbQueryDate.Text ?? "操作日期", sup);
+                        QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0}  end as '{1}',t.AreaName as '区域',{2}", $"CONVERT(varchar(10) , t.{GetQueryDateField()}, 111 )", cbQueryDate.Text ?? "操作日期", sup);
 
-                        Groupby = $" group by rollup((CONVERT(varchar(10) , t.{cbQueryDate.SelectedValue ?? "CreateDate"}, 111 ),t.AreaName))";
+                        Groupby = $" group by rollup((CONVERT(varchar(10) , t.{GetQueryDateField()}, 111 ),t.AreaName))";
                         Orderby = "";
                     }
                     else if (CountType.Equals("tabp_orgwatername", StringComparison.OrdinalIgnoreCase))
@@ -391,9 +396,9 @@ namespace JALVIVIK.WinForms
 
                     if (CountType.Equals("tabp_date", StringComparison.OrdinalIgnoreCase))
                     {
-                        QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0}  end as '{1}',{2}", $"CONVERT(varchar(10) , t.{cbQueryDate.SelectedValue ?? "CreateDate"}, 111 )", "OperationDate", sup);
+                        QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0}  end as '{1}',{2}", $"CONVERT(varchar(10) , t.{GetQueryDateField()}, 111 )", "OperationDate", sup);
 
-                        Groupby = $" group by rollup(CONVERT(varchar(10) , t.{cbQueryDate.SelectedValue ?? "CreateDate"}, 111 ))";
+                        Groupby = $" group by rollup(CONVERT(varchar(10) , t.{GetQueryDateField()}, 111 ))";
                         Orderby = "";
                     }
                     else if (CountType.Equals("tabp_watername", StringComparison.OrdinalIgnoreCase))
@@ -426,30 +431,30 @@ namespace JALVIVIK.WinForms
                     }
                     else if (CountType.Equals("tabp_datewatername", StringComparison.OrdinalIgnoreCase))
                     {
-                        QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0}  end as '{1}',t.WaterName,{2}", $"CONVERT(varchar(10) , t.{cbQueryDate.SelectedValue ?? "CreateDate"}, 111 )", "OperationDate", sup);
+                        QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0}  end as '{1}',t.WaterName,{2}", $"CONVERT(varchar(10) , t.{GetQueryDateField()}, 111 )", "OperationDate", sup);
 
-                        Groupby = $" group by rollup((CONVERT(varchar(10) , t.{cbQueryDate.SelectedValue ?? "CreateDate"}, 111 ),t.WaterName))";
+                        Groupby = $" group by rollup((CONVERT(varchar(10) , t.{GetQueryDateField()}, 111 ),t.WaterName))";
                         Orderby = "";
                     }
                     else if (CountType.Equals("tabp_datepaytype", StringComparison.OrdinalIgnoreCase))
                     {
-                        QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0}  end as '{1}',t.PayTypeText,{2}", $"CONVERT(varchar(10) , t.{cbQueryDate.SelectedValue ?? "CreateDate"}, 111 )", "OperationDate", sup);
+                        QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0}  end as '{1}',t.PayTypeText,{2}", $"CONVERT(varchar(10) , t.{GetQueryDateField()}, 111 )", "OperationDate", sup);
 
-                        Groupby = $" group by rollup((CONVERT(varchar(10) , t.{cbQueryDate.SelectedValue ?? "CreateDate"}, 111 ),t.PayTypeText))";
+                        Groupby = $" group by rollup((CONVERT(varchar(10) , t.{GetQueryDateField()}, 111 ),t.PayTypeText))";
                         Orderby = "";
                     }
                     else if (CountType.Equals("tabp_datememberno", StringComparison.OrdinalIgnoreCase))
                     {
-                        QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0}  end as '{1}',t.MemberNo,t.MemberName,{2}", $"CONVERT(varchar(10) , t.{cbQueryDate.SelectedValue ?? "CreateDate"}, 111 )", "OperationDate", sup);
+                        QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0}  end as '{1}',t.MemberNo,t.MemberName,{2}", $"CONVERT(varchar(10) , t.{GetQueryDateField()}, 111 )", "OperationDate", sup);
 
-                        Groupby = $" group by rollup((CONVERT(varchar(10) , t.{cbQueryDate.SelectedValue ?? "CreateDate"}, 111 ),t.MemberNo,t.MemberName))";
+                        Groupby = $" group by rollup((CONVERT(varchar(10) , t.{GetQueryDateField()}, 111 ),t.MemberNo,t.MemberName))";
                         Orderby = "";
                     }
                     else if (CountType.Equals("tabp_dateareaname", StringComparison.OrdinalIgnoreCase))
                     {
-                        QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0}  end as '{1}',t.AreaName,{2}", $"CONVERT(varchar(10) , t.{cbQueryDate.SelectedValue ?? "CreateDate"}, 111 )", "OperationDate", sup);
+                        QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0}  end as '{1}',t.AreaName,{2}", $"CONVERT(varchar(10) , t.{GetQueryDateField()}, 111 )", "OperationDate", sup);
 
-                        Groupby = $" group by rollup((CONVERT(varchar(10) , t.{cbQueryDate.SelectedValue ?? "CreateDate"}, 111 ),t.AreaName))";
+                        Groupby = $" group by rollup((CONVERT(varchar(10) , t.{GetQueryDateField()}, 111 ),t.AreaName))";
                         Orderby = "";
                     }
                     else if (CountType.Equals("tabp_orgwatername", StringComparison.OrdinalIgnoreCase))
