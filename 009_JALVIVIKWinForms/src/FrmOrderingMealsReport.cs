@@ -93,7 +93,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -101,7 +101,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep(1);
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -312,7 +312,7 @@ namespace JALVIVIK.WinForms
                 //消费金额
                 if (!string.IsNullOrEmpty(txtAmount.Text))
                 {
-                    queryWhereEx.AppendFormat(" and t.{0}{1}'{2}'", "Amount", cbAmount.SelectedText, txtAmount.Text.Replace("'", "''"));
+                    queryWhereEx.AppendFormat(" and t.{0}{1}'{2}'", "Amount", cbAmount.Text, txtAmount.Text.Replace("'", "''"));
                 }
                 foreach (String key in MoreCondition.Keys)
                 {
@@ -336,11 +336,11 @@ namespace JALVIVIK.WinForms
                     {
                         if (MoreCondition[key].Contains(","))
                         {
-                            queryWhere.AppendFormat(" and t.{0} in ({1})", key, string.Join(",", MoreCondition[key].Split(',').Select(v => "'" + SqlText(v.Trim()) + "'")));
+                            queryWhere.AppendFormat(" and t.{0} in ({1})", key, string.Join(",", MoreCondition[key].Replace("'", "").Split(',').Select(v => "'" + SqlText(v.Trim()) + "'")));
                         }
                         else
                         {
-                            queryWhere.AppendFormat(" and t.{0}='{1}'", key, SqlText(MoreCondition[key].Trim()));
+                            queryWhere.AppendFormat(" and t.{0}='{1}'", key, SqlText(MoreCondition[key].Trim().Replace("'", "")));
                         }
                     }
                     else if (key == "ReservedFieldsFri")
