@@ -291,19 +291,18 @@ namespace JALVIVIK.WinForms
                     model.MerchantID = CurrentUser.UserModel?.MerchantID;
 
                     ret = Create<IOrderingMealsSetWcfService>().Insert(model);
-                    // This is assigned whether or not the insert succeeded, so every later save on
+                    // This is assigned only when the insert succeeded, so every later save on
                     // this form goes through Update with this ID.
-                    OrderingMealsSet = model;
+                    if (ret) OrderingMealsSet = model;
                     base.WriteLog("新增", $"新增订餐设置：{builder.ToString()}。操作状态：{(ret ? "成功" : "失败")}");
                 }
                 else
                 {
                     model.ID = OrderingMealsSet.ID;
 
-                    // The loaded record is not replaced after an update. It keeps the values from
-                    // when the form was shown, or from the first insert. The "before" part of
-                    // later logs and the IsBindingMenu check in btnBinding_Click both read those
-                    // older values.
+                    // The loaded record is replaced after a successful update, once the log has
+                    // been written. The "before" part of later logs and the IsBindingMenu check
+                    // in btnBinding_Click both read the last saved values.
                     ret = Create<IOrderingMealsSetWcfService>().Update(model);
 
                     #region 日记修改前
@@ -355,6 +354,13 @@ namespace JALVIVIK.WinForms
                     // The log is written whether or not the update succeeded, and the status text
                     // records the result.
                     base.WriteLog("修改", $"修改订餐设置：{builder.ToString()}。操作状态：{(ret ? "成功" : "失败")}");
+                    if (ret)
+                    {
+                        model.CreateBy = OrderingMealsSet.CreateBy;
+                        model.CreateDate = OrderingMealsSet.CreateDate;
+                        model.MerchantID = OrderingMealsSet.MerchantID;
+                        OrderingMealsSet = model;
+                    }
 
 
                     #endregion
