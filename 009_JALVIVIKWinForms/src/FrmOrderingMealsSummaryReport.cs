@@ -87,7 +87,7 @@ namespace JALVIVIK.WinForms
                             txtKeyWord.Text = XFCardFactory.Instance.UserName;
                         else
                         {
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                     }
@@ -96,7 +96,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep(1);
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -338,13 +338,13 @@ namespace JALVIVIK.WinForms
                     {
                         if (MoreCondition[key].Contains(","))
                         {
-                            var ids = MoreCondition[key].Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
+                            var ids = MoreCondition[key].Replace("'", "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
                                 .Select(id => "'" + id.Trim().Replace("'", "''") + "'");
                             queryWhere.AppendFormat(" and t.{0} in ({1})", key, string.Join(",", ids));
                         }
                         else
                         {
-                            queryWhere.AppendFormat(" and t.{0}='{1}'", key, MoreCondition[key]?.Trim().Replace("'", "''"));
+                            queryWhere.AppendFormat(" and t.{0}='{1}'", key, MoreCondition[key]?.Trim().Replace("'", ""));
                         }
                     }
                     else if (key == "ReservedFieldsFri")
@@ -352,7 +352,7 @@ namespace JALVIVIK.WinForms
                         queryWhere.AppendFormat(" and t.{0}='{1}'", key, MoreCondition[key]?.Replace("'", "''"));
                     }
                 }
-                if (!queryWhere.ToString().Contains("PayState"))
+                if (!MoreCondition.Keys.Contains("PayState"))
                 {
                     queryWhere.AppendFormat(" and t.PayState>0");
                 }
