@@ -109,8 +109,11 @@ namespace JALVIVIK.WinForms
                     info.MerchantID = CurrentUser.UserModel?.MerchantID;
 
                     result = this.Create<IOrderingParameterSetWcfService>().Insert(info);
-                    // From here on, later saves on this page go through Update with this ID.
-                    OrderingMealsSet = info;
+                    // Once stored, later saves on this page go through Update with this ID.
+                    if (result)
+                    {
+                        OrderingMealsSet = info;
+                    }
                     this.WriteLog("新增", string.Format("新增订餐设置：{0}。操作状态：{1}", sb.ToString(), result ? "成功" : "失败"));
                 }
                 else
@@ -144,6 +147,13 @@ namespace JALVIVIK.WinForms
                     sb.AppendFormat("{0}：[{1:yyyy-MM-dd HH:mm:ss}~{2:yyyy-MM-dd HH:mm:ss}];", "订餐时间", (OrderingMealsSet.OrderingStartTime ?? DateTime.Now), (OrderingMealsSet.OrderingEndTime ?? DateTime.Now));
                     sb.AppendFormat("{0}：[{1:yyyy-MM-dd HH:mm:ss}~{2:yyyy-MM-dd HH:mm:ss}];", "取餐时间", (OrderingMealsSet.MealPickUpStartTime ?? DateTime.Now), (OrderingMealsSet.MealPickUpEndTime ?? DateTime.Now));
                     this.WriteLog("修改", string.Format("修改订餐设置：{0}。操作状态：{1}", sb.ToString(), result ? "成功" : "失败"));
+                    if (result)
+                    {
+                        info.CreateBy = OrderingMealsSet.CreateBy;
+                        info.CreateDate = OrderingMealsSet.CreateDate;
+                        info.MerchantID = OrderingMealsSet.MerchantID;
+                        OrderingMealsSet = info;
+                    }
                 }
                 if (result)
                 {
