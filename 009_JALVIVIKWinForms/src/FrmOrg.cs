@@ -200,6 +200,8 @@ namespace JALVIVIK.WinForms
 
                             // Deleted departments may sit anywhere under the selection, so both
                             // the grid and the tree are reloaded.
+                            ActionNode = null;
+                            ActionModel = null;
                             GetList(Offset, Limit);
                             TreeMenuList.ClearAll();
                             IList<Org_Info> list = Org_Info.ToList(Create<IOrgWcfService>().GetDataTable($"1=1 order by Node asc", ""));
