@@ -83,6 +83,8 @@ namespace JALVIVIK.WinForms
                 else
                 {
                     model.ID = editModel.ID;
+                    model.Node = editModel.Node;
+                    model.ParentNode = editModel.ParentNode;
                 }
                 model.OrgName = txtName.Text;
                 model.OrgSynopsis = txtSynopsis.Text;
