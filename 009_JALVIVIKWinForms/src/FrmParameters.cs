@@ -24,6 +24,11 @@ namespace JALVIVIK.WinForms
         private static Dictionary<int, string> sysDic = new Dictionary<int, string>();
 
         /// <summary>
+        /// 参数加载是否失败
+        /// </summary>
+        private bool loadFailed = false;
+
+        /// <summary>
         /// Every combo is bound and given a default before IniSystemConfigData runs. A key the
         /// server does not return therefore keeps that default.
         /// </summary>
@@ -197,6 +202,11 @@ namespace JALVIVIK.WinForms
         {
             try
             {
+                if (loadFailed)
+                {
+                    this.ShowErrorTip(this, "参数加载失败，无法保存！");
+                    return;
+                }
                 List<SystemConfig_Info> l = new List<SystemConfig_Info>();
                 StringBuilder strLog = new StringBuilder();
                 #region  校验
@@ -250,29 +260,29 @@ namespace JALVIVIK.WinForms
 
                     // Each field is compared with the plain value held in sysDic since load, and
                     // only differing fields are added to the log text as "label:value,".
-                    if (this.sys_0.SelectedValue.ToStringEx() != GetSysDic(0)) strLog.AppendFormat("{0}:{1},", this.lb0.Text, this.sys_0.SelectedText);
-                    if (this.sys_1.SelectedValue.ToStringEx() != GetSysDic(1)) strLog.AppendFormat("{0}:{1},", this.lb1.Text, this.sys_1.SelectedText);
-                    if (this.sys_2.SelectedValue.ToStringEx() != GetSysDic(2)) strLog.AppendFormat("{0}:{1},", this.lb2.Text, this.sys_2.SelectedText);
-                    if (this.sys_3.SelectedValue.ToStringEx() != GetSysDic(3)) strLog.AppendFormat("{0}:{1},", this.lb3.Text, this.sys_3.SelectedText);
+                    if (this.sys_0.SelectedValue.ToStringEx() != GetSysDic(0)) strLog.AppendFormat("{0}:{1},", this.lb0.Text, this.sys_0.Text);
+                    if (this.sys_1.SelectedValue.ToStringEx() != GetSysDic(1)) strLog.AppendFormat("{0}:{1},", this.lb1.Text, this.sys_1.Text);
+                    if (this.sys_2.SelectedValue.ToStringEx() != GetSysDic(2)) strLog.AppendFormat("{0}:{1},", this.lb2.Text, this.sys_2.Text);
+                    if (this.sys_3.SelectedValue.ToStringEx() != GetSysDic(3)) strLog.AppendFormat("{0}:{1},", this.lb3.Text, this.sys_3.Text);
                     if (this.sys_4.Text != GetSysDic(4)) strLog.AppendFormat("{0}:{1},", this.lb4.Text, this.sys_4.Text);
                     if (this.sys_5.Text != GetSysDic(5)) strLog.AppendFormat("{0}:{1},", this.lb5.Text, this.sys_5.Text);
                     if (this.sys_6.Text != GetSysDic(6)) strLog.AppendFormat("{0}:{1},", this.lb6.Text, this.sys_6.Text);
                  
-                    if (this.sys_11.SelectedValue.ToStringEx() != GetSysDic(11)) strLog.AppendFormat("{0}:{1},", this.lb11.Text, this.sys_11.SelectedText);
-                    if (this.sys_16.SelectedValue.ToStringEx() != GetSysDic(16)) strLog.AppendFormat("{0}:{1},", this.lb16.Text, this.sys_16.SelectedText);
-                    if (this.sys_17.SelectedValue.ToStringEx() != GetSysDic(17)) strLog.AppendFormat("{0}:{1},", this.lb17.Text, this.sys_17.SelectedText);
+                    if (this.sys_11.SelectedValue.ToStringEx() != GetSysDic(11)) strLog.AppendFormat("{0}:{1},", this.lb11.Text, this.sys_11.Text);
+                    if (this.sys_16.SelectedValue.ToStringEx() != GetSysDic(16)) strLog.AppendFormat("{0}:{1},", this.lb16.Text, this.sys_16.Text);
+                    if (this.sys_17.SelectedValue.ToStringEx() != GetSysDic(17)) strLog.AppendFormat("{0}:{1},", this.lb17.Text, this.sys_17.Text);
                     // For secret fields only the fact of a change is logged, with a fixed mask in
                     // place of the value.
                     if (this.sys_19.Text != GetSysDic(19)) strLog.AppendFormat("{0}:{1},", this.lb19.Text, "******");
-                    if (this.sys_41.SelectedValue.ToStringEx() != GetSysDic(41)) strLog.AppendFormat("{0}:{1},", this.lb41.Text, this.sys_41.SelectedText);
-                    if (this.sys_46.SelectedValue.ToStringEx() != GetSysDic(46)) strLog.AppendFormat("{0}:{1},", this.lb46.Text, this.sys_46.SelectedText);
+                    if (this.sys_41.SelectedValue.ToStringEx() != GetSysDic(41)) strLog.AppendFormat("{0}:{1},", this.lb41.Text, this.sys_41.Text);
+                    if (this.sys_46.SelectedValue.ToStringEx() != GetSysDic(46)) strLog.AppendFormat("{0}:{1},", this.lb46.Text, this.sys_46.Text);
                     if (this.sys_48.Text != GetSysDic(48)) strLog.AppendFormat("{0}:{1},", this.lb48.Text, this.sys_48.Text);
-                    if (this.sys_51.SelectedValue.ToStringEx() != GetSysDic(51)) strLog.AppendFormat("{0}:{1},", this.lb51.Text, this.sys_51.SelectedText);
+                    if (this.sys_51.SelectedValue.ToStringEx() != GetSysDic(51)) strLog.AppendFormat("{0}:{1},", this.lb51.Text, this.sys_51.Text);
                     if (this.sys_52.Text != GetSysDic(52)) strLog.AppendFormat("{0}:{1},", this.lb52.Text, this.sys_52.Text);
                     if (this.sys_53.Text != GetSysDic(53)) strLog.AppendFormat("{0}:{1},", this.lb53.Text, "******");
-                    if (this.sys_54.SelectedValue.ToStringEx() != GetSysDic(54)) strLog.AppendFormat("{0}:{1},", this.lb54.Text, this.sys_54.SelectedText);
-                    if (this.sys_55.SelectedValue.ToStringEx() != GetSysDic(55)) strLog.AppendFormat("{0}:{1},", this.lb55.Text, this.sys_55.SelectedText);
-                    if (this.sys_60.SelectedValue.ToStringEx() != GetSysDic(60)) strLog.AppendFormat("{0}:{1},", this.lb60.Text, this.sys_60.SelectedText);
+                    if (this.sys_54.SelectedValue.ToStringEx() != GetSysDic(54)) strLog.AppendFormat("{0}:{1},", this.lb54.Text, this.sys_54.Text);
+                    if (this.sys_55.SelectedValue.ToStringEx() != GetSysDic(55)) strLog.AppendFormat("{0}:{1},", this.lb55.Text, this.sys_55.Text);
+                    if (this.sys_60.SelectedValue.ToStringEx() != GetSysDic(60)) strLog.AppendFormat("{0}:{1},", this.lb60.Text, this.sys_60.Text);
                     if (this.sys_61.Text != GetSysDic(61)) strLog.AppendFormat("{0}:{1},", this.lb61.Text, this.sys_61.Text);
                     l.Add(Util.CreateSystemConfigModel(63, this.sys_63.Text));
                     l.Add(Util.CreateSystemConfigModel(64, this.sys_64.Text));
@@ -346,7 +356,7 @@ namespace JALVIVIK.WinForms
                     l.Add(Util.CreateSystemConfigModel(67, this.sys_67.Text));
                     l.Add(Util.CreateSystemConfigModel(70, this.sys_70.Text));
 
-                    if (this.sys_56.SelectedValue.ToStringEx() != GetSysDic(56)) strLog.AppendFormat("{0}:{1},", this.lb56.Text, this.sys_56.SelectedText);
+                    if (this.sys_56.SelectedValue.ToStringEx() != GetSysDic(56)) strLog.AppendFormat("{0}:{1},", this.lb56.Text, this.sys_56.Text);
                     if (this.sys_57.Text != GetSysDic(57)) strLog.AppendFormat("{0}:{1},", this.lb57.Text, this.sys_57.Text);
                     if (this.sys_58.Text != GetSysDic(58)) strLog.AppendFormat("{0}:{1},", this.lb58.Text, this.sys_58.Text);
                     if (this.sys_59.Text != GetSysDic(59)) strLog.AppendFormat("{0}:{1},", this.lb59.Text, this.sys_59.Text);
@@ -545,8 +555,10 @@ namespace JALVIVIK.WinForms
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                loadFailed = true;
+                this.ShowException(this, ex);
             }
         }
         /// <summary>
