@@ -74,8 +74,8 @@ namespace JALVIVIK.WinForms
             try
             {
                 bool flag_operateResult = false;
-                // A fresh object. On edit, only the ID is copied from editModel, and the Create
-                // fields are filled only for a new record.
+                // A fresh object. On edit, the ID, Create fields, merchant and tree position are
+                // copied from editModel; for a new record the Create fields are filled here.
                 Post_Info m = new Post_Info();
                 if (editModel == null)
                 {
@@ -86,6 +86,11 @@ namespace JALVIVIK.WinForms
                 else
                 {
                     m.ID = editModel.ID;
+                    m.CreateBy = editModel.CreateBy;
+                    m.CreateDate = editModel.CreateDate;
+                    m.MerchantID = editModel.MerchantID;
+                    m.ParentNode = editModel.ParentNode;
+                    m.Node = editModel.Node;
                 }
                 m.PostNo = txtNo.Text;
                 m.PostName = txtName.Text;
@@ -112,6 +117,9 @@ namespace JALVIVIK.WinForms
                 }
                 else//修改
                 {
+                    if (!MyValidated(m))
+                        return;
+                    m.Node = editModel.Node;
                     flag_operateResult = base.Create<IPostWcfService>().Update(m);
                     m.OperationType = 2;
                     sbLog.AppendFormat("修改前 -> 编号:{0}", editModel.PostNo);
