@@ -271,7 +271,8 @@ namespace JALVIVIK.WinForms
                     // and 500 passes.
                     if (!string.IsNullOrEmpty(value.CardTypeID) && info.CardTypeID == value.CardTypeID
                         && info.StartAmount <= value.EndAmount && info.EndAmount > value.EndAmount
-                        || info.StartAmount <= value.EndAmount && info.EndAmount > value.EndAmount)
+                        || info.StartAmount <= value.EndAmount && info.EndAmount > value.EndAmount
+                        || value.StartAmount < info.StartAmount && value.EndAmount >= info.EndAmount)
                     {
                         ShowWarningTip(this, this.lbEndAmount.Text + "已存在区间", 1000, true);
                         this.txtEndAmount.SelectAll();
