@@ -96,7 +96,7 @@ namespace JALVIVIK.WinForms
                         }
                         else
                         {
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                     }
@@ -106,7 +106,7 @@ namespace JALVIVIK.WinForms
                         {
                             //自动播放提示音
                             XFCardFactory.Instance.Beep(1);
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -338,7 +338,7 @@ namespace JALVIVIK.WinForms
 
                 if (!string.IsNullOrEmpty(txtAmount.Text))
                 {
-                    queryWhere.AppendFormat(" and t.{0}{1}'{2}'", "Amount", cbAmount.SelectedText, EscapeSqlValue(txtAmount.Text));
+                    queryWhere.AppendFormat(" and t.{0}{1}'{2}'", "Amount", cbAmount.Text, EscapeSqlValue(txtAmount.Text));
                 }
                 #endregion
 
@@ -357,11 +357,11 @@ namespace JALVIVIK.WinForms
                     {
                         if (MoreCondition[key].Contains(","))
                         {
-                            queryWhereEx.AppendFormat(" and {0} in ({1})", key, ToSqlInList(MoreCondition[key]));
+                            queryWhereEx.AppendFormat(" and {0} in ({1})", key, ToSqlInList(MoreCondition[key].Replace("'", "")));
                         }
                         else
                         {
-                            queryWhereEx.AppendFormat(" and {0}={1}", key, ToSqlInList(MoreCondition[key]));
+                            queryWhereEx.AppendFormat(" and {0}={1}", key, ToSqlInList(MoreCondition[key].Replace("'", "")));
                         }
 
                     }
@@ -380,11 +380,11 @@ namespace JALVIVIK.WinForms
                     {
                         if (MoreCondition[key].Contains(","))
                         {
-                            queryWhere.AppendFormat(" and t.{0} in ({1})", key, ToSqlInList(MoreCondition[key]));
+                            queryWhere.AppendFormat(" and t.{0} in ({1})", key, ToSqlInList(MoreCondition[key].Replace("'", "")));
                         }
                         else
                         {
-                            queryWhere.AppendFormat(" and t.{0}={1}", key, ToSqlInList(MoreCondition[key]));
+                            queryWhere.AppendFormat(" and t.{0}={1}", key, ToSqlInList(MoreCondition[key].Replace("'", "")));
                         }
                     }
                     else if (key == "OperatorName")
