@@ -103,7 +103,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -111,7 +111,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep(XFCardFactory.MsgTip.Indicating_success);
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -441,11 +441,11 @@ namespace JALVIVIK.WinForms
                     {
                         if (MoreCondition[item].Contains(","))
                         {
-                            queryWhereEx.AppendFormat(" and {0} in ({1})", item, ToSqlValueList(MoreCondition[item]));
+                            queryWhereEx.AppendFormat(" and {0} in ({1})", item, ToSqlValueList(MoreCondition[item].Replace("'", "")));
                         }
                         else
                         {
-                            queryWhereEx.AppendFormat(" and {0}='{1}'", item, EscapeSqlValue(MoreCondition[item]));
+                            queryWhereEx.AppendFormat(" and {0}='{1}'", item, EscapeSqlValue(MoreCondition[item].Replace("'", "")));
                         }
                     }
                     else if (item == "OrgID")
@@ -463,11 +463,11 @@ namespace JALVIVIK.WinForms
                     {
                         if (MoreCondition[item].Contains(","))
                         {
-                            queryWhere.AppendFormat(" and t.{0} in ({1})", item, ToSqlValueList(MoreCondition[item]));
+                            queryWhere.AppendFormat(" and t.{0} in ({1})", item, ToSqlValueList(MoreCondition[item].Replace("'", "")));
                         }
                         else
                         {
-                            queryWhere.AppendFormat(" and t.{0}='{1}'", item, EscapeSqlValue(MoreCondition[item]));
+                            queryWhere.AppendFormat(" and t.{0}='{1}'", item, EscapeSqlValue(MoreCondition[item].Replace("'", "")));
                         }
                     }
                     else if (item == "OperatorName")
