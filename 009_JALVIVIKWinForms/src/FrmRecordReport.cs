@@ -115,7 +115,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -124,7 +124,7 @@ namespace JALVIVIK.WinForms
                         {
                             XFCardFactory.Instance.Beep(1);
 
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -354,7 +354,7 @@ namespace JALVIVIK.WinForms
                 {
                     queryWhere.AppendFormat(" and t.{0}{1}'{2}'",
                         "ConsumeAmount",
-                        cbAmount.SelectedText,
+                        cbAmount.Text,
                         txtAmount.Text.Replace("'", "''"));
                 }
 
@@ -379,14 +379,14 @@ namespace JALVIVIK.WinForms
                     {
                         if (MoreCondition[key].Contains(","))
                         {
-                            var ids = MoreCondition[key]
+                            var ids = MoreCondition[key].Replace("'", "")
                                 .Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
                                 .Select(id => string.Format("'{0}'", id.Trim().Replace("'", "''")));
                             queryWhere.AppendFormat(" and t.{0} in ({1})", key, string.Join(",", ids));
                         }
                         else
                         {
-                            queryWhere.AppendFormat(" and t.{0}='{1}'", key, MoreCondition[key].Trim().Replace("'", "''"));
+                            queryWhere.AppendFormat(" and t.{0}='{1}'", key, MoreCondition[key].Trim().Replace("'", ""));
                         }
 
                     }
