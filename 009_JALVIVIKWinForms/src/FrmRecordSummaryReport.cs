@@ -131,7 +131,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -139,7 +139,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep();
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -706,6 +706,7 @@ namespace JALVIVIK.WinForms
                 {
                     QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0} end as '操作日期',T.MemberNo as'人员编号',t.MemberName as '人员姓名',t.MemberCardNo as '卡号',t.IDNO as '证件号',T.FullPath as '所属组织',T.CardsName as '卡级别'{1}", "CONVERT(varchar(10) , T.ConsumeTime, 111 )", sbMoneyField);
                     Groupby = $" group by rollup((CONVERT(varchar(10) , T.ConsumeTime, 111 ),T.MemberNo,t.MemberName,t.MemberCardNo,t.IDNO,T.FullPath,T.CardsName))";
+                    Orderby = "";
                     queryWhereEx.AppendFormat($" and TimeName is not null and TimeName <>''");
                 }
                 else if (CountType.Equals("tabp_TimeNamebusiness", StringComparison.OrdinalIgnoreCase))
@@ -864,11 +865,11 @@ namespace JALVIVIK.WinForms
                     {
                         if (MoreCondition[key].Contains(","))
                         {
-                            queryWhere.AppendFormat(" and t.{0} in ({1})", key, ToSqlLiteralList(MoreCondition[key]));
+                            queryWhere.AppendFormat(" and t.{0} in ({1})", key, ToSqlLiteralList(MoreCondition[key].Replace("'", "")));
                         }
                         else
                         {
-                            queryWhere.AppendFormat(" and t.{0}='{1}'", key, MoreCondition[key]?.Trim().Replace("'", "''"));
+                            queryWhere.AppendFormat(" and t.{0}='{1}'", key, MoreCondition[key]?.Trim().Replace("'", ""));
                         }
                     }
                     else if (key == "OperatorName")
@@ -876,7 +877,7 @@ namespace JALVIVIK.WinForms
                         queryWhereEx.AppendFormat(" and {0}='{1}'", "CreateBy", MoreCondition[key]?.Replace("'", "''"));
                     }
                 }
-                if (!MoreCondition.Keys.Contains("BusinessID") && !CountType.Equals("tabp_membernodz", StringComparison.OrdinalIgnoreCase))
+                if ((!MoreCondition.Keys.Contains("BusinessID") || CountType.Equals("tabp_memberno", StringComparison.OrdinalIgnoreCase)) && !CountType.Equals("tabp_membernodz", StringComparison.OrdinalIgnoreCase))
                     queryWhere = GetPermissionsList(queryWhere);
                 DataTable dt = null;
                 if (CountType.Equals("tabp_TimeName", StringComparison.OrdinalIgnoreCase) || CountType.Equals("tabp_TimeNamememberno", StringComparison.OrdinalIgnoreCase)
