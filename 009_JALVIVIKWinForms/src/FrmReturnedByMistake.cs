@@ -64,7 +64,7 @@ namespace JALVIVIK.WinForms
             try
             {
                 // At least one refund must be positive; the other may stay at zero.
-                if (txtRefundAmount.DoubleValue <= 0 && txtRefundSubsidiesAmount.DoubleValue <= 0)
+                if (txtRefundAmount.DoubleValue < 0 || txtRefundSubsidiesAmount.DoubleValue < 0 || (txtRefundAmount.DoubleValue <= 0 && txtRefundSubsidiesAmount.DoubleValue <= 0))
                 {
                     this.ShowWarningTip(this, "请输入退还金额");
                     return;
