@@ -88,7 +88,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -96,7 +96,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep(1);
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -337,19 +337,19 @@ namespace JALVIVIK.WinForms
                 stb.Clear();
                 if (onerow["IsTimeFirst"].ToIntEx(0) == 1)
                 {
-                    stb.AppendFormat(strTemplet, onerow["TimeStartFirst"].ToIntEx(0), onerow["TimeEndFirst"].ToIntEx(0), "and ConsumeAmount<=0 THEN 1 else 0").Append("+");
+                    stb.AppendFormat(strTemplet, onerow["TimeStartFirst"].ToIntEx(0), onerow["TimeEndFirst"].ToIntEx(0), "THEN 1 else 0").Append("+");
                 }
                 if (onerow["IsTimeSec"].ToIntEx(0) == 1)
                 {
-                    stb.AppendFormat(strTemplet, onerow["TimeStartSec"].ToIntEx(0), onerow["TimeEndSec"].ToIntEx(0), "and ConsumeAmount<=0 THEN 1 else 0").Append("+");
+                    stb.AppendFormat(strTemplet, onerow["TimeStartSec"].ToIntEx(0), onerow["TimeEndSec"].ToIntEx(0), "THEN 1 else 0").Append("+");
                 }
                 if (onerow["IsTimeThird"].ToIntEx(0) == 1)
                 {
-                    stb.AppendFormat(strTemplet, onerow["TimeStartThird"].ToIntEx(0), onerow["TimeEndThird"].ToIntEx(0), "and ConsumeAmount<=0 THEN 1 else 0").Append("+");
+                    stb.AppendFormat(strTemplet, onerow["TimeStartThird"].ToIntEx(0), onerow["TimeEndThird"].ToIntEx(0), "THEN 1 else 0").Append("+");
                 }
                 if (onerow["IsTimeFourth"].ToIntEx(0) == 1)
                 {
-                    stb.AppendFormat(strTemplet, onerow["TimeStartFourth"].ToIntEx(0), onerow["TimeEndFourth"].ToIntEx(0), "and ConsumeAmount<=0 THEN 1 else 0");
+                    stb.AppendFormat(strTemplet, onerow["TimeStartFourth"].ToIntEx(0), onerow["TimeEndFourth"].ToIntEx(0), "THEN 1 else 0");
                 }
                 sql.AppendFormat(",({0}) as 合计次数", stb.Length > 0 ? stb.ToString().Trim('+') : "0");
                 QueryField.Clear();
@@ -397,11 +397,11 @@ namespace JALVIVIK.WinForms
                     {
                         if (MoreCondition[k].Contains(","))
                         {
-                            queryWhere.AppendFormat($" and t.{k}" + @" in ({0})", QuoteSqlList(MoreCondition[k]));
+                            queryWhere.AppendFormat($" and t.{k}" + @" in ({0})", QuoteSqlList(MoreCondition[k].Replace("'", "")));
                         }
                         else
                         {
-                            queryWhere.AppendFormat($" and t.{k}" + "='{0}'", MoreCondition[k].Trim().Replace("'", "''"));
+                            queryWhere.AppendFormat($" and t.{k}" + "='{0}'", MoreCondition[k].Trim().Replace("'", ""));
                         }
 
 
