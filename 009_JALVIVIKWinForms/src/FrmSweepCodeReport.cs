@@ -265,7 +265,7 @@ namespace JALVIVIK.WinForms
 
 				if (!string.IsNullOrEmpty(txtAmount.Text))
 				{
-					queryWhereEx.AppendFormat(" and {0}{1}'{2}'", "Amount",cbAmount.SelectedText,txtAmount.Text.Replace("'", "''"));
+					queryWhereEx.AppendFormat(" and {0}{1}'{2}'", "Amount",cbAmount.Text,txtAmount.Text.Replace("'", "''"));
 				}
 
 				foreach (var item in MoreCondition.Keys)
@@ -273,6 +273,11 @@ namespace JALVIVIK.WinForms
 					if (item == "PayState" || item == "PayType")
 					{
 						queryWhereEx.AppendFormat(" and {0}='{1}'", item, MoreCondition[item]?.Replace("'", "''"));
+					}
+					else if (item == "BusinessID")
+					{
+						// 区域条件已是带引号的ID列表（'A','B'），外层查询才有BusinessID列
+						queryWhere.AppendFormat(" and t.{0} in ({1})", item, string.Join(",", MoreCondition[item].Split(',').Select(v => "'" + v.Trim().Trim('\'').Replace("'", "''") + "'")));
 					}
 				}
 
