@@ -242,6 +242,11 @@ namespace JALVIVIK.WinForms
                         continue;
 
                     }
+                    // 区域条件已是带引号的ID列表（'A','B'），外层查询才有BusinessID列
+                    if (key == "BusinessID")
+                    {
+                        queryWhere.AppendFormat(" and t.{0} in ({1})", key, string.Join(",", MoreCondition[key].Split(',').Select(v => "'" + v.Trim().Trim('\'').Replace("'", "''") + "'")));
+                    }
 
                 }
 
