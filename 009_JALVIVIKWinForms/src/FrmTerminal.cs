@@ -509,10 +509,10 @@ namespace JALVIVIK.WinForms
                 {
                     switch (Convert.ToInt32(e.Value))
                     {
-                        case 1:
+                        case 0:
                             e.Value = "空闲";
                             break;
-                        case 2:
+                        case 1:
                             e.Value = "工作中";
                             break;
                         default:
