@@ -23,10 +23,10 @@ namespace JALVIVIK.WinForms
             dataList.AddRange(Create<IDataDictionaryWcfService>().GetDataDictionary(CurrentUser.UserModel?.MerchantID ?? "").Where(a => a.ParentNode == 1).OrderBy(o => o.Node).ToList());
 
             if (SysParameters?.IsUseWaterDevice == 1) { //是否启用水控模式
-                this.BindingDataToComboBox(cbTerminalType, dataList.Where(a => a.ParentNode == 1).OrderBy(o => o.Node).ToList(), "ID", "DictionaryContent");
+                this.BindingDataToComboBox(cbTerminalType, dataList, "ID", "DictionaryContent");
             } else {
                 //终端类型不包含水控机
-                this.BindingDataToComboBox(cbTerminalType, dataList.Where(a => a.ParentNode == 1 && a.Node != 51).OrderBy(o => o.Node).ToList(), "ID", "DictionaryContent");
+                this.BindingDataToComboBox(cbTerminalType, dataList.Where(a => a.Node != 51).ToList(), "ID", "DictionaryContent");
             }
             cbTerminalType.SelectedIndex = 0;
 
