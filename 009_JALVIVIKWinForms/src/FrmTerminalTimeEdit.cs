@@ -269,11 +269,15 @@ namespace JALVIVIK.WinForms
                         {
                             if (treeNode.Checked && treeNode.Tag is TerminalTime_Info mdl)
                             {
-                                // One model object is reused for every checked terminal, and only
-                                // its ID is swapped. All other fields, including ModifyBy and
-                                // ModifyDate, are sent exactly as set for the edited terminal.
+                                // One model object is reused for every checked terminal, and its
+                                // ID, terminal link and create stamp are taken from the target.
+                                // All other fields, including ModifyBy and ModifyDate, are sent
+                                // exactly as set for the edited terminal.
                                 // After the loop, model.ID holds the last target's ID.
                                 model.ID = mdl.ID;
+                                model.TerminalID = mdl.TerminalID;
+                                model.CreateBy = mdl.CreateBy;
+                                model.CreateDate = mdl.CreateDate;
                                 // Clearing here is possible because the main save entry was
                                 // already written above.
                                 strlog.Clear();
