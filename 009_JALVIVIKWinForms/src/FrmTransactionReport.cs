@@ -98,7 +98,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else//无数据检测到白卡
@@ -107,7 +107,7 @@ namespace JALVIVIK.WinForms
                         {
                             XFCardFactory.Instance.Beep(1);
 
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -306,7 +306,7 @@ namespace JALVIVIK.WinForms
 
                 if (!string.IsNullOrEmpty(txtAmount.Text))
                 {
-                    this.queryWhere.AppendFormat(" and t.{0}{1}'{2}'", "ConsumeAmount", cbAmount.SelectedText, txtAmount.Text.Replace("'", "''"));
+                    this.queryWhere.AppendFormat(" and t.{0}{1}'{2}'", "ConsumeAmount", cbAmount.Text, txtAmount.Text.Replace("'", "''"));
                 }
 
                 foreach (string key in this.MoreCondition.Keys)
@@ -332,13 +332,12 @@ namespace JALVIVIK.WinForms
                         {
                             var ids = this.MoreCondition[key]
                                 .Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
-                                .Select(id => long.Parse(id.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture));
+                                .Select(id => "'" + id.Trim().Replace("'", "") + "'");
                             this.queryWhere.AppendFormat(" and t.{0} in ({1})", key, string.Join(",", ids));
                         }
                         else
                         {
-                            long id = long.Parse(this.MoreCondition[key].Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture);
-                            this.queryWhere.AppendFormat(" and t.{0}={1}", key, id.ToString(CultureInfo.InvariantCulture));
+                            this.queryWhere.AppendFormat(" and t.{0}='{1}'", key, this.MoreCondition[key].Trim().Replace("'", ""));
                         }
                     }
                     else if (key == "OperatorName")
