@@ -106,7 +106,7 @@ namespace JALVIVIK.WinForms
 						}
 						else
 						{
-							cbKeyWord.SelectedValue = "MemberCardNo";
+							cbKeyWord.SelectedValue = "MemberCardSN";
 							txtKeyWord.Text = XFCardFactory.Instance.CardID;
 						}
 					}
@@ -115,7 +115,7 @@ namespace JALVIVIK.WinForms
 						if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
 						{
 							XFCardFactory.Instance.Beep(1);
-							cbKeyWord.SelectedValue = "MemberCardNo";
+							cbKeyWord.SelectedValue = "MemberCardSN";
 							txtKeyWord.Text = XFCardFactory.Instance.CardID;
 						}
 						else
@@ -261,7 +261,7 @@ namespace JALVIVIK.WinForms
 				}
 				else if (CountType.Equals("tabp_cardtype", StringComparison.OrdinalIgnoreCase))
 				{
-					QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0}  end as 卡类型,{1}", "T.CardsName", commonQueryField);
+					QueryField.AppendFormat("CASE when GROUPING({0})=1  then '合计：' else {0}  end as 卡级别,{1}", "T.CardsName", commonQueryField);
 					Groupby = " group by rollup((T.CardsName,t.MenuNo,t.CommodityName))";
 					Orderby = " T.CardsName desc";
 				}
@@ -365,11 +365,11 @@ namespace JALVIVIK.WinForms
 					{
 						if (MoreCondition[key].Contains(","))
 						{
-							queryWhere.AppendFormat(" and t.{0} in ({1})", key, string.Join(",", MoreCondition[key].Split(',').Select(v => "'" + v.Trim().Replace("'", "''") + "'")));
+							queryWhere.AppendFormat(" and t.{0} in ({1})", key, string.Join(",", MoreCondition[key].Replace("'", "").Split(',').Select(v => "'" + v.Trim().Replace("'", "''") + "'")));
 						}
 						else
 						{
-							queryWhere.AppendFormat(" and t.{0}='{1}'", key, MoreCondition[key]?.Trim().Replace("'", "''"));
+							queryWhere.AppendFormat(" and t.{0}='{1}'", key, MoreCondition[key]?.Trim().Replace("'", ""));
 						}
 					}
 					else if (key == "OperatorName")
