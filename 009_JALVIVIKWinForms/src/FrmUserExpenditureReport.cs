@@ -240,7 +240,7 @@ namespace JALVIVIK.WinForms
                 ///条件金额搜索
                 if (!string.IsNullOrEmpty(txtAmount.Text))
                 {
-                    string amountOperator = cbAmount.SelectedText;
+                    string amountOperator = cbAmount.Text;
                     if (string.IsNullOrEmpty(amountOperator) || !cbAmount.Items.Contains(amountOperator))
                         amountOperator = "=";
                     queryWhere.AppendFormat(" and t.{0}{1}'{2}'", "ConsumeAmount", amountOperator, txtAmount.Text.Replace("'", "''"));
@@ -270,11 +270,11 @@ namespace JALVIVIK.WinForms
                     {
                         if (MoreCondition[key].Contains(","))
                         {
-                            queryWhere.AppendFormat(" and t.{0} in ({1})", key, ToSqlValueList(MoreCondition[key]));
+                            queryWhere.AppendFormat(" and t.{0} in ({1})", key, ToSqlValueList(MoreCondition[key].Replace("'", "")));
                         }
                         else
                         {
-                            queryWhere.AppendFormat(" and t.{0}={1}", key, ToSqlValueList(MoreCondition[key]));
+                            queryWhere.AppendFormat(" and t.{0}={1}", key, ToSqlValueList(MoreCondition[key].Replace("'", "")));
                         }
                         continue;
                     }
@@ -828,7 +828,7 @@ namespace JALVIVIK.WinForms
                     else
                     {
                         cbKeyWord.SelectedValue = "MemberCardNo";
-                        txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                        txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                     }
                 }
                 else
@@ -836,7 +836,7 @@ namespace JALVIVIK.WinForms
                     if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                     {
                         XFCardFactory.Instance.Beep(1);
-                        cbKeyWord.SelectedValue = "MemberCardNo";
+                        cbKeyWord.SelectedValue = "MemberCardSN";
                         txtKeyWord.Text = XFCardFactory.Instance.CardID;
                     }
                     else
