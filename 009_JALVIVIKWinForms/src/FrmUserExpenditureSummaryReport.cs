@@ -141,7 +141,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -150,7 +150,7 @@ namespace JALVIVIK.WinForms
                         {
                             XFCardFactory.Instance.Beep();
 
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -478,28 +478,28 @@ namespace JALVIVIK.WinForms
                     StringBuilder amounts1 = new StringBuilder();
                     if (Extend.ToIntEx(dr["IsTimeFirst"], 0) == 1)
                     {
-                        times.AppendFormat(s2, Extend.ToIntEx(dr["TimeStartFirst"], 0), Extend.ToIntEx(dr["TimeEndFirst"], 0), "and ConsumeAmount<=0 THEN 1 else 0").Append("+");
+                        times.AppendFormat(s2, Extend.ToIntEx(dr["TimeStartFirst"], 0), Extend.ToIntEx(dr["TimeEndFirst"], 0), "THEN 1 else 0").Append("+");
                         amounts.AppendFormat(s2, Extend.ToIntEx(dr["TimeStartFirst"], 0), Extend.ToIntEx(dr["TimeEndFirst"], 0), "THEN ConsumeAmount else 0").Append("+");
                         times1.AppendFormat("cast(avg(case WHEN t.ConsumeTimeInt >= {0} AND t.ConsumeTimeInt <= {1} {2} end) as decimal(10, 2))", Extend.ToIntEx(dr["TimeStartFirst"], 0), Extend.ToIntEx(dr["TimeEndFirst"], 0), $"THEN {Extend.ToDecimalEx(dr["SubsidyAmountFirst"],0)} else 0").Append("+");
                         amounts1.AppendFormat("cast(case WHEN (sum(case WHEN t.ConsumeTimeInt >= {0} AND t.ConsumeTimeInt <= {1} {2} end)+{3})<0 then (sum(case WHEN t.ConsumeTimeInt >= {0} AND t.ConsumeTimeInt <= {1} {2} end)+{3}) else 0 end as decimal(10, 2))", Extend.ToIntEx(dr["TimeStartFirst"], 0), Extend.ToIntEx(dr["TimeEndFirst"], 0), "THEN ConsumeAmount else 0", Extend.ToDecimalEx(dr["SubsidyAmountFirst"],0)).Append("+");
                     }
                     if (Extend.ToIntEx(dr["IsTimeSec"], 0) == 1)
                     {
-                        times.AppendFormat(s2, Extend.ToIntEx(dr["TimeStartSec"], 0), Extend.ToIntEx(dr["TimeEndSec"], 0), "and ConsumeAmount<=0 THEN 1 else 0").Append("+");
+                        times.AppendFormat(s2, Extend.ToIntEx(dr["TimeStartSec"], 0), Extend.ToIntEx(dr["TimeEndSec"], 0), "THEN 1 else 0").Append("+");
                         amounts.AppendFormat(s2, Extend.ToIntEx(dr["TimeStartSec"], 0), Extend.ToIntEx(dr["TimeEndSec"], 0), "THEN ConsumeAmount else 0").Append("+");
                         times1.AppendFormat("cast(avg(case WHEN t.ConsumeTimeInt >= {0} AND t.ConsumeTimeInt <= {1} {2} end) as decimal(10, 2))", Extend.ToIntEx(dr["TimeStartSec"], 0), Extend.ToIntEx(dr["TimeEndSec"], 0), $"THEN {Extend.ToDecimalEx(dr["SubsidyAmountSec"],0)} else 0").Append("+");
                         amounts1.AppendFormat("cast(case WHEN (sum(case WHEN t.ConsumeTimeInt >= {0} AND t.ConsumeTimeInt <= {1} {2} end)+{3})<0 then (sum(case WHEN t.ConsumeTimeInt >= {0} AND t.ConsumeTimeInt <= {1} {2} end)+{3}) else 0 end as decimal(10, 2))", Extend.ToIntEx(dr["TimeStartSec"], 0), Extend.ToIntEx(dr["TimeEndSec"], 0), "THEN ConsumeAmount else 0", Extend.ToDecimalEx(dr["SubsidyAmountSec"],0)).Append("+");
                     }
                     if (Extend.ToIntEx(dr["IsTimeThird"], 0) == 1)
                     {
-                        times.AppendFormat(s2, Extend.ToIntEx(dr["TimeStartThird"], 0), Extend.ToIntEx(dr["TimeEndThird"], 0), "and ConsumeAmount<=0 THEN 1 else 0").Append("+");
+                        times.AppendFormat(s2, Extend.ToIntEx(dr["TimeStartThird"], 0), Extend.ToIntEx(dr["TimeEndThird"], 0), "THEN 1 else 0").Append("+");
                         amounts.AppendFormat(s2, Extend.ToIntEx(dr["TimeStartThird"], 0), Extend.ToIntEx(dr["TimeEndThird"], 0), "THEN ConsumeAmount else 0").Append("+");
                         times1.AppendFormat("cast(avg(case WHEN t.ConsumeTimeInt >= {0} AND t.ConsumeTimeInt <= {1} {2} end) as decimal(10, 2))", Extend.ToIntEx(dr["TimeStartThird"], 0), Extend.ToIntEx(dr["TimeEndThird"], 0), $"THEN {Extend.ToDecimalEx(dr["SubsidyAmountThird"],0)} else 0").Append("+");
                         amounts1.AppendFormat("cast(case WHEN (sum(case WHEN t.ConsumeTimeInt >= {0} AND t.ConsumeTimeInt <= {1} {2} end)+{3})<0 then (sum(case WHEN t.ConsumeTimeInt >= {0} AND t.ConsumeTimeInt <= {1} {2} end)+{3}) else 0 end as decimal(10, 2))", Extend.ToIntEx(dr["TimeStartThird"], 0), Extend.ToIntEx(dr["TimeEndThird"], 0), "THEN ConsumeAmount else 0", Extend.ToDecimalEx(dr["SubsidyAmountThird"],0)).Append("+");
                     }
                     if (Extend.ToIntEx(dr["IsTimeFourth"], 0) == 1)
                     {
-                        times.AppendFormat(s2, Extend.ToIntEx(dr["TimeStartFourth"], 0), Extend.ToIntEx(dr["TimeEndFourth"], 0), "and ConsumeAmount<=0 THEN 1 else 0").Append("+");
+                        times.AppendFormat(s2, Extend.ToIntEx(dr["TimeStartFourth"], 0), Extend.ToIntEx(dr["TimeEndFourth"], 0), "THEN 1 else 0").Append("+");
                         amounts.AppendFormat(s2, Extend.ToIntEx(dr["TimeStartFourth"], 0), Extend.ToIntEx(dr["TimeEndFourth"], 0), "THEN ConsumeAmount else 0").Append("+");
                         times1.AppendFormat("cast(avg(case WHEN t.ConsumeTimeInt >= {0} AND t.ConsumeTimeInt <= {1} {2} end) as decimal(10, 2))", Extend.ToIntEx(dr["TimeStartFourth"], 0), Extend.ToIntEx(dr["TimeEndFourth"], 0), $"THEN {Extend.ToDecimalEx(dr["SubsidyAmountFourth"],0)} else 0").Append("+");
                         amounts1.AppendFormat("cast(case WHEN (sum(case WHEN t.ConsumeTimeInt >= {0} AND t.ConsumeTimeInt <= {1} {2} end)+{3})<0 then (sum(case WHEN t.ConsumeTimeInt >= {0} AND t.ConsumeTimeInt <= {1} {2} end)+{3}) else 0 end as decimal(10, 2))", Extend.ToIntEx(dr["TimeStartFourth"], 0), Extend.ToIntEx(dr["TimeEndFourth"], 0), "THEN ConsumeAmount else 0", Extend.ToDecimalEx(dr["SubsidyAmountFourth"],0)).Append("+");
@@ -665,11 +665,11 @@ namespace JALVIVIK.WinForms
                     {
                         if (MoreCondition[key].Contains(","))
                         {
-                            queryWhere.AppendFormat(" and t.{0} in ({1})", key, ToSqlInList(MoreCondition[key]));
+                            queryWhere.AppendFormat(" and t.{0} in ({1})", key, ToSqlInList(MoreCondition[key].Replace("'", "")));
                         }
                         else
                         {
-                            queryWhere.AppendFormat(" and t.{0}='{1}'", key, MoreCondition[key].Trim().Replace("'", "''"));
+                            queryWhere.AppendFormat(" and t.{0}='{1}'", key, MoreCondition[key].Trim().Replace("'", ""));
                         }
                     }
                     else if (key == "OperatorName")
