@@ -107,7 +107,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -115,7 +115,7 @@ namespace JALVIVIK.WinForms
                         if (!String.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep(1);
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -460,7 +460,7 @@ namespace JALVIVIK.WinForms
                 }
                 if (!String.IsNullOrEmpty(txtAmount.Text))
                 {
-                    queryWhere.AppendFormat(" and t.{0}{1}'{2}'", "ConsumeAmount", cbAmount.SelectedText, txtAmount.Text.Replace("'", "''"));
+                    queryWhere.AppendFormat(" and t.{0}{1}'{2}'", "Amount", cbAmount.Text, txtAmount.Text.Replace("'", "''"));
                 }
 
                 foreach (var key in MoreCondition.Keys)
