@@ -122,7 +122,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            this.txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            this.txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -130,7 +130,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep(1);
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             this.txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -601,7 +601,7 @@ namespace JALVIVIK.WinForms
                 }
 
                 // permissions权限管理【需要在关键字和班组的条件后面】
-                if (!MoreCondition.Keys.Contains("BusinessID"))
+                if (!MoreCondition.Keys.Contains("BusinessID") || CountType.Equals("tabp_memberno", StringComparison.OrdinalIgnoreCase))
                 {
                     queryWhere = GetPermissionsList(queryWhere);
                 }
