@@ -138,7 +138,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
@@ -147,7 +147,7 @@ namespace JALVIVIK.WinForms
                         if (!string.IsNullOrEmpty(XFCardFactory.Instance.CardID))
                         {
                             XFCardFactory.Instance.Beep(1);
-                            cbKeyWord.SelectedValue = "MemberCardNo";
+                            cbKeyWord.SelectedValue = "MemberCardSN";
                             txtKeyWord.Text = XFCardFactory.Instance.CardID;
                         }
                         else
@@ -773,11 +773,11 @@ namespace JALVIVIK.WinForms
                         // ('3','5'). Under tabp_memberno this key adds nothing.
                         if (MoreCondition[key].Contains(","))
                         {
-                            queryWhere.AppendFormat(" and t.{0} in ({1})", key, ToSqlLiteralList(MoreCondition[key]));
+                            queryWhere.AppendFormat(" and t.{0} in ({1})", key, ToSqlLiteralList(MoreCondition[key].Replace("'", "")));
                         }
                         else
                         {
-                            queryWhere.AppendFormat(" and t.{0}={1}", key, ToSqlLiteralList(MoreCondition[key]));
+                            queryWhere.AppendFormat(" and t.{0}={1}", key, ToSqlLiteralList(MoreCondition[key].Replace("'", "")));
                         }
                     }
                     else if (key == "OperatorName")
@@ -786,9 +786,9 @@ namespace JALVIVIK.WinForms
                         queryWhereEx.AppendFormat(" and {0}='{1}'", "CreateBy", MoreCondition[key]?.Replace("'", "''"));
                     }
                 }
-                // The default permission filter is added only when MoreCondition has no BusinessID
-                // key, whether or not that key added a condition above.
-                if (!MoreCondition.Keys.Contains("BusinessID"))
+                // The default permission filter is added when MoreCondition has no BusinessID
+                // key, or under tabp_memberno, where that key adds no condition above.
+                if (!MoreCondition.Keys.Contains("BusinessID") || CountType.Equals("tabp_memberno", StringComparison.OrdinalIgnoreCase))
                 {
                     queryWhere = GetPermissionsList(queryWhere);
                 }
