@@ -149,11 +149,15 @@ namespace JALVIVIK.WinForms
                         {
                             QueryField.AppendFormat("case {0} when 0 then '禁用' when 1 then '启用' end as '{1}',", c.Field, c.Title);
                         }
-                        else if ("TemplateType".Equals(c.Field, StringComparison.OrdinalIgnoreCase))
+                        else if ("TemplateType".Equals(c.Field, StringComparison.OrdinalIgnoreCase) && TemplateTypeList.Any(m => !string.IsNullOrEmpty(m.Key)))
                         {
                             QueryField.AppendFormat("case {0} ", c.Field);
                             foreach (var m in TemplateTypeList)
                             {
+                                if (string.IsNullOrEmpty(m.Key))
+                                {
+                                    continue;
+                                }
                                 QueryField.AppendFormat("when {0} then '{1}' ", m.Key, m.Value);
                             }
                             QueryField.AppendFormat("end as '{0}',", c.Title);
