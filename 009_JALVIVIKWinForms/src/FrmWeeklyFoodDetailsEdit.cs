@@ -286,11 +286,11 @@ namespace JALVIVIK.WinForms
                 this.btnSave.Enabled = false;
                 editState = 0;
                 var m = (GridSelected as WeeklyFoodDetails_Info);
-                if (!string.IsNullOrEmpty(m.FoodName)) txtFoodName.Text = m.FoodName;
-                if (m.FoodType != null) cbFoodType.SelectedValue = m.FoodType;
-                if (m.Amount != null) txtAmount.DoubleValue = m.Amount.ToDoubleEx();
-                if (!string.IsNullOrEmpty(m.DishContent)) txtDishContent.Text = m.DishContent;
-                if (m.AllowedOrdersCount != null) txtAllowedOrdersCount.DoubleValue = m.AllowedOrdersCount.ToDoubleEx();
+                txtFoodName.Text = m.FoodName ?? "";
+                if (m.FoodType != null) cbFoodType.SelectedValue = m.FoodType; else cbFoodType.SelectedIndex = 0;
+                txtAmount.DoubleValue = m.Amount != null ? m.Amount.ToDoubleEx() : 0;
+                txtDishContent.Text = m.DishContent ?? "";
+                txtAllowedOrdersCount.DoubleValue = m.AllowedOrdersCount != null ? m.AllowedOrdersCount.ToDoubleEx() : 0;
                 CheckIsHalfCopies.Checked = m.IsHalfCopies == 1;
                 CheckIsOneCopies.Checked = m.IsOneCopies == 1;
                 CheckIsTwoCopies.Checked = m.IsTwoCopies == 1;
