@@ -172,7 +172,7 @@ namespace JALVIVIK.WinForms
                 {
                     for (int colIndex = 1; colIndex <= colDic.Count; colIndex++)
                     {
-                        colDicText[colIndex] = dt.Rows[row][colDic[colIndex]].ToStringEx().Trim();
+                        colDicText[colIndex] = colDic[colIndex] < 0 ? "" : dt.Rows[row][colDic[colIndex]].ToStringEx().Trim();
                     }
                     // Rows whose date is blank or does not parse are skipped without any message
                     // and are not counted.
