@@ -70,7 +70,7 @@ namespace JALVIVIK.WinForms
                 m.MenuName = txtMenuName.Text;
                 m.StartDate = dateStartDate.Value;
                 m.EndDate = dateEndDate.Value;
-                m.IsEnabled = (decimal)nIsEnabled;
+                m.IsEnabled = editModel != null ? editModel.IsEnabled : (decimal)nIsEnabled;
                 m.ModifyBy = CurrentUser.UserModel.UserID;
                 m.ModifyDate = DateTime.Now;
                 // Single quotes are doubled because the name is placed inside a quoted filter
