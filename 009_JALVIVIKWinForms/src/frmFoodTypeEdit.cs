@@ -118,8 +118,7 @@ namespace JALVIVIK.WinForms
                     // records by ID, and the Node check compares against ParentNode.
                     model.ID = JALVIVIK.Common.SysHelper.GetNewGuid();
                     model.ParentNode = ParentNode;
-                    // Only creation is validated. Returning here writes no log and keeps the form
-                    // open.
+                    // Returning here writes no log and keeps the form open.
                     if (!MyValidated(model))
                     {
                         return;
@@ -134,6 +133,12 @@ namespace JALVIVIK.WinForms
                 }
                 else
                 {
+                    if (!MyValidated(model))
+                    {
+                        return;
+                    }
+                    // MyValidated gives a fresh Node; an edited category keeps its place in the tree.
+                    model.Node = editModel.Node;
                     isSucc = Create<IFoodTypeWcfService>().Update(model);
                     model.OperationType = (int)Enums.ActionType.Update;
                     // Old values are appended after the new ones, so the log reads new values
@@ -227,10 +232,10 @@ namespace JALVIVIK.WinForms
                 }
             }
             // Node comes from SysHelper.GetMinValue over the "Node" column of the same table.
-            // Returning false when it equals ParentNode shows no tip, so the dialog just stays
-            // open with no message.
+            // For a new record, returning false when it equals ParentNode shows no tip, so the
+            // dialog just stays open with no message.
             value.Node = JALVIVIK.Common.SysHelper.GetMinValue(dt, "Node");
-            if (value.Node == value.ParentNode)
+            if (this.editModel == null && value.Node == value.ParentNode)
             {
                 return false;
             }
