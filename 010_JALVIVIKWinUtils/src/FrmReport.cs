@@ -268,6 +268,11 @@ namespace JALVIVIK.WinUtils
         {
             // Columns are rebuilt from scratch. Hidden fields are skipped, so i counts only added
             // columns and Columns[i - 1] is the last one added.
+            foreach (var oldCheckbox in this.grid.Controls.OfType<CheckBox>().ToList())
+            {
+                this.grid.Controls.Remove(oldCheckbox);
+                oldCheckbox.Dispose();
+            }
             this.grid.ClearColumns();
             int i = 0, w = 0;
             foreach (FieldInfo fi in FieldList)
