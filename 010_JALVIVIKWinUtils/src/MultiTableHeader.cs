@@ -159,7 +159,7 @@ namespace JALVIVIK.WinUtils
                         // Both scans include the current row, so it is counted twice.
                         for (int i = e.RowIndex; i < dgv.Rows.Count; i++)//内循环用于计算当前单元格向下有多少个相邻的单元格拥有相同的值
                         {
-                            if (dgv.Rows[i].Cells[e.ColumnIndex].Value.ToString() == text1)
+                            if (Convert.ToString(dgv.Rows[i].Cells[e.ColumnIndex].Value) == text1)
                             {
                                 downRows++;
                                 if (e.RowIndex != i)
@@ -175,7 +175,7 @@ namespace JALVIVIK.WinUtils
 
                         for (int i = e.RowIndex; i >= 0; i--)//内循环用于计算当前单元格向上有多少个相邻的单元格拥有相同的值
                         {
-                            if (dgv.Rows[i].Cells[e.ColumnIndex].Value.ToString() == text1)
+                            if (Convert.ToString(dgv.Rows[i].Cells[e.ColumnIndex].Value) == text1)
                             {
                                 upRows++;
                                 if (e.RowIndex != i)
@@ -258,55 +258,55 @@ namespace JALVIVIK.WinUtils
             /*变换显示的文字内容*/
             if (e.CellStyle.Alignment == DataGridViewContentAlignment.BottomCenter)
             {
-                e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, textColor
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, textColor
                     , e.CellBounds.X + (cellwidth - cellWHidth) / 2, e.CellBounds.Y + height * DownRows - cellheight);
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.BottomLeft)
             {
-                e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, textColor
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, textColor
                     , e.CellBounds.X, e.CellBounds.Y + height * DownRows - cellheight);
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.BottomRight)
             {
-                e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, textColor
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, textColor
                     , e.CellBounds.X + cellwidth - cellWHidth, e.CellBounds.Y + height * DownRows - cellheight);
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.MiddleCenter)
             {
                 // Vertical centre of the run: for count 4, height 22 and text height 14, the text
                 // sits (88 - 14) / 2 = 37 pixels below the run's top.
-                e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, textColor
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, textColor
                     , e.CellBounds.X + (cellwidth - cellWHidth) / 2, e.CellBounds.Y - height * (UpRows - 1) + (height * count - cellheight) / 2);
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.MiddleLeft)
             {
-                e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, textColor
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, textColor
                     , e.CellBounds.X, e.CellBounds.Y - height * (UpRows - 1) + (height * count - cellheight) / 2);
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.MiddleRight)
             {
 
-                e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, textColor
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, textColor
                     , e.CellBounds.X + cellwidth - cellWHidth, e.CellBounds.Y - height * (UpRows - 1) + (height * count - cellheight) / 2);
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.TopCenter)
             {
-                e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, textColor
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, textColor
                     , e.CellBounds.X + (cellwidth - cellWHidth) / 2, e.CellBounds.Y - height * (UpRows - 1));
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.TopLeft)
             {
-                e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, textColor
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, textColor
                     , e.CellBounds.X, e.CellBounds.Y - height * (UpRows - 1));
             }
             else if (e.CellStyle.Alignment == DataGridViewContentAlignment.TopRight)
             {
-                e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, textColor
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, textColor
                     , e.CellBounds.X + cellwidth - cellWHidth, e.CellBounds.Y - height * (UpRows - 1));
             }
             else
             {
-                e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, textColor
+                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, textColor
                     , e.CellBounds.X + (cellwidth - cellWHidth) / 2, e.CellBounds.Y - height * (UpRows - 1) + (height * count - cellheight) / 2);
             }
         }
