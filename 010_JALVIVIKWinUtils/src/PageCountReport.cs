@@ -117,6 +117,8 @@ namespace JALVIVIK.WinUtils
 
         private IContainer components = null;
 
+        private readonly List<CheckBox> headerCheckBoxes = new List<CheckBox>();
+
         public PageCountReport()
         {
             InitializeComponent();
@@ -417,6 +419,12 @@ namespace JALVIVIK.WinUtils
         /// </summary>
         protected virtual void IniGridColumn()
         {
+            foreach (var oldCheckBox in headerCheckBoxes)
+            {
+                grid.Controls.Remove(oldCheckBox);
+                oldCheckBox.Dispose();
+            }
+            headerCheckBoxes.Clear();
             grid.ClearColumns();
             int idx = 0;
             // Fill columns add 0 to the sum. With visible widths 120, 0 and 200 on an 800-wide
@@ -456,6 +464,7 @@ namespace JALVIVIK.WinUtils
                         grid.EndEdit();
                     };
                     grid.Controls.Add(ckBoxHeader);
+                    headerCheckBoxes.Add(ckBoxHeader);
                 }
                 else if (item.IsButtonCol)
                 {
