@@ -433,7 +433,7 @@ namespace JALVIVIK.WinUtils
             info.Amount = amount;
             info.PayType = paytype;
             info.MemberID = memberid;
-            info.MerchantID = CurrentUser.UserModel?.BusinessID;
+            info.MerchantID = CurrentUser.UserModel?.MerchantID;
             info.CreateBy = CurrentUser.UserModel?.UserID;
             info.CreateDate = DateTime.Now;
             info.ModifyBy = CurrentUser.UserModel?.UserID;
@@ -663,7 +663,7 @@ namespace JALVIVIK.WinUtils
                     // example, with cash 30, reserved 10 and amount 50, cash pays 20 and subsidy
                     // pays 30. If subsidy holds less than 30, the result is 3, but the split is
                     // still applied below.
-                    balance = balanceWallet - reservedAmount;
+                    balance = Math.Max(balanceWallet - reservedAmount, 0);
                     subsidies = amount - balance;
                     if (subsidiesWallet < subsidies)
                     {
@@ -680,7 +680,7 @@ namespace JALVIVIK.WinUtils
                 }
                 else
                 {
-                    balance = balanceWallet - reservedAmount;
+                    balance = Math.Max(balanceWallet - reservedAmount, 0);
                     given = amount - balance;
                     if (givenWallet < given)
                     {
@@ -700,7 +700,7 @@ namespace JALVIVIK.WinUtils
                     // This is a three-step cascade. For example, with cash 30, reserved 10,
                     // subsidy 15 and amount 50, cash pays 20, subsidy pays 15 and bonus pays 15.
                     // Bonus is only touched when subsidy cannot cover its share.
-                    balance = balanceWallet - reservedAmount;
+                    balance = Math.Max(balanceWallet - reservedAmount, 0);
                     subsidies = amount - balance;
                     if (subsidiesWallet < subsidies)
                     {
