@@ -156,9 +156,9 @@ namespace EVRIREX.DriveLib
             m_DataArea[0, 9] = (byte)((FPayCount >> 8) & 0xFF);
             m_DataArea[0, 10] = (byte)(FPayCount & 0xFF);
             m_DataArea[0, 11] = (byte)(Fmf & 0xFF);
-            // The bits of mf above 8 go into the top bits of byte 12, and the lower 6 bits of that
+            // The bits of mf above 8 go into bits 4 and 5 of byte 12, and the lower 4 bits of that
             // byte are kept.
-            m_DataArea[0, 12] = (byte)((((Fmf & 0x300) >> 6) | (m_DataArea[0, 12] & 0x3F)));
+            m_DataArea[0, 12] = (byte)((((Fmf & 0x300) >> 4) | (m_DataArea[0, 12] & 0x0F)));
 
             m_DataArea[2, 0] = FCardType;
 
