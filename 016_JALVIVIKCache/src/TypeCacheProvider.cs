@@ -30,7 +30,7 @@ namespace JALVIVIK.Cache
         /// </summary>
         public override object this[Type key]
         {
-            get { return this._cache[key.FullName] as Type; }
+            get { return this._cache[key.FullName]; }
             set { this._cache[key.FullName] = value; }
         }
 
