@@ -38,10 +38,15 @@ namespace JALVIVIK.Cache
         {
             lock (lockObj)
             {
+                string prefix = this.ID + string.Empty;
                 var caches = HttpRuntime.Cache.GetEnumerator();
                 while (caches.MoveNext())
                 {
-                    HttpRuntime.Cache.Remove(caches.Key.ToString());
+                    string cacheKey = caches.Key.ToString();
+                    if (cacheKey.StartsWith(prefix, StringComparison.Ordinal))
+                    {
+                        HttpRuntime.Cache.Remove(cacheKey);
+                    }
                 }
             }
         }
