@@ -85,12 +85,12 @@ namespace ObdeVo
             Msg = json["msg"].ToString();
             if (Code.Equals("0000"))
             {
-                if (string.IsNullOrEmpty(json["biz_encrypt"].ToString()) && string.IsNullOrEmpty(json["biz_content"].ToString()))
+                if (string.IsNullOrEmpty(json["biz_encrypt"]?.ToString()) && string.IsNullOrEmpty(json["biz_content"]?.ToString()))
                 {
                     throw new Exception("返回报文业务字段和加密业务字段都为空!"+failMag.ToString());
                 }
-                Biz_Encrypt = json["biz_encrypt"].ToString();
-                Biz_Content = json["biz_content"].ToString();
+                Biz_Encrypt = json["biz_encrypt"]?.ToString();
+                Biz_Content = json["biz_content"]?.ToString();
 
                 if (string.IsNullOrEmpty(json["sign"].ToString()))
                 {
