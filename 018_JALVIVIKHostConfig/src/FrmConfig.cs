@@ -23,15 +23,15 @@ namespace JALVIVIK.HostConfig
                     // ignored.
                     if (para.Trim().StartsWith("data source=", StringComparison.OrdinalIgnoreCase))
                     {
-                        appConfig.DbDataSource = para.Split('=')[1];
+                        appConfig.DbDataSource = para.Split(new[] { '=' }, 2)[1];
                     }
                     else if (para.Trim().StartsWith("initial catalog=", StringComparison.OrdinalIgnoreCase))
                     {
-                        appConfig.DbInitialCatalog = para.Split('=')[1];
+                        appConfig.DbInitialCatalog = appConfig.DbName = para.Split(new[] { '=' }, 2)[1];
                     }
                     else if (para.Trim().StartsWith("user id=", StringComparison.OrdinalIgnoreCase))
                     {
-                        appConfig.DbUserId = para.Split('=')[1];
+                        appConfig.DbUserId = para.Split(new[] { '=' }, 2)[1];
                     }
                     else if (para.Trim().StartsWith("pwd=", StringComparison.OrdinalIgnoreCase))
                     {
