@@ -28,19 +28,19 @@ namespace JALVIVIK.HostConfig
                     // and the value is what follows the first '='.
                     if (dv.Trim().StartsWith("data source=", StringComparison.OrdinalIgnoreCase))
                     {
-                        appConfig.DbDataSource = dv.Split('=')[1];
+                        appConfig.DbDataSource = dv.Split(new[] { '=' }, 2)[1];
                     }
                     else if (dv.Trim().StartsWith("initial catalog=", StringComparison.OrdinalIgnoreCase))
                     {
-                        appConfig.DbInitialCatalog = dv.Split('=')[1];
+                        appConfig.DbInitialCatalog = appConfig.DbName = dv.Split(new[] { '=' }, 2)[1];
                     }
                     else if (dv.Trim().StartsWith("user id=", StringComparison.OrdinalIgnoreCase))
                     {
-                        appConfig.DbUserId = dv.Split('=')[1];
+                        appConfig.DbUserId = dv.Split(new[] { '=' }, 2)[1];
                     }
                     else if (dv.Trim().StartsWith("pwd=", StringComparison.OrdinalIgnoreCase))
                     {
-                        appConfig.DbPwd = dv.Split('=')[1];
+                        appConfig.DbPwd = dv.Split(new[] { '=' }, 2)[1];
                     }
                 }
             }
