@@ -108,7 +108,7 @@ namespace JALVIVIK.Bll
                 {
                     Directory.CreateDirectory(filePath);
                 }
-                string newFilePath = Path.Combine(filePath, fileName);
+                string newFilePath = Path.Combine(filePath, Path.GetFileName(fileName));
 
                 byte[] imageBytes = Convert.FromBase64String(fileContext);
                 using (FileStream fs = System.IO.File.Create(newFilePath))
