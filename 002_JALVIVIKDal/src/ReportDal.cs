@@ -159,7 +159,7 @@ namespace JALVIVIK.Dal
                     {
                         strSql.Append(" where 1=1 ");
                     }
-                    if (!string.IsNullOrEmpty(orderby.Trim()))
+                    if (!string.IsNullOrEmpty(orderby?.Trim()))
                     {
                         strSql.Append(" order by " + orderby);
                     }
@@ -172,7 +172,7 @@ namespace JALVIVIK.Dal
                     {
                         strSql.AppendFormat(" and ({0}) order by id )", strWhere);
                     }
-                    if (!string.IsNullOrEmpty(orderby.Trim()))
+                    if (!string.IsNullOrEmpty(orderby?.Trim()))
                     {
                         strSql.Append(" order by " + orderby);
                     }
