@@ -122,7 +122,7 @@ namespace JALVIVIK.DBUtility
             var parameter = new MySqlParameter
             {
                 ParameterName = ParameterChar + ParametersHelper.GetParameter(parameterName),
-                Value = parameterValue,
+                Value = ParametersHelper.GetParameter(parameterValue),
                 DbType = dbType,
                 Size = parameterSize,
                 Direction = parameterDirection
