@@ -88,11 +88,11 @@ namespace JALVIVIK.HostConfig {
                 string[] ss = appConfig.DefDbConnStr.Split(';');
                 foreach (var s in ss) {
                     if (s.Trim().StartsWith("data source=", StringComparison.OrdinalIgnoreCase) || s.Trim().StartsWith("server=", StringComparison.OrdinalIgnoreCase)) {
-                        appConfig.DbDataSource = s.Split('=')[1];
+                        appConfig.DbDataSource = s.Split(new[] { '=' }, 2)[1];
                     } else if (s.Trim().StartsWith("initial catalog=", StringComparison.OrdinalIgnoreCase) || s.Trim().StartsWith("database=", StringComparison.OrdinalIgnoreCase)) {
-                        appConfig.DbInitialCatalog = s.Split('=')[1];
+                        appConfig.DbInitialCatalog = s.Split(new[] { '=' }, 2)[1];
                     } else if (s.Trim().StartsWith("user id=", StringComparison.OrdinalIgnoreCase)) {
-                        appConfig.DbUserId = s.Split('=')[1];
+                        appConfig.DbUserId = s.Split(new[] { '=' }, 2)[1];
                         // Index 1 of cbDBIntegratedSecurity is SQL Server authentication. A user
                         // id or pwd in the string implies a SQL login, but a later "integrated
                         // security=" entry overrides this, because the entries are applied in
