@@ -43,7 +43,8 @@ namespace JALVIVIK.Tests
             Assert.Equal(typeof(WebCacheProvider), new TypeCacheProvider("types.")[typeof(CacheProvider)]);
             webTypes.Clear();
             Assert.False(webTypes.ContainsKey(typeof(CacheProvider)));
-            Assert.Null(new WebCacheProvider { ID = "t2." }["k"]);
+            // Clear takes only its own ID's entries.
+            Assert.Equal("shared", new WebCacheProvider { ID = "t2." }["k"]);
         }
     }
 }
