@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using JALVIVIK.Bll;
 using JALVIVIK.Dal;
 using JALVIVIK.Models;
@@ -29,6 +31,19 @@ namespace JALVIVIK.Tests
 
             Assert.True(bll.Delete(read.ID));
             Assert.Null(bll.GetModel("Account='roundtrip'"));
+        }
+
+        [Fact]
+        public void UpdateWhereTheConditionHoldsTheColumnItSets()
+        {
+            var bll = new AdminBll(new AdminDal());
+            Assert.True(bll.Insert(new Admin_Info { Account = "setwhere", AdminName = "旧名", LoginPwd = "x", IsEnabled = 1, RoleID = "admin", BusinessID = "admin", MerchantID = "admin" }));
+
+            Assert.True(bll.Update(new List<Tuple<string, object>> { Tuple.Create("AdminName", (object)"新名") },
+                new List<Tuple<string, string, object>> { Tuple.Create("Account", "=", (object)"setwhere"), Tuple.Create("AdminName", "=", (object)"旧名") }));
+            var read = bll.GetModel("Account='setwhere'");
+            Assert.Equal("新名", read.AdminName);
+            Assert.True(bll.Delete(read.ID));
         }
     }
 }
