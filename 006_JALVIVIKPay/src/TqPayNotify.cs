@@ -23,9 +23,11 @@ namespace JALVIVIK.Pay
             int count = 0;
             byte[] buffer = new byte[1024];
             StringBuilder builder = new StringBuilder();
+            Decoder decoder = Encoding.UTF8.GetDecoder();
+            char[] chars = new char[Encoding.UTF8.GetMaxCharCount(1024)];
             while ((count = s.Read(buffer, 0, 1024)) > 0)
             {
-                builder.Append(Encoding.UTF8.GetString(buffer, 0, count));
+                builder.Append(chars, 0, decoder.GetChars(buffer, 0, count, chars, 0));
             }
             s.Flush();
             s.Close();
