@@ -42,10 +42,12 @@ namespace JALVIVIK.Pay.PaiDuiPay
             int i = 0;
             byte[] b = new byte[1024];
             StringBuilder builder = new StringBuilder();
+            Decoder decoder = Encoding.UTF8.GetDecoder();
+            char[] chars = new char[Encoding.UTF8.GetMaxCharCount(1024)];
 
             while ((i = st.Read(b, 0, 1024)) > 0)
             {
-                builder.Append(Encoding.UTF8.GetString(b, 0, i));
+                builder.Append(chars, 0, decoder.GetChars(b, 0, i, chars, 0));
             }
             st.Flush();
             st.Close();
