@@ -2,6 +2,7 @@ using Sunny.UI;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -329,6 +330,11 @@ namespace JALVIVIK.WinUtils
         /// </summary>
         protected virtual void IniGridColumn()
         {
+            foreach (CheckBox oldCheckbox in grid.Controls.OfType<CheckBox>().ToList())
+            {
+                grid.Controls.Remove(oldCheckbox);
+                oldCheckbox.Dispose();
+            }
             grid.ClearColumns();
             int idx = 0, width = 0;
             foreach (FieldInfo item in FieldList)
