@@ -317,6 +317,11 @@ namespace JALVIVIK.WinUtils
 		protected virtual void IniGridColumn()
 		{
             // Every rebuild starts from an empty column set, and only visible fields get a column.
+            foreach (CheckBox oldCheckbox in grid.Controls.OfType<CheckBox>().ToList())
+            {
+                grid.Controls.Remove(oldCheckbox);
+                oldCheckbox.Dispose();
+            }
             grid.ClearColumns();
 			Init();
             int x = 0;
