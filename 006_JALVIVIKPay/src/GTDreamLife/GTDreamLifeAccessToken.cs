@@ -36,7 +36,7 @@ namespace JALVIVIK.Pay.GTDreamLife
             // itself still sends it.
             var logData = new Dictionary<string, object>(formData);
             logData.Remove("appSecret");
-            Log4NetHelper.Debug(System.Reflection.MethodInfo.GetCurrentMethod()?.DeclaringType, $"{ OAuth_Token_Url}?{JsonNetHelper.ToJson(logData)},response={result}");
+            Log4NetHelper.Debug(System.Reflection.MethodInfo.GetCurrentMethod()?.DeclaringType, $"{ OAuth_Token_Url}?{JsonNetHelper.ToJson(logData)},response={MaskToken(result)}");
             var oAuthToken = JsonNetHelper.ToObject<AccessTokenResponse<AccessTokenModel>>(result);
             if (oAuthToken?.Code == "0")
             {
@@ -75,7 +75,8 @@ namespace JALVIVIK.Pay.GTDreamLife
                 string result = WebUtil.PostHttpResponseStr(OAuth_Token_Refresh_Url, formData);
                 var logData = new Dictionary<string, object>(formData);
                 logData.Remove("appSecret");
-                Log4NetHelper.Debug(System.Reflection.MethodInfo.GetCurrentMethod()?.DeclaringType, $"{ OAuth_Token_Refresh_Url}?{JsonNetHelper.ToJson(logData)},response={result}");
+                logData.Remove("refreshToken");
+                Log4NetHelper.Debug(System.Reflection.MethodInfo.GetCurrentMethod()?.DeclaringType, $"{ OAuth_Token_Refresh_Url}?{JsonNetHelper.ToJson(logData)},response={MaskToken(result)}");
                 //更新AccessToken
                 var oResult = JsonNetHelper.ToObject<AccessTokenResponse<string>>(result);
                 if (oResult?.Code == "0")
@@ -103,6 +104,14 @@ namespace JALVIVIK.Pay.GTDreamLife
                 return oAuthToken.Data;
             }
             return null;
+        }
+
+        /// <summary>
+        /// The token values of a response are masked before it is logged.
+        /// </summary>
+        private static string MaskToken(string result)
+        {
+            return System.Text.RegularExpressions.Regex.Replace(result ?? "", "(\"(accessToken|refreshToken|data)\"\\s*:\\s*\")[^\"]*", "$1***");
         }
 
     }
