@@ -104,6 +104,17 @@ namespace JALVIVIK.Tests
         }
 
         [Fact]
+        public void WeChatNoticeKeepsChineseSplitAcrossReadChunks()
+        {
+            // Three-byte characters after an odd prefix: the 1024-byte reads cut one of them in two.
+            string attach = "a" + new string('餐', 400);
+            var notice = new PayData();
+            notice.SetValue("return_code", "SUCCESS"); notice.SetValue("out_trade_no", NewNo("WXC")); notice.SetValue("attach", attach);
+            PayData got = new WxNotice(Http.Context(notice.ToXml())).Read();
+            Assert.Equal(attach, S(got, "attach"));
+        }
+
+        [Fact]
         public void SaobeiBarcodePayAndQuery()
         {
             string tokens = Path.Combine(Path.GetTempPath(), "sbtoken-" + Guid.NewGuid().ToString("N") + ".xml");
