@@ -209,6 +209,15 @@ namespace JALVIVIK.Tests
     
 
         [Fact]
+        public void CashThenSubsidyChargeTakesNoCashBelowTheReserve()
+        {
+            // Priority 4 (cash, then subsidy): cash 5 is below the reserve 10, so subsidy pays the whole 12.
+            decimal cash = 5, subsidy = 100, gift = 0, decCash = 0, decSubsidy = 0, decGift = 0;
+            Assert.Equal(0, JALVIVIK.WinUtils.Util.CalculatedAmount(4, 12, 10, ref cash, ref subsidy, ref gift, ref decCash, ref decSubsidy, ref decGift));
+            Assert.Equal(new[] { 0m, 12m, 5m, 88m }, new[] { decCash, decSubsidy, cash, subsidy });
+        }
+
+        [Fact]
         public void MealCartAddEditDeleteThroughPage()
         {
             Pages.Sql("delete from MealCart_Info where MealCartNo='MC915'");
