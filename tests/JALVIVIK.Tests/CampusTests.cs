@@ -179,6 +179,35 @@ namespace JALVIVIK.Tests
         }
 
         [Fact]
+        public void SchoolInOutSummaryByMemberKeepsToTheChosenOutlet()
+        {
+            var org = Campus.Org("c8");
+            string table = $"Record{DateTime.Now.Year}{(DateTime.Now.Month - 1) / 3 + 1:D2}_Info";
+            Pages.Sql("insert into " + table + "(ID,MemberID,TerminalNo,Amount,SubsidiesAmount,GiftAmount,Times,ConsumeTime,RequestTime,CreateDate,IncDec,IsGreyRecord,CollectionType,TimeNo,TimeName) values"
+                + "(@p0,@p1,'T8',0,0,0,0,now(),now(),now(),0,0,0,0,'超时'),(@p2,@p1,'T8',0,0,0,0,now(),now(),now(),0,0,0,1,'进校')", "late" + org.Tag, org.ClassMember, "in" + org.Tag);
+            foreach (var summary in new PageSummaryReport[] { Pages.Open<FrmCampusInOutSummaryReport>(), Pages.Open<FrmCampusInOutOutTimeSummaryReport>() })
+            {
+                // 更多条件选了营业点 admin，记录不属于该营业点（无终端）
+                Ui.Run(() => { Ui.Field<System.Collections.Generic.Dictionary<string, string>>(summary, "MoreCondition")["BusinessID"] = "admin"; var tabs = Ui.Field<TabControl>(summary, "TabC_Report"); tabs.SelectedTab = tabs.TabPages["tabp_memberno"]; });
+                Assert.True(!Pages.GridTexts(summary).Contains(org.ClassMember), summary.GetType().Name + Pages.Seen());
+                Pages.Close(summary);
+            }
+        }
+
+        [Fact]
+        public void CardLibraryImportKeepsOneRowForASerialListedTwice()
+        {
+            string sn = "9" + DateTime.Now.ToString("HHmmss") + "3";
+            var page = Pages.Open<FrmCardLibrary>();
+            string file = Path.Combine(Path.GetTempPath(), "campus-cards-twice.txt");
+            File.WriteAllLines(file, new[] { sn, sn });
+            Pages.AnswerFileDialog(file);
+            Ui.Run(() => ((Button)Ui.Field<Control>(page, "flPnlLeft").Controls["btnLoad"]).PerformClick());
+            Assert.Equal("1", Pages.Sql("select count(*) from CardLibrary_Info where CardSN=@p0", "00" + sn));
+            Pages.Close(page);
+        }
+
+        [Fact]
         public void CardLibraryAddByReaderAndImportThroughPage()
         {
             string tag = DateTime.Now.ToString("HHmmss");

@@ -45,6 +45,22 @@ namespace JALVIVIK.Tests
         }
 
         [Fact]
+        public void EditingAnOperatorKeepsItsStoredContact()
+        {
+            LoginTests.Operator("w10op4", "pw-4");
+            Pages.Sql("update Admin_Info set ContactInfo='13800000004', ModifyDate=now() where Account='w10op4'");
+            var page = Pages.Open<FrmAdmin>();
+            try
+            {
+                Pages.Select<Admin_Info>(page, a => a.Account == "w10op4");
+                Pages.Answer<FrmAdminEdit>(f => Pages.Set(f, "txtAdminName", "W10联系"));
+                Pages.Click(page, "BtnEdit_Click");
+                Assert.True("W10联系/13800000004" == Pages.Sql("select concat(AdminName,'/',ContactInfo) from Admin_Info where Account='w10op4'"), Pages.Seen());
+            }
+            finally { Pages.Close(page); }
+        }
+
+        [Fact]
         public void DisablingAnOperatorShowsItAndRefusesItsSignInUntilEnabled()
         {
             LoginTests.Operator("w10op3", "pw-3");
