@@ -94,8 +94,8 @@ namespace JALVIVIK.WinForms
                     model.ID = SysHelper.GetNewGuid();
                     model.ParentNode = ParentNode;
 
-                    // The duplicate and node checks run only for new areas. Edits go straight to
-                    // Update, which is why the code box is read-only when editing.
+                    // The full duplicate and node checks run only for new areas. Edits check only the
+                    // name, which is why the code box is read-only when editing.
                     if (!MyValidated(model))
                     {
                         return;
@@ -108,6 +108,14 @@ namespace JALVIVIK.WinForms
                 }
                 else
                 {
+                    IList<Area_Info> allList = Area_Info.ToList(Create<IAreaWcfService>().GetDataTable("1=1 order by Node asc"));
+                    if (allList != null && allList.Any(c => c.ID != model.ID && c.AreaName == model.AreaName))
+                    {
+                        ShowWarningTip(this, "区域名称已经存在");
+                        this.txtName.SelectAll();
+                        txtName.Focus();
+                        return;
+                    }
                     flag = Create<IAreaWcfService>().Update(model);
                     model.OperationType = (int)ModelAction.Edit;;
                     // The old values are appended straight after the new ones in the same message.
