@@ -131,5 +131,42 @@ namespace JALVIVIK.Tests
             Assert.Equal("115.00|0.00", Cards.Of(m, "concat_ws('|', Balance, Subsidies)"));
             Assert.Equal("dict22:20.00:115.00", Pages.Sql("select group_concat(RechargeType, ':', Amount, ':', Balance) from Recharge_Info where MemberID=@p0", m.ID));
         }
+
+        [Fact]
+        public void BatchLoadAddsBothRowsOfOneMember()
+        {
+            var m = Cards.Member(8, 95);
+            string file = Pages.Xlsx("batchload-twice", new[] { "编号", "金额" }, new[] { m.MemberNo, "20" }, new[] { m.MemberNo, "5" });
+            var page = Pages.Open<FrmBatch>();
+            Pages.AnswerFileDialog(file);
+            Pages.Answer<FrmBatchLoad>(f =>
+            {
+                Ui.Call(f, "btnSelectFile_Click", f, EventArgs.Empty);
+                Pages.Set(f, "txtStartRow", "2"); Pages.Set(f, "txtTotalRows", "2");
+            }, "btnSave_Click");
+            Pages.Click(page, "BtnLoad_Click");
+            Pages.Close(page);
+            // the second row starts from the first row's balance, not from the balance read before the file
+            Assert.Equal("120.00", Cards.Of(m, "Balance"));
+        }
+
+        [Fact]
+        public void BatchLevelChangeRefundsTheDepositOfTheOldLevel()
+        {
+            Pages.Sql("insert ignore into CardType_Info (ID, CardsNo, CardsName, Deposit, LimitMoney, LimitTime, PeriodDays, ExCardFee, IsReturnDeposit, IsRefund, IsEnabled, MerchantID) values ('w3ct0', 'W30', 'W3无押金卡', 0, 50, 5, 365, 10, 0, 1, 1, 'admin')");
+            var m = Cards.Member(8, 95);
+            var page = Pages.Open<FrmBatch>();
+            Pages.Run("paint", () => Application.DoEvents());
+            Pages.Run("batch level", () =>
+            {
+                Ui.Field<ComboBox>(page, "cbOperatType").SelectedValue = 3;
+                Ui.Field<ComboBox>(page, "cbOT1").SelectedValue = "w3ct0";
+                Pages.Tick<Member_Info>(page, "grid", r => r.ID == m.ID);
+                Ui.Call(page, "btnSave_Click", page, EventArgs.Empty);
+            });
+            Pages.Close(page);
+            // the old level returns deposits, the new one does not: the 20.00 paid is refunded
+            Assert.Equal("dict26:20.00", Pages.Sql("select group_concat(RechargeType, ':', ReceiptsAmount) from Recharge_Info where MemberID=@p0", m.ID));
+        }
     }
 }
