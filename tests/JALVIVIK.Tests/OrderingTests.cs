@@ -244,6 +244,26 @@ namespace JALVIVIK.Tests
         }
 
         [Fact]
+        public void MealDeliveryListShowsOnlyThePickedCart()
+        {
+            Pages.Sql("delete from MealDelivery_Info where ID in ('md918','md919')");
+            Pages.Sql("delete from MealCart_Info where ID in ('mc918','mc919')");
+            Pages.Sql("insert into MealCart_Info(ID,MealCartNo,MealCartName,IsEnabled,MerchantID) values('mc918','MC918','测试餐车918',1,'admin'),('mc919','MC919','测试餐车919',1,'admin')");
+            Pages.Sql("insert into MealDelivery_Info(ID,MealDeliveryNo,MealDeliveryName,MealCartID,IsEnabled,MerchantID) values('md918','MD918','测试送餐点918','mc918',1,'admin'),('md919','MD919','测试送餐点919','mc919',1,'admin')");
+            var page = Pages.Open<FrmMealDelivery>();
+            Pages.Run("pick cart", () =>
+            {
+                var cb = Ui.Field<Sunny.UI.UIComboBox>(page, "cbQC_01");
+                cb.SelectedIndex = cb.Items.Cast<object>().ToList().FindIndex(o => (o as MealCart_Info)?.ID == "mc918");
+                Ui.Call(page, "BtnQuery_Click", page, EventArgs.Empty);
+            });
+            var texts = Pages.GridTexts(page);
+            Pages.Close(page);
+            Assert.Contains("测试送餐点918", texts);
+            Assert.DoesNotContain("测试送餐点919", texts);
+        }
+
+        [Fact]
         public void MealDeliveryBoundToOrgFromOrgPage()
         {
             Pages.Sql("delete from MealDeliveryOrg_Info where OrgID='admin'");
