@@ -71,6 +71,25 @@ namespace JALVIVIK.Tests
         }
 
         [Fact]
+        public void FoodTypeEditRefusesADuplicateNameAndKeepsItsNode()
+        {
+            Pages.Sql("delete from FoodType_Info where ID in ('ft949','ft950')");
+            Pages.Sql("insert into FoodType_Info(ID,FoodTypeNo,FoodTypeName,Node,ParentNode,IsEnabled,MerchantID) values('ft949','FT949','测试系列949',94901,0,1,'admin'),('ft950','FT950','测试系列950',95001,0,1,'admin')");
+            var page = Pages.Open<FrmFoodType>();
+            try
+            {
+                foreach (var (name, saved) in new[] { ("测试系列950", "测试系列949|94901"), ("测试系列949改", "测试系列949改|94901") })
+                {
+                    Pages.Select<FoodType_Info>(page, r => r.ID == "ft949");
+                    Pages.Answer<FrmFoodTypeEdit>(f => Pages.Set(f, "txtFoodTypeName", name));
+                    Pages.Click(page, "BtnEdit_Click");
+                    Assert.Equal(saved, Pages.Sql("select concat(FoodTypeName,'|',Node) from FoodType_Info where ID='ft949'"));
+                }
+            }
+            finally { Pages.Close(page); }
+        }
+
+        [Fact]
         public void FoodWithImageAddEditDeleteThroughPage()
         {
             Pages.Sql("delete from Food_Info where FoodNo='FD901'");
