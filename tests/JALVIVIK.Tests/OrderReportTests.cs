@@ -123,6 +123,18 @@ namespace JALVIVIK.Tests
         }
 
         [Fact]
+        public void WaterControlOrderReportFiltersByTheOrderAmount()
+        {
+            string no = Reports.Member(out string id);
+            foreach (decimal amount in new[] { 5m, 8m })
+                Ins("WaterControlOrder_Info", "MemberID", id, "OrderNo", "WA" + amount + no, "OrderTime", DateTime.Now, "Amount", amount, "DiscountAmount", 0m, "OrderState", 1, "PayState", 1, "PayAmount", amount, "PayType", 6);
+            var page = Query<FrmWaterControlOrderReport>("MemberNo", no, set: p => { Ui.Field<UIComboBox>(p, "cbAmount").SelectedItem = ">"; Ui.Field<UITextBox>(p, "txtAmount").Text = "6"; });
+            Assert.Equal(new object[] { "WA8" + no, 8m }, First(page, "OrderNo", "Amount", false));
+            Assert.Equal(2, Reports.Table(page).Rows.Count);
+            Pages.Close(page);
+        }
+
+        [Fact]
         public void PointsReportPagesTheMembersRecordsAndExports()
         {
             string no = Reports.Member(out string id);
