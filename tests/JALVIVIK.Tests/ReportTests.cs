@@ -94,6 +94,30 @@ namespace JALVIVIK.Tests
         }
 
         [Fact]
+        public void SlotCountTotalsCountTheRecordsTheSlotsCount()
+        {
+            string no = Reports.Member(out string id);
+            string timeId = Reports.TradingTime();
+            DateTime day = DateTime.Today;
+            Reports.Record(id, day.AddHours(8), 5m, 0m, "早餐", timeNo: 1);
+            Reports.Record(id, day.AddHours(8.5), 2m, 0m, "早餐", timeNo: 1);
+            // an added (IncDec 1) record: its ConsumeAmount is positive
+            Pages.Sql($"update {Reports.RecordTable(day)} set IncDec=1 where MemberID=@p0 and Amount=2", id);
+
+            var special = Reports.BySlot<FrmSpecialRecordReport>(timeId, no, p => Ui.Field<UIDatePickerMultiselect>(p, "dateQuery").Value = day);
+            var rows = Reports.Rows(special, "早餐次数", "合计次数");
+            Pages.Close(special);
+            var summary = Reports.BySlot<FrmUserExpenditureSummaryReport>(timeId, no, p =>
+            {
+                Ui.Field<UIDatetimePicker>(p, "dateStart").Value = day;
+                Ui.Field<UIDatetimePicker>(p, "dateEnd").Value = day.AddDays(1).AddSeconds(-1);
+            });
+            rows.AddRange(Reports.Rows(summary, "早餐次数", "合计次数"));
+            Pages.Close(summary);
+            Assert.Equal(Enumerable.Repeat("2.00|2.00", 4), rows);
+        }
+
+        [Fact]
         public void TransactionAbnormalAndMoneySummaryShowTheDaysRows()
         {
             string no = Reports.Member(out string id);
