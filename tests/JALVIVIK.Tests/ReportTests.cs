@@ -94,6 +94,29 @@ namespace JALVIVIK.Tests
         }
 
         [Fact]
+        public void ConsumptionDetailAndSummaryFilterByTheAreaChosenInMoreConditions()
+        {
+            string no = Reports.Member(out string id);
+            string terminal = "RPA" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Reports.Insert("Terminal_Info", new Dictionary<string, object> { { "TerminalNo", terminal }, { "TerminalCode", terminal }, { "BusinessID", "admin" }, { "IsEnabled", 1 } });
+            DateTime day = DateTime.Today;
+            Reports.Record(id, day.AddHours(9), 4m, 0m, "早餐", terminalCode: terminal);
+            var rows = new List<string>();
+            foreach (var (page, column) in new (PageBase, string)[] { (Reports.Query<FrmRecordReport>(day, day.AddDays(1).AddSeconds(-1), "MemberNo", no), "ConsumeAmount"), (Reports.Query<FrmRecordSummaryReport>(day, day.AddDays(1).AddSeconds(-1), "MemberNo", no, "tabp_business"), "合计金额") })
+            {
+                // the area as the more-conditions panel hands it over: a quoted ID list
+                Pages.Run("query by area", () =>
+                {
+                    page.GetType().BaseType.GetField("MoreCondition", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(page, new Dictionary<string, string> { { "BusinessID", "'admin'" } });
+                    Ui.Call(page, "BtnQuery_Click", page, EventArgs.Empty);
+                });
+                rows.Add(Reports.Table(page) == null ? "no rows" : Reports.Rows(page, column).FirstOrDefault());
+                Pages.Close(page);
+            }
+            Assert.Equal(new[] { "-4.00", "-4.00" }, rows);
+        }
+
+        [Fact]
         public void SlotCountTotalsCountTheRecordsTheSlotsCount()
         {
             string no = Reports.Member(out string id);
