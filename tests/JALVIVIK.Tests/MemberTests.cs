@@ -277,6 +277,28 @@ namespace JALVIVIK.Tests
             Assert.Equal("", Cards.Of(main, "ReservedFieldsFri"));
         }
 
+        [Fact]
+        public void ReadingACardOnTheMemberPageSearchesItsCardNumber()
+        {
+            var m = Cards.Member(8, 100);
+            var card = new XFCard(1, 2, "FFFFFFFFFFFF");
+            card.InitData();
+            card.UserName = m.MemberName;
+            card.LogOutTime = m.Period.Value;
+            card.CardNO = m.MemberCardNo;
+            Assert.True(card.OpenCard(), card.ErrMsg);
+            var page = Pages.Open<FrmMember>();
+            Pages.Run("read card", () =>
+            {
+                Ui.Field<ComboBox>(page, "cbKeyWord").SelectedValue = "MemberNo";
+                Ui.Call(Ui.Field<Control>(page, "btnReadCard"), "OnClick", EventArgs.Empty);
+                Ui.Call(page, "BtnQuery_Click", page, EventArgs.Empty);
+            });
+            Assert.Equal(m.MemberCardNo, Ui.Field<Control>(page, "txtKeyWord").Text);
+            Assert.Contains(m.MemberNo, Pages.GridTexts(page));
+            Pages.Close(page);
+        }
+
         /// <summary>卡务操作：在人员页上点菜单，在弹出的人员编辑窗体上操作。</summary>
         static void Edit(FrmMember page, string handler, Action<FrmMemberEdit> steps)
         {

@@ -65,6 +65,28 @@ namespace JALVIVIK.Tests
         }
 
         [Fact]
+        public void RenamingADepartmentKeepsItsPathAndRenewsItsChildren()
+        {
+            string name = "W11改名" + Tick(), child = name + "子";
+            var page = Pages.Open<FrmOrg>();
+            try
+            {
+                Pick(page, 1);
+                Add(page, name);
+                decimal node = decimal.Parse(Pages.Sql("select Node from Org_Info where OrgName=@p0", name));
+                Pick(page, node);
+                Add(page, child);
+                Pick(page, 1);
+                Pages.Select<Org_Info>(page, o => o.OrgName == name);
+                Pages.Answer<FrmOrgEdit>(f => Pages.Set(f, "txtName", name + "新"));
+                Pages.Click(page, "BtnEdit_Click");
+                Assert.Equal("1|总部|" + name + "新", Pages.Sql("select concat(ParentNode,'|',FullPath) from Org_Info where OrgName=@p0", name + "新"));
+                Assert.Equal("总部|" + name + "新|" + child, Pages.Sql("select FullPath from Org_Info where OrgName=@p0", child));
+            }
+            finally { Pages.Close(page); }
+        }
+
+        [Fact]
         public void SiblingNameTakenAndDepartmentInUseAreRefused()
         {
             string name = "W11占用" + Tick();
