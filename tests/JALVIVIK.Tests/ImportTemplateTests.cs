@@ -67,6 +67,33 @@ namespace JALVIVIK.Tests
             finally { Pages.Close(page); }
         }
 
+        [Fact]
+        public void MemberRowWithADepartmentPathJoinedByHashJoinsThatDepartment()
+        {
+            Pages.Sql("insert ignore into CardType_Info (ID, CardsNo, CardsName, PeriodDays, IsEnabled, MerchantID) values ('impct', 'IMP', 'IMP卡', 365, 1, 'admin')");
+            string tag = DateTime.Now.ToString("HHmmssfff");
+            var page = Pages.Open<FrmMemberLoad>();
+            try
+            {
+                string file = Download(page, "member.xls");
+                HSSFWorkbook book;
+                using (var fs = File.OpenRead(file)) book = new HSSFWorkbook(fs);
+                var row = book.GetSheet("Sheet1").CreateRow(1);
+                row.CreateCell(0).SetCellValue("IMP" + tag);
+                row.CreateCell(1).SetCellValue("导入");
+                row.CreateCell(2).SetCellValue("IMP卡");
+                row.CreateCell(3).SetCellValue("总部#导入部门" + tag);
+                using (var fs = File.Create(file)) book.Write(fs);
+
+                Pages.AnswerFileDialog(file);
+                Pages.Click(page, "btnSelectFile_Click");
+                Pages.Run("rows", () => { Pages.Set(page, "txtStartRow", "2"); Pages.Set(page, "txtTotalRows", "1"); Pages.Set(page, "txt07", "4"); });
+                Pages.Click(page, "btnSave_Click");
+                Assert.True(Pages.Sql("select o.FullPath from Member_Info m join Org_Info o on o.ID=m.OrgID where m.MemberNo=@p0", "IMP" + tag) == "总部|导入部门" + tag, Pages.Seen());
+            }
+            finally { Pages.Close(page); }
+        }
+
         /// <summary>Presses 下载模板 and answers its save dialog with a new file in the temp folder: the file is saved.</summary>
         static string Download(Form form, string name)
         {
