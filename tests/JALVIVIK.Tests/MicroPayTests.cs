@@ -51,6 +51,35 @@ namespace JALVIVIK.Tests
         }
 
         [Fact]
+        public void WeChatScanAccountOpeningIsNotCompletedWhenUnpaid()
+        {
+            string no = Cards.NewNo();
+            Cards.Put();
+            var page = Pages.Open<FrmMember>();
+            Ui.When<FrmMemberEdit>(f => Cards.Do(f, () =>
+            {
+                Ui.Field<CheckBox>(f, "CheckNumberingRules").Checked = false;
+                Pages.Set(f, "txtMemberNo", no);
+                Pages.Set(f, "txtMemberName", "开户" + no.Substring(no.Length - 2));
+                Ui.Field<ComboBox>(f, "cbCardType").SelectedValue = Cards.CardTypeID;
+                Ui.Call(f, "btnReadCard_Click", f, EventArgs.Empty);
+                Ui.Field<ComboBox>(f, "cbFundsSource").SelectedValue = "dict11";
+                Pages.Set(f, "txtRechargeAmount", "100");
+                Ui.Call(f, "btnOpen_Click", f, EventArgs.Empty);
+            }));
+            Ui.When<FrmMicroPay>(p => Cards.Do(p, () =>
+            {
+                Pages.Set(p, "txtAuthCode", "134567890123456789");
+                Ui.Call(p, "TxtAuthCode_KeyDown", p, new KeyEventArgs(Keys.Enter));
+            }));
+            Pages.Click(page, "tsmiOpencard_Click");
+            Pages.Close(page);
+            Assert.True(Ui.SawText("操作失败") && !Ui.SawText("开户成功"), Pages.Seen());
+            string id = Pages.Sql("select ID from Member_Info where MemberNo=@p0", no);
+            Assert.Equal("1|0", Pages.Sql("select concat_ws('|', MemberState, (select count(*) from NetRecharge_Info where MemberID=@p0)) from Member_Info where ID=@p0", id));
+        }
+
+        [Fact]
         public void PayCallsRefuseBadAmountsAndMissingParameters()
         {
             Db.Init();
