@@ -135,6 +135,16 @@ namespace JALVIVIK.Tests
         }
 
         [Fact]
+        public void WaterSummaryByDateWithTheDateOptionOffGroupsByTheRecordTime()
+        {
+            string no = Reports.Member(out string id);
+            string water = Ins("DrinkingWater_Info", "WaterName", "山泉水", "CostPrice", 15m);
+            Ins("OrderWater_Info", "DrinkingWaterID", water, "Quantity", 2, "OrderAmount", 30m, "MemberID", id, "OrderNo", "OW" + no, "OrderDate", DateTime.Now, "OrderState", 0, "PayState", 1, "PayType", 0, "DecAmount", 30m);
+            var page = Query<FrmOrderWaterSummaryReport>("MemberNo", no, "tabp_date", p => Ui.Field<UIComboBox>(p, "cbQueryDate").SelectedValue = "");
+            Assert.Equal(new object[] { "合计：", 30m }, Last(page, "OperationDate", "SumAmount"));
+        }
+
+        [Fact]
         public void PointsReportPagesTheMembersRecordsAndExports()
         {
             string no = Reports.Member(out string id);
