@@ -350,5 +350,24 @@ namespace JALVIVIK.Tests
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is FrmSetMealBinding);
             Pages.Close(page);
         }
+
+        [Fact]
+        public void MealBindingOpensOnceBindingIsSwitchedOnAndSaved()
+        {
+            if (Pages.Sql("select count(*) from OrderingMealsSet_Info") == "0")
+                Pages.Sql("insert into OrderingMealsSet_Info(ID,MerchantID) values('w5oms','admin')");
+            Pages.Sql("update OrderingMealsSet_Info set IsBindingMenu=0");
+            var page = Pages.Open<FrmOrderingMealsSet>();
+            Pages.Run("save", () =>
+            {
+                Ui.Field<CheckBox>(page, "IsBindingMenu").Checked = true;
+                Ui.Call(page, "btnSave_Click", page, EventArgs.Empty);
+            });
+            bool opened = false;
+            Pages.Answer<FrmSetMealBinding>(f => opened = true, null);
+            Pages.Click(page, "btnBinding_Click");
+            Assert.True(opened && !Ui.SawText("请先启用关联套餐并保存"), Pages.Seen());
+            Pages.Close(page);
+        }
     }
 }
