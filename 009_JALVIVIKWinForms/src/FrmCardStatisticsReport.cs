@@ -315,11 +315,11 @@ namespace JALVIVIK.WinForms
                         if (MoreCondition[item].Contains(","))
                         {
                             queryWhereEx.AppendFormat(" and x.{0} in ({1})", item,
-                                string.Join(",", MoreCondition[item].Split(',').Select(v => $"'{v.Trim().Replace("'", "''")}'")));
+                                string.Join(",", MoreCondition[item].Replace("'", "").Split(',').Select(v => $"'{v.Trim().Replace("'", "''")}'")));
                         }
                         else
                         {
-                            queryWhereEx.AppendFormat(" and x.{0}='{1}'", item, MoreCondition[item].Trim().Replace("'", "''"));
+                            queryWhereEx.AppendFormat(" and x.{0}='{1}'", item, MoreCondition[item].Trim().Replace("'", ""));
                         }
                     }
                     else if (item == "OperatorName")
