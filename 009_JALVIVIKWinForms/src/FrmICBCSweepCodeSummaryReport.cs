@@ -255,6 +255,10 @@ namespace JALVIVIK.WinForms
                             queryWhere.AppendFormat(" and {0}='{1}'", k, MoreCondition[k]?.Replace("'", "''"));
                         }
                     }
+                    else if (k == "BusinessID")
+                    {
+                        queryWhere.AppendFormat(" and {0} in ({1})", k, MoreCondition[k]);
+                    }
                 }
                 if (!MoreCondition.Keys.Contains("BusinessID"))
                 {
