@@ -266,7 +266,7 @@ namespace JALVIVIK.WinForms
                     {
                         sbContent.AppendFormat("押金:由{0:0.00}改为{1:0.00},", MemberModel.Deposit, memberEditModel.Deposit);
 
-                        if (string.IsNullOrEmpty(cbFundsSourceModify.SelectedText))
+                        if (string.IsNullOrEmpty(cbFundsSourceModify.Text))
                         {
                             ShowWarningTip(this, "请选择资金来源", 1000);
                             cbFundsSourceModify.Focus();
