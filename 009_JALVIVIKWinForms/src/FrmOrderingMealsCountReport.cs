@@ -300,7 +300,7 @@ namespace JALVIVIK.WinForms
                 ///amount
                 if (!string.IsNullOrEmpty(txtAmount.Text))
                 {
-                    queryWhereEx.AppendFormat(" and t.{0}{1}'{2}'", "Amount", cbAmount.SelectedText, txtAmount.Text.Replace("'", "''"));
+                    queryWhereEx.AppendFormat(" and t.{0}{1}'{2}'", "Amount", cbAmount.Text, txtAmount.Text.Replace("'", "''"));
                 }
 
                 foreach (var key in MoreCondition.Keys)
@@ -324,13 +324,13 @@ namespace JALVIVIK.WinForms
                     {
                         if (MoreCondition[key].Contains(","))
                         {
-                            var ids = string.Join(",", MoreCondition[key].Split(',')
+                            var ids = string.Join(",", MoreCondition[key].Replace("'", "").Split(',')
                                 .Select(x => $"'{EscapeSqlText(x.Trim())}'"));
                             queryWhere.AppendFormat(" and t.{0} in ({1})", key, ids);
                         }
                         else
                         {
-                            queryWhere.AppendFormat(" and t.{0}='{1}'", key, EscapeSqlText(MoreCondition[key].Trim()));
+                            queryWhere.AppendFormat(" and t.{0}='{1}'", key, EscapeSqlText(MoreCondition[key].Trim().Replace("'", "")));
                         }
                     }
                     else if (key == "ReservedFieldsFri")
