@@ -280,7 +280,7 @@ namespace JALVIVIK.WinForms
                 {
                     queryWhere.AppendFormat(" and t.{0}{1}'{2}'",
                        "ConsumeAmount",
-                       cbAmount.SelectedText,
+                       cbAmount.Text,
                        SqlEscape(txtAmount.Text));
                 }
                 foreach (var fd in MoreCondition.Keys)
@@ -311,7 +311,7 @@ namespace JALVIVIK.WinForms
                         {
                             queryWhere.AppendFormat(" and t.{0} in ({1})",
                          fd,
-                         string.Join(",", MoreCondition[fd]
+                         string.Join(",", MoreCondition[fd].Replace("'", "")
                              .Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
                              .Select(v => "'" + SqlEscape(v.Trim()) + "'")));
                         }
@@ -319,7 +319,7 @@ namespace JALVIVIK.WinForms
                         {
                             queryWhere.AppendFormat(" and t.{0}='{1}'",
                             fd,
-                            SqlEscape(MoreCondition[fd]));
+                            SqlEscape(MoreCondition[fd].Replace("'", "")));
                         }
                     }
                     else if (fd == "OperatorName")
