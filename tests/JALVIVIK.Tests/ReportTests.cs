@@ -101,8 +101,10 @@ namespace JALVIVIK.Tests
             Reports.Insert("Terminal_Info", new Dictionary<string, object> { { "TerminalNo", terminal }, { "TerminalCode", terminal }, { "BusinessID", "admin" }, { "IsEnabled", 1 } });
             DateTime day = DateTime.Today;
             Reports.Record(id, day.AddHours(9), 4m, 0m, "早餐", terminalCode: terminal);
+            Reports.Insert("CardBusiness_Info", new Dictionary<string, object> { { "MemberID", id }, { "BusinessType", 0 }, { "OperationType", 0 }, { "BusinessID", "admin" }, { "CreateBy", "admin" }, { "CreateDate", day.AddHours(9) }, { "ModifyDate", day.AddHours(9) }, { "IsEnabled", 1 } });
             var rows = new List<string>();
-            foreach (var (page, column) in new (PageBase, string)[] { (Reports.Query<FrmRecordReport>(day, day.AddDays(1).AddSeconds(-1), "MemberNo", no), "ConsumeAmount"), (Reports.Query<FrmRecordSummaryReport>(day, day.AddDays(1).AddSeconds(-1), "MemberNo", no, "tabp_business"), "合计金额") })
+            foreach (var (page, column) in new (PageBase, string)[] { (Reports.Query<FrmRecordReport>(day, day.AddDays(1).AddSeconds(-1), "MemberNo", no), "ConsumeAmount"), (Reports.Query<FrmRecordSummaryReport>(day, day.AddDays(1).AddSeconds(-1), "MemberNo", no, "tabp_business"), "合计金额"),
+                (Reports.Query<FrmAccountBalanceReport>(day, day.AddDays(1).AddSeconds(-1), "MemberNo", no), "MemberNo"), (Reports.Query<FrmCardBusinessReport>(day, day.AddDays(1).AddSeconds(-1), "MemberNo", no), "业务类型") })
             {
                 // the area as the more-conditions panel hands it over: a quoted ID list
                 Pages.Run("query by area", () =>
@@ -113,7 +115,7 @@ namespace JALVIVIK.Tests
                 rows.Add(Reports.Table(page) == null ? "no rows" : Reports.Rows(page, column).FirstOrDefault());
                 Pages.Close(page);
             }
-            Assert.Equal(new[] { "-4.00", "-4.00" }, rows);
+            Assert.Equal(new[] { "-4.00", "-4.00", no, "开户" }, rows);
         }
 
         [Fact]
