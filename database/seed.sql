@@ -217,7 +217,7 @@ INSERT INTO Menu_Info (ID, MenuName, FormName, ButtonName, Node, ParentNode, Sor
 INSERT INTO MenuPermissions_Info (ID, RoleID, MenuID, IsEnabled, CreateBy, CreateDate, ModifyBy, ModifyDate, MerchantID)
 SELECT REPLACE(UUID(), '-', ''), 'admin', ID, 1, 'admin', @now, 'admin', @now, 'admin' FROM Menu_Info;
 
--- ===== 数据字典与卡状态（issue 9：人员与卡业务所需的节点；Node 为代码中 GetDataDictionaryID(Node) 所用编号） =====
+-- ===== 数据字典与卡状态（人员与卡业务所需的节点；Node 为代码中 GetDataDictionaryID(Node) 所用编号） =====
 INSERT INTO DataDictionary_Info (ID, DictionaryContent, Dictionarydescribe, DictionarySort, Node, ParentNode, IsEnabled, CreateBy, CreateDate, ModifyBy, ModifyDate, MerchantID) VALUES
 ('dict1', '终端类型', '', 1, 1, 0, 1, 'admin', @now, 'admin', @now, 'admin'),
 ('dict4', '消费机', '', 4, 4, 1, 1, 'admin', @now, 'admin', @now, 'admin'),
@@ -270,6 +270,6 @@ INSERT INTO CardStatus_Info (ID, StatusNo, StatusName, StatusEName, StatusColor,
 INSERT INTO Post_Info (ID, PostNo, PostName, Node, ParentNode, IsEnabled, CreateBy, CreateDate, ModifyBy, ModifyDate, MerchantID)
 VALUES ('post1', '001', '职员', 1, 0, 1, 'admin', @now, 'admin', @now, 'admin');
 
--- ===== 数据字典补充（issue 8：首次启动各页面所需）：节点 14 订餐，为 FrmBatch 订餐扣款与 FrmManualDeduction 记录的交易方式 =====
+-- ===== 数据字典补充（首次启动各页面所需）：节点 14 订餐，为 FrmBatch 订餐扣款与 FrmManualDeduction 记录的交易方式 =====
 INSERT IGNORE INTO DataDictionary_Info (ID, DictionaryContent, Dictionarydescribe, DictionarySort, Node, ParentNode, IsEnabled, CreateBy, CreateDate, ModifyBy, ModifyDate, MerchantID) VALUES
 ('dict14', '订餐', '', 14, 14, 2, 1, 'admin', @now, 'admin', @now, 'admin');

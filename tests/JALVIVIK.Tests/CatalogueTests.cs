@@ -9,8 +9,8 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// Jobs 24, 25, 30, 32 through their 009 pages against the running host: commodities, canteens and food catalogue,
-    /// device catalogues, operation log (job 31, WeChat templates, is blocked: its template-type list is empty).
+    /// The catalogue pages of 009 against the running host: commodities, canteens and food catalogue,
+    /// device catalogues, operation log (WeChat templates are left out: their template-type list is empty).
     /// </summary>
     [Collection("Pages")]
     public class CatalogueTests

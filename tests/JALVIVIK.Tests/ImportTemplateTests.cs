@@ -9,7 +9,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// Issue 21 and job 12: 下载模板 of the import pages saves the template the host ships (template/ beside Host.exe),
+    /// 下载模板 of the import pages saves the template the host ships (template/ beside Host.exe),
     /// and member.xls filled under its header imports through 人员导入 (FrmMemberLoad) with the page's defaults.
     /// </summary>
     [Collection("Pages")]

@@ -14,7 +14,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// Jobs 37-39: the ordering, water and points report pages against the running host, over rows each test writes
+    /// The ordering, water and points report pages against the running host, over rows each test writes
     /// (group orders and water-control records in the quarter table of their date); manual verification through the API stand-in.
     /// </summary>
     [Collection("Pages")]

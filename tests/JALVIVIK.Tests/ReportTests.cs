@@ -12,7 +12,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// Jobs 33-36: the report pages against the running host, over rows each test writes (quarter-split Record tables chosen by date).
+    /// The report pages against the running host, over rows each test writes (quarter-split Record tables chosen by date).
     /// </summary>
     [Collection("Pages")]
     public class ReportTests

@@ -8,13 +8,13 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// Jobs 13-15 and 17: batch operations (FrmBatch), manual deduction, refund by mistake from the consumption details
+    /// Batch operations (FrmBatch), manual deduction, refund by mistake from the consumption details
     /// and management cards, with the card on the reader stand-in.
     /// </summary>
     [Collection("Pages")]
-    public class CardJobsTests : IDisposable
+    public class CardOperationsTests : IDisposable
     {
-        public CardJobsTests()
+        public CardOperationsTests()
         {
             Pages.Login();
             Cards.Setup();
