@@ -9,7 +9,7 @@ namespace JALVIVIK.WinForms
 {
     public partial class FrmMemberEdit : FrmPopup
     {
-        private bool IsMemberCardType(CardType_Info a) => a.ID == MemberModel.CardType;
+        private bool IsMemberCardType(CardType_Info cardType) => cardType.ID == MemberModel.CardType;
 
         private void cbReservedFieldsFri_SelectedIndexChanged(object s, EventArgs e)
         {
@@ -17,17 +17,8 @@ namespace JALVIVIK.WinForms
             // a null or non-numeric selection behaves like any other value and leaves them
             // unlocked.
             bool flag = cbReservedFieldsFri.SelectedValue.ToIntEx(0) == 1;
-            UIButton uIButton = btn_10;
-            UIButton uIButton2 = btn_20;
-            UIButton uIButton3 = btn_50;
-            bool enabled;
-            bool enabled3;
-            // Chained assignment gives all five quick top-up buttons the same Enabled value,
-            // !flag.
-            btn_100.Enabled = (enabled3 = (btn_200.Enabled = !flag));
-            uIButton3.Enabled = (enabled = enabled3);
-            uIButton2.Enabled = enabled;
-            uIButton.Enabled = enabled;
+            // The five quick top-up buttons all get !flag.
+            btn_10.Enabled = btn_20.Enabled = btn_50.Enabled = btn_100.Enabled = btn_200.Enabled = !flag;
             txtRechargeAmount.ReadOnly = flag;
             txtGivenAmount.ReadOnly = flag;
             checkIsGiven.Enabled = !flag;
