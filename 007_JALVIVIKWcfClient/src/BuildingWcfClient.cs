@@ -31,62 +31,62 @@ namespace JALVIVIK.WcfClient
 
         public bool Exists(string strWhere)
         {
-            return ((IBuildingWcfService)(this.Channel)).Exists(strWhere);
+            return this.Channel.Exists(strWhere);
         }
 
         public bool Insert(Building_Info value)
         {
-            return ((IBuildingWcfService)(this.Channel)).Insert(value);
+            return this.Channel.Insert(value);
         }
 
         public bool Update(Building_Info value)
         {
-            return ((IBuildingWcfService)(this.Channel)).Update(value);
+            return this.Channel.Update(value);
         }
 
         public bool Delete(string value)
         {
-            return ((IBuildingWcfService)(this.Channel)).Delete(value);
+            return this.Channel.Delete(value);
         }
 
         public Building_Info GetModel(string strWhere)
         {
-            return ((IBuildingWcfService)(this.Channel)).GetModel(strWhere);
+            return this.Channel.GetModel(strWhere);
         }
 
         public int GetRecordCount(string strWhere)
         {
-            return ((IBuildingWcfService)(this.Channel)).GetRecordCount(strWhere);
+            return this.Channel.GetRecordCount(strWhere);
         }
 
         public System.Data.DataTable GetDataTable(string strWhere, string queryField = "")
         {
-            return ((IBuildingWcfService)(this.Channel)).GetDataTable(strWhere, queryField);
+            return this.Channel.GetDataTable(strWhere, queryField);
         }
 
         public System.Tuple<int, System.Data.DataTable> GetDataTable(string strWhere, string orderby, string groupby, int offset, int limit, bool bpage = true, string queryField = "")
         {
-            return ((IBuildingWcfService)(this.Channel)).GetDataTable(strWhere, orderby, groupby, offset, limit, bpage, queryField);
+            return this.Channel.GetDataTable(strWhere, orderby, groupby, offset, limit, bpage, queryField);
         }
 
         public bool ExecuteSql(string sql)
         {
-            return ((IBuildingWcfService)(this.Channel)).ExecuteSql(sql);
+            return this.Channel.ExecuteSql(sql);
         }
 
         public System.Data.DataTable GetList(string strSql)
         {
-            return ((IBuildingWcfService)(this.Channel)).GetList(strSql);
+            return this.Channel.GetList(strSql);
         }
 
         public System.Data.DataTable GetListTree(string queryField, string tableName, string strWhere, string nodeName= "Node", string parentNodeName= "ParentNode")
         {
-            return ((IBuildingWcfService)(this.Channel)).GetListTree(queryField, tableName, strWhere, nodeName, parentNodeName);
+            return this.Channel.GetListTree(queryField, tableName, strWhere, nodeName, parentNodeName);
         }
 
         public bool ExecuteNonQueryByTrans(System.Collections.Generic.List<string> listSql)
         {
-            return ((IBuildingWcfService)(this.Channel)).ExecuteNonQueryByTrans(listSql);
+            return this.Channel.ExecuteNonQueryByTrans(listSql);
         }
 
         #endregion

@@ -24,7 +24,7 @@ namespace JALVIVIK.WcfService
         /// <returns>存在返回true</returns>
         public bool Exists(string strWhere)
         {
-            return ((ICounterBll)Channel).Exists(strWhere);
+            return Channel.Exists(strWhere);
         }
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace JALVIVIK.WcfService
         /// <returns>添加成功返回true</returns>
         public bool Insert(Counter_Info value)
         {
-            return ((ICounterBll)Channel).Insert(value);
+            return Channel.Insert(value);
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace JALVIVIK.WcfService
         /// <returns>更新成功返回true</returns>
         public bool Update(Counter_Info value)
         {
-            return ((ICounterBll)Channel).Update(value);
+            return Channel.Update(value);
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace JALVIVIK.WcfService
         /// <returns>删除成功返回true</returns>
         public bool Delete(string value)
         {
-            return ((ICounterBll)Channel).Delete(value);
+            return Channel.Delete(value);
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace JALVIVIK.WcfService
         /// <returns>指定对象</returns>
         public Counter_Info GetModel(string strWhere)
         {
-            return ((ICounterBll)Channel).GetModel(strWhere);
+            return Channel.GetModel(strWhere);
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace JALVIVIK.WcfService
         /// <returns>总条数</returns>
         public int GetRecordCount(string strWhere)
         {
-            return ((ICounterBll)Channel).GetRecordCount(strWhere);
+            return Channel.GetRecordCount(strWhere);
         }
 
         /// <summary>
@@ -85,7 +85,7 @@ namespace JALVIVIK.WcfService
         /// <returns>由查询字段组成的列表集合</returns>
         public DataTable GetDataTable(string strWhere, string queryField = "")
         {
-            return ((ICounterBll)Channel).GetDataTable(strWhere, queryField);
+            return Channel.GetDataTable(strWhere, queryField);
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace JALVIVIK.WcfService
         /// <returns>记录总条数+分页列表</returns>
         public Tuple<int, DataTable> GetDataTable(string strWhere, string orderby, string groupby, int offset, int limit, bool bpage = true, string queryField = "")
         {
-            return ((ICounterBll)Channel).GetDataTable(strWhere, orderby, groupby, offset, limit, bpage, queryField);
+            return Channel.GetDataTable(strWhere, orderby, groupby, offset, limit, bpage, queryField);
         }
 
         /// <summary>
@@ -111,7 +111,7 @@ namespace JALVIVIK.WcfService
         /// <returns>成功返回true</returns>
         public bool ExecuteSql(string sql)
         {
-            return ((ICounterBll)Channel).ExecuteSql(sql);
+            return Channel.ExecuteSql(sql);
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace JALVIVIK.WcfService
         /// <returns>结果集</returns>
         public DataTable GetList(string strSql)
         {
-            return ((ICounterBll)Channel).GetList(strSql);
+            return Channel.GetList(strSql);
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace JALVIVIK.WcfService
         /// <returns>树形结果集</returns>
         public DataTable GetListTree(string queryField, string tableName, string strWhere, string nodeName = "Node", string parentNodeName = "ParentNode")
         {
-            return ((ICounterBll)Channel).GetListTree(queryField, tableName, strWhere, nodeName, parentNodeName);
+            return Channel.GetListTree(queryField, tableName, strWhere, nodeName, parentNodeName);
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace JALVIVIK.WcfService
         /// <returns>事务提交成功返回true</returns>
         public bool ExecuteNonQueryByTrans(List<string> listSql)
         {
-            return ((ICounterBll)Channel).ExecuteNonQueryByTrans(listSql);
+            return Channel.ExecuteNonQueryByTrans(listSql);
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace JALVIVIK.WcfService
         /// <returns>存在则返回True，不存在返回False</returns>
         public bool Exists(string strWhere)
         {
-            return ((ICore<string, WeeklyMenuDetails_Info>)Channel).Exists(strWhere);
+            return Channel.Exists(strWhere);
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace JALVIVIK.WcfService
         /// <returns>插入是否成功</returns>
         public bool Insert(WeeklyMenuDetails_Info value)
         {
-            return ((ICore<string, WeeklyMenuDetails_Info>)Channel).Insert(value);
+            return Channel.Insert(value);
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace JALVIVIK.WcfService
         /// <returns>更新是否成功</returns>
         public bool Update(WeeklyMenuDetails_Info value)
         {
-            return ((ICore<string, WeeklyMenuDetails_Info>)Channel).Update(value);
+            return Channel.Update(value);
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace JALVIVIK.WcfService
         /// <returns>删除是否成功</returns>
         public bool Delete(string value)
         {
-            return ((ICore<string, WeeklyMenuDetails_Info>)Channel).Delete(value);
+            return Channel.Delete(value);
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace JALVIVIK.WcfService
         /// <returns>实体对象</returns>
         public WeeklyMenuDetails_Info GetModel(string strWhere)
         {
-            return ((ICore<string, WeeklyMenuDetails_Info>)Channel).GetModel(strWhere);
+            return Channel.GetModel(strWhere);
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace JALVIVIK.WcfService
         /// <returns>查询记条数</returns>
         public int GetRecordCount(string strWhere)
         {
-            return ((ICore<string, WeeklyMenuDetails_Info>)Channel).GetRecordCount(strWhere);
+            return Channel.GetRecordCount(strWhere);
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace JALVIVIK.WcfService
         /// <returns>实体对象</returns>
         public DataTable GetDataTable(string strWhere, string queryField = "")
         {
-            return ((ICore<string, WeeklyMenuDetails_Info>)Channel).GetDataTable(strWhere, queryField);
+            return Channel.GetDataTable(strWhere, queryField);
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace JALVIVIK.WcfService
         /// <returns>记录总数和数据列表</returns>
         public Tuple<int, DataTable> GetDataTable(string strWhere, string orderby, string groupby, int offset, int limit, bool bpage = true, string queryField = "")
         {
-            return ((ICore<string, WeeklyMenuDetails_Info>)Channel).GetDataTable(strWhere, orderby, groupby, offset, limit, bpage, queryField);
+            return Channel.GetDataTable(strWhere, orderby, groupby, offset, limit, bpage, queryField);
         }
 
         /// <summary>
@@ -119,7 +119,7 @@ namespace JALVIVIK.WcfService
         /// <returns></returns>
         public bool ExecuteSql(string sql)
         {
-            return ((ICore<string, WeeklyMenuDetails_Info>)Channel).ExecuteSql(sql);
+            return Channel.ExecuteSql(sql);
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace JALVIVIK.WcfService
         /// <returns></returns>
         public DataTable GetList(string strSql)
         {
-            return ((ICore<string, WeeklyMenuDetails_Info>)Channel).GetList(strSql);
+            return Channel.GetList(strSql);
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace JALVIVIK.WcfService
         /// </summary>
         public DataTable GetListTree(string queryField, string tableName, string strWhere, string nodeName = "Node", string parentNodeName = "ParentNode")
         {
-            return ((ICore<string, WeeklyMenuDetails_Info>)Channel).GetListTree(queryField, tableName, strWhere, nodeName, parentNodeName);
+            return Channel.GetListTree(queryField, tableName, strWhere, nodeName, parentNodeName);
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace JALVIVIK.WcfService
         /// <returns>执行是否成功</returns>
         public bool ExecuteNonQueryByTrans(List<string> listSql)
         {
-            return ((ICore<string, WeeklyMenuDetails_Info>)Channel).ExecuteNonQueryByTrans(listSql);
+            return Channel.ExecuteNonQueryByTrans(listSql);
         }
     }
 }
