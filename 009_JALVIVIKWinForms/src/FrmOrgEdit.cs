@@ -70,7 +70,7 @@ namespace JALVIVIK.WinForms
         {
             try
             {
-                const int ss = 1;
+                const int isEnabled = 1;
 
                 bool result = false;
                 Org_Info model = new Org_Info();
@@ -90,7 +90,7 @@ namespace JALVIVIK.WinForms
                 model.OrgSynopsis = txtSynopsis.Text;
                 model.Personliable = txtPersonliable.Text;
                 model.ContactPhp = txtContactPhp.Text;
-                model.IsEnabled = ss;
+                model.IsEnabled = isEnabled;
                 model.ModifyBy = CurrentUser.UserModel.UserID;
                 model.ModifyDate = DateTime.Now;
 

@@ -126,7 +126,7 @@ namespace JALVIVIK.WinForms
         public FrmTerminalEdit(Terminal_Info m) : this()
         {
             // 1 marks an enabled terminal.
-            const int n = 1;
+            const int isEnabled = 1;
 
             this.CheckSaveAndContinueVisible = false;
             this.editModel = m;
@@ -162,7 +162,7 @@ namespace JALVIVIK.WinForms
                 this.txtGateway.Text = this.editModel.Gateway;
                 this.txtRemarks.Text = this.editModel.Remarks;
                 // Both radios are set explicitly, so the pair always matches the stored value.
-                this.rbIsEnabled1.Checked = this.editModel.IsEnabled == n ? true : false;
+                this.rbIsEnabled1.Checked = this.editModel.IsEnabled == isEnabled ? true : false;
                 this.rbIsEnabled0.Checked = !this.rbIsEnabled1.Checked;
                 this.checkIsCardTypelimit.Checked = this.editModel.IsCardTypelimit == 1;
                 this.checkIsCardTypeCount.Checked = this.editModel.IsCardTypeCount == 1;
@@ -234,7 +234,7 @@ namespace JALVIVIK.WinForms
 
         protected override void btnOK_Click(object sender, EventArgs e)
         {
-            const int n = 1;
+            const int isEnabled = 1;
             try
             {
                 this.Cursor = Cursors.WaitCursor;
@@ -333,7 +333,7 @@ namespace JALVIVIK.WinForms
                 remark.AppendFormat("{0}:{1},", this.lbMacAddress.Text, model.MacAddress);
                 remark.AppendFormat("{0}:{1},", this.lbGateway.Text, model.Gateway);
                 remark.AppendFormat("{0}:{1},", this.lbRemarks.Text, model.Remarks);
-                remark.AppendFormat("{0}:{1},", this.lbIsEnabled.Text, model.IsEnabled == n ? "启用" : "禁用");
+                remark.AppendFormat("{0}:{1},", this.lbIsEnabled.Text, model.IsEnabled == isEnabled ? "启用" : "禁用");
                 remark.AppendFormat("{0}:{1},", this.checkIsCardTypelimit.Text, model.IsCardTypelimit == 1 ? "启用" : "禁用");
                 remark.AppendFormat("{0}:{1},", this.checkIsCardTypeCount.Text, model.IsCardTypeCount == 1 ? "启用" : "禁用");
                 remark.AppendFormat("{0}:{1},", this.checkIsCardTypeQuota.Text, model.IsCardTypeQuota == 1 ? "启用" : "禁用");
@@ -402,7 +402,7 @@ namespace JALVIVIK.WinForms
                     remark.AppendFormat("{0}:{1},", this.lbMacAddress.Text, this.editModel.MacAddress);
                     remark.AppendFormat("{0}:{1},", this.lbGateway.Text, this.editModel.Gateway);
                     remark.AppendFormat("{0}:{1},", this.lbRemarks.Text, this.editModel.Remarks);
-                    remark.AppendFormat("{0}:{1},", this.lbIsEnabled.Text, this.editModel.IsEnabled == n ? "启用" : "禁用");
+                    remark.AppendFormat("{0}:{1},", this.lbIsEnabled.Text, this.editModel.IsEnabled == isEnabled ? "启用" : "禁用");
                     remark.AppendFormat("{0}:{1},", this.checkIsCardTypelimit.Text, this.editModel.IsCardTypelimit == 1 ? "启用" : "禁用");
                     remark.AppendFormat("{0}:{1},", this.checkIsCardTypeCount.Text, this.editModel.IsCardTypeCount == 1 ? "启用" : "禁用");
                     remark.AppendFormat("{0}:{1},", this.checkIsCardTypeQuota.Text, this.editModel.IsCardTypeQuota == 1 ? "启用" : "禁用");

@@ -63,7 +63,7 @@ namespace JALVIVIK.WinForms
         /// <param name="m">如果为null，则表示新增(Insert)，否则是编辑(Update)。</param>
         public FrmWechatMessageTemplateEdit(WechatMessageTemplate_Info m) : this()
         {
-            const int is1 = 1;
+            const int isEnabled = 1;
             // The designer turns save-and-continue on, so only the parameterless constructor keeps
             // it. This constructor always turns it off, for both new and edit.
             CheckSaveAndContinueVisible = false;
@@ -141,7 +141,7 @@ namespace JALVIVIK.WinForms
                 txtDetailsUrl.Text = editModel.DetailsUrl;
 
                 //是否启用
-                rbIsEnabled1.Checked = editModel.IsEnabled == is1;
+                rbIsEnabled1.Checked = editModel.IsEnabled == isEnabled;
                 // Set as the complement so exactly one button is checked. Any stored value other
                 // than 1 shows as disabled.
                 rbIsEnabled0.Checked = (!rbIsEnabled1.Checked);
@@ -162,7 +162,7 @@ namespace JALVIVIK.WinForms
         /// </summary>
         protected override void btnOK_Click(object sender, EventArgs e)
         {
-            const int is1 = 1;
+            const int isEnabled = 1;
             // Any exception, including service-call failures, is shown to the user, and the dialog
             // stays open.
             try
@@ -201,7 +201,7 @@ namespace JALVIVIK.WinForms
                 m.Remarks = ColorTranslator.ToHtml(cpRemark.Value);
                 m.DetailsUrl = txtDetailsUrl.Text;
                 // Stored as 1 or 0 only, matching the check in the constructor.
-                m.IsEnabled = rbIsEnabled1.Checked ? is1 : 0;
+                m.IsEnabled = rbIsEnabled1.Checked ? isEnabled : 0;
                 m.ModifyBy = CurrentUser.UserModel.UserID;
                 m.ModifyDate = DateTime.Now;
                 // The log text is built before validation, but nothing is written when validation
@@ -219,7 +219,7 @@ namespace JALVIVIK.WinForms
                 sbLog.AppendFormat(",{0}:{1}", lbKeyword1.Text, m.FontColor1);
                 sbLog.AppendFormat(",{0}:{1}", lbRemark.Text, m.Remarks);
                 sbLog.AppendFormat(",{0}:{1}", lbDetailsUrl.Text, m.DetailsUrl);
-                sbLog.AppendFormat(",状态:{0}", m.IsEnabled == is1 ? "启用" : "禁用");
+                sbLog.AppendFormat(",状态:{0}", m.IsEnabled == isEnabled ? "启用" : "禁用");
 
                 // Runs after the model is built because the duplicate check compares the final
                 // TemplateID and TemplateType.
@@ -252,7 +252,7 @@ namespace JALVIVIK.WinForms
                     sbLog.AppendFormat(",{0}:{1}", lbKeyword1.Text, editModel.FontColor1);
                     sbLog.AppendFormat(",{0}:{1}", lbRemark.Text, editModel.Remarks);
                     sbLog.AppendFormat(",{0}:{1}", lbDetailsUrl.Text, editModel.DetailsUrl);
-                    sbLog.AppendFormat(",状态:{0}", editModel.IsEnabled == is1 ? "启用" : "禁用");
+                    sbLog.AppendFormat(",状态:{0}", editModel.IsEnabled == isEnabled ? "启用" : "禁用");
                     WriteLog(LogType.Update.ToString(), string.Format("修改微信消息模板：{0}。操作状态：{1}"
                         , sbLog.ToString(), isSucceed ? "成功" : "失败"), LogLevel.High, "");
                 }
