@@ -19,7 +19,7 @@ start() {
   run() { local n=$1; shift; nohup mono "$@" </dev/null >/tmp/jalvivik-$n.log 2>&1 3>&- 4>&- 5>&- 6>&- 7>&- 8>&- 9>&- & echo $! >/tmp/jalvivik-$n.pid; }
   run api stubs/ApiServer/bin/Debug/ApiServer.exe 8089
   run pay stubs/PayServer/bin/Debug/PayServer.exe 8090
-  run host 027_JALVIVIKHost/bin/Debug/Host.exe
+  run host JALVIVIK.Host/bin/Debug/Host.exe
   for port in 8089 8090 5020 5030; do
     for i in $(seq 1 90); do (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 1; done
   done

@@ -1,5 +1,5 @@
 // Stands in for the reply side of the device and payment API server: the JSON shapes the
-// client parses (010 ResponseBase / CommonResponse, and the plain dictionary of unifiedservice).
+// client parses (JALVIVIK.WinUtils ResponseBase / CommonResponse, and the plain dictionary of unifiedservice).
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Net;

@@ -1,5 +1,5 @@
 // Stand-in for the result types of As.NetFw.SDK.Entity (client SDK of the sign-in/authority server,
-// not served by any registry): DoResult, HttpResponseResultModel and ResponseBase<T>, with the members 015 Docking uses.
+// not served by any registry): DoResult, HttpResponseResultModel and ResponseBase<T>, with the members JALVIVIK.Docking uses.
 using Newtonsoft.Json;
 
 namespace As.NetFw.SDK.Entity

@@ -1,5 +1,5 @@
 // Stand-in for As.NetFw.SDK.SdkOptions (client SDK of the sign-in/authority server, not served by any registry).
-// Holds the application credentials that the API calls send; InitConfig is the only member 015 Docking calls.
+// Holds the application credentials that the API calls send; InitConfig is the only member JALVIVIK.Docking calls.
 namespace As.NetFw.SDK
 {
     /// <summary>

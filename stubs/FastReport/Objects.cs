@@ -1,5 +1,5 @@
 // Stand-in for the FastReport report objects (FastReport report engine, not served by any registry):
-// Base, DataBand, TextObject, PictureObject, and EnvironmentSettings, with the members 010 WinUtils uses.
+// Base, DataBand, TextObject, PictureObject, and EnvironmentSettings, with the members JALVIVIK.WinUtils uses.
 using System.Drawing;
 using System.IO;
 using FastReport.Data;

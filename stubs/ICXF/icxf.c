@@ -1,5 +1,5 @@
 /*
- * Stands in for ICXF.dll, the driver of the USB card reader that 011 EVRIREXDrive calls.
+ * Stands in for ICXF.dll, the driver of the USB card reader that EVRIREX.DriveLib EVRIREXDrive calls.
  * The card on the reader is a file (path from ICXF_CARD_FILE, default ./card.bin) holding a
  * 1K card image: 16 sectors of 4 blocks of 16 bytes, block (s*4+b) at offset (s*4+b)*16.
  * Block 0 of sector 0 starts with the 4-byte serial number; block 3 of each sector is its

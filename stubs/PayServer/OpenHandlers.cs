@@ -1,4 +1,4 @@
-// Stands in for the token and user servers behind 006's sign-in flows: the WeChat open API
+// Stands in for the token and user servers behind JALVIVIK.Pay's sign-in flows: the WeChat open API
 // (cgi-bin/token, ticket/getticket, sns/oauth2, sns/auth; app secret setting WxAppSecret), the
 // GTDreamLife open gateway (oauth/token, refresh, open/user/*; setting GtAppSecret) and the ABC open
 // bank (OAuth/Token with setting AbcClientSecret; GateWay/openabc/api/* with the ObdeVo envelope:

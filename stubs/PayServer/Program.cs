@@ -1,4 +1,4 @@
-// Stands in for the payment and bank servers that 006 JALVIVIK.Pay calls: listens on
+// Stands in for the payment and bank servers that JALVIVIK.Pay calls: listens on
 // http://127.0.0.1:<port>/ and answers each provider under its own path prefix, in that provider's
 // format, after checking the signature it is sent. Orders read as unpaid unless a test marks one
 // paid: GET or POST /_test/paid?out_trade_no=<merchant order no>[&total_fee=<fen>].

@@ -1,7 +1,7 @@
 // Stands in for the Saobei (lcsw) merchant and pay servers: terminal/100/query checks the
 // institution key (setting SbInstKey) and hands out the terminal's access_token; pay/100/barcodepay,
 // query and refund check key_sign over the request's fields plus that token and answer JSON signed
-// the way 006 SBPayApi verifies it. An unpaid barcode payment answers result_code 03 (paying) and
+// the way JALVIVIK.Pay SBPayApi verifies it. An unpaid barcode payment answers result_code 03 (paying) and
 // then queries as NOTPAY.
 using System;
 using System.Linq;
@@ -18,7 +18,7 @@ namespace PayServer
         private static readonly string[] PayFields = { "pay_ver", "pay_type", "service_id", "merchant_no", "terminal_id", "terminal_trace", "terminal_time" };
 
         /// <summary>
-        /// Reply fields in the order 006 verifies them.
+        /// Reply fields in the order JALVIVIK.Pay verifies them.
         /// </summary>
         private static readonly string[] ReplyFields = { "return_code", "return_msg", "result_code", "pay_type", "merchant_name", "merchant_no", "terminal_id",
             "terminal_trace", "terminal_time", "total_fee", "refund_fee", "end_time", "out_trade_no", "out_refund_no" };
@@ -126,7 +126,7 @@ namespace PayServer
         }
 
         /// <summary>
-        /// A terminal's token, the same across restarts (006 keeps it in sbtoken.xml).
+        /// A terminal's token, the same across restarts (JALVIVIK.Pay keeps it in sbtoken.xml).
         /// </summary>
         private static string Token(string merchantNo, string terminalId)
         {

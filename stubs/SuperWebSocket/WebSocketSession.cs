@@ -1,5 +1,5 @@
 // Stand-in for SuperWebSocket.WebSocketSession (SuperWebSocket server library, not served by any registry).
-// Only the member that 005_JALVIVIKFaceApi calls: SessionID, the id that names one client connection.
+// Only the member that JALVIVIK.FaceApi calls: SessionID, the id that names one client connection.
 using System;
 
 namespace SuperWebSocket

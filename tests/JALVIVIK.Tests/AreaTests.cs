@@ -9,7 +9,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// 009 FrmArea / FrmAreaEdit / FrmBuilding / FrmBuildingEdit: areas form a tree (Node under ParentNode),
+    /// JALVIVIK.WinForms FrmArea / FrmAreaEdit / FrmBuilding / FrmBuildingEdit: areas form a tree (Node under ParentNode),
     /// codes and names are unique, an area with admins is not deleted, a building is filed under its area.
     /// </summary>
     [Collection("Pages")]

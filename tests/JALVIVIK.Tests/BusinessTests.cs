@@ -9,7 +9,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// 009 FrmBusiness with FrmBusinessEdit and FrmCounterEdit against the host: the outlet tree, a child outlet
+    /// JALVIVIK.WinForms FrmBusiness with FrmBusinessEdit and FrmCounterEdit against the host: the outlet tree, a child outlet
     /// added under the clicked node, edited and deleted.
     /// </summary>
     [Collection("Pages")]

@@ -5,7 +5,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// 016 Cache: the form (per instance), web (HttpRuntime.Cache, keys prefixed by ID) and type-keyed providers.
+    /// JALVIVIK.Cache: the form (per instance), web (HttpRuntime.Cache, keys prefixed by ID) and type-keyed providers.
     /// </summary>
     public class CacheTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// The recipient lists (*Userlist_Info) that 001 NoticeBll, CanteenMenuBll, HomeworkBll and HeadmasterMessageBll
+    /// The recipient lists (*Userlist_Info) that JALVIVIK.Bll NoticeBll, CanteenMenuBll, HomeworkBll and HeadmasterMessageBll
     /// build on MariaDB, through the running host: everyone, an organisation with its sub-organisations, one organisation,
     /// picked members; rebuilt on update, removed with the message; and the stored pictures.
     /// </summary>

@@ -13,7 +13,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// The campus pages (008, built into 009) through the running host: notices, homework, headmaster messages,
+    /// The campus pages (JALVIVIK.WinCampus, built into JALVIVIK.WinForms) through the running host: notices, homework, headmaster messages,
     /// canteen menus, school in/out reports, the card library and the campus operator dialog.
     /// </summary>
     [Collection("Pages")]

@@ -7,7 +7,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// The card reader stand-in (stubs/ICXF, libICXF.so beside this dll) through 010 XFCardFactory and 011 XFCard,
+    /// The card reader stand-in (stubs/ICXF, libICXF.so beside this dll) through JALVIVIK.WinUtils XFCardFactory and EVRIREX.DriveLib XFCard,
     /// called as the member pages call it: sector PubSector (10), key sKeyA (FFFFFFFFFFFF).
     /// The stand-in reads ICXF_CARD_FILE on every call, so this class points it at its own card file.
     /// </summary>

@@ -11,7 +11,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// 009 FrmCardType, FrmCardTypeEdit and FrmCardTypeTerminalAuthority against the host.
+    /// JALVIVIK.WinForms FrmCardType, FrmCardTypeEdit and FrmCardTypeTerminalAuthority against the host.
     /// </summary>
     [Collection("Pages")]
     public class CardTypeTests

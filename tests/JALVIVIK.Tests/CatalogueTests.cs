@@ -9,7 +9,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// The catalogue pages of 009 against the running host: commodities, canteens and food catalogue,
+    /// The catalogue pages of JALVIVIK.WinForms against the running host: commodities, canteens and food catalogue,
     /// device catalogues, operation log (WeChat templates are left out: their template-type list is empty).
     /// </summary>
     [Collection("Pages")]

@@ -8,7 +8,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// 009 FrmDictionaries / FrmDictionariesEdit (entries under a root kind, content unique, parents and
+    /// JALVIVIK.WinForms FrmDictionaries / FrmDictionariesEdit (entries under a root kind, content unique, parents and
     /// system entries kept) and FrmCardStatus / FrmCardStatusEdit (number and name unique).
     /// </summary>
     [Collection("Pages")]

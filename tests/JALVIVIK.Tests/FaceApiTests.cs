@@ -7,7 +7,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// 005 FaceApi: a face terminal's heartbeat over a WebSocket session and the platform's answer.
+    /// JALVIVIK.FaceApi: a face terminal's heartbeat over a WebSocket session and the platform's answer.
     /// </summary>
     public class FaceApiTests
     {

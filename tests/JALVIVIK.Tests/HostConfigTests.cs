@@ -9,9 +9,9 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// The host's config mode (Host.exe config): 018 FrmConfigEx loads Host.exe.config beside the program and saves it.
+    /// The host's config mode (Host.exe config): JALVIVIK.HostConfig FrmConfigEx loads Host.exe.config beside the program and saves it.
     /// The form points ConfigurationHelper at ApplicationBase/Host.exe.config itself, so the test puts a copy of the
-    /// host's sample config (027 App.config) there and removes it afterwards.
+    /// host's sample config (JALVIVIK.Host App.config) there and removes it afterwards.
     /// </summary>
     [Collection("Pages")]
     public class HostConfigTests : IDisposable
@@ -22,7 +22,7 @@ namespace JALVIVIK.Tests
 
         public HostConfigTests()
         {
-            File.Copy(Path.Combine(Pages.Root, "027_JALVIVIKHost/App.config"), HostConfig, true);
+            File.Copy(Path.Combine(Pages.Root, "JALVIVIK.Host/App.config"), HostConfig, true);
             Ui.Clear();
             form = Ui.Run(() => { var f = new FrmConfigEx(); f.Show(); return f; });
         }

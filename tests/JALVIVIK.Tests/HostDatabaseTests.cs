@@ -8,8 +8,8 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// The host's database jobs against MariaDB: the automatic backup (003 DataBaseBackupTask, mariadb-dump on MySql)
-    /// and the quarter tables it creates ahead (027 QuarterTables, from TablePartitionMonths).
+    /// The host's database jobs against MariaDB: the automatic backup (JALVIVIK.DBUtility DataBaseBackupTask, mariadb-dump on MySql)
+    /// and the quarter tables it creates ahead (JALVIVIK.Host QuarterTables, from TablePartitionMonths).
     /// </summary>
     public class HostDatabaseTests
     {

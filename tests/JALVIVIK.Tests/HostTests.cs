@@ -5,7 +5,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// The host started by scripts/test.sh serves the 013 services over net.tcp and http.
+    /// The host started by scripts/test.sh serves the JALVIVIK.WcfService services over net.tcp and http.
     /// </summary>
     public class HostTests
     {

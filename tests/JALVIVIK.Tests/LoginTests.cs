@@ -7,7 +7,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// 009 FrmLogin against the API stand-in and the host: the licence check is refused and stays in force;
+    /// JALVIVIK.WinForms FrmLogin against the API stand-in and the host: the licence check is refused and stays in force;
     /// the sign-in behind it (FrmLogin.Login, which only the check's success reaches) is driven directly.
     /// </summary>
     [Collection("Pages")]

@@ -9,7 +9,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// The member and card rules at 001 MemberBll / 002 MemberDal against MariaDB: what each
+    /// The member and card rules at JALVIVIK.Bll MemberBll / JALVIVIK.Dal MemberDal against MariaDB: what each
     /// transaction writes, that it writes all or nothing, how wallet counters move, list rows per terminal,
     /// numbering and the removal of logged-out members.
     /// </summary>

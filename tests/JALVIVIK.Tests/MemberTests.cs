@@ -14,7 +14,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// Member and card lifecycle through 009 FrmMember / FrmMemberEdit against the running host,
+    /// Member and card lifecycle through JALVIVIK.WinForms FrmMember / FrmMemberEdit against the running host,
     /// with the card on the card-reader stand-in (a card file the test puts on the reader).
     /// </summary>
     [Collection("Pages")]

@@ -12,8 +12,8 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// A recharge paid by scanning the payer's code (009 FrmMemberEdit -> FrmMicroPay -> host SystemConfigBll ->
-    /// 006 -> payment stand-in). The stand-in answers unpaid unless the test marks the order paid; only a paid order
+    /// A recharge paid by scanning the payer's code (JALVIVIK.WinForms FrmMemberEdit -> FrmMicroPay -> host SystemConfigBll ->
+    /// JALVIVIK.Pay -> payment stand-in). The stand-in answers unpaid unless the test marks the order paid; only a paid order
     /// reaches the wallet. The WeChat keys are system parameters the test writes; the gateway address is the host's setting.
     /// </summary>
     [Collection("Pages")]

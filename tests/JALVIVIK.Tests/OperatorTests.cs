@@ -10,7 +10,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// 009 FrmAdmin with FrmAdminEdit (008's copy) against the host: operators are listed, added, edited, disabled,
+    /// JALVIVIK.WinForms FrmAdmin with FrmAdminEdit (JALVIVIK.WinCampus's copy) against the host: operators are listed, added, edited, disabled,
     /// their password reset to 123456 and deleted; the built-in admin and taken accounts are refused.
     /// </summary>
     [Collection("Pages")]

@@ -8,7 +8,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// The ordering pages of 009 against the running host: weekly dishes and menus, meal-ordering setup,
+    /// The ordering pages of JALVIVIK.WinForms against the running host: weekly dishes and menus, meal-ordering setup,
     /// individual meal ordering, meal delivery.
     /// </summary>
     [Collection("Pages")]

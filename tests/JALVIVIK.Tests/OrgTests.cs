@@ -8,7 +8,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// 009 FrmOrg / FrmOrgEdit: the department tree (a Node under its parent's Node, FullPath joined by '|'),
+    /// JALVIVIK.WinForms FrmOrg / FrmOrgEdit: the department tree (a Node under its parent's Node, FullPath joined by '|'),
     /// sibling names unique, deleting a department takes its subtree unless a member sits in it.
     /// </summary>
     [Collection("Pages")]

@@ -13,7 +13,7 @@ namespace JALVIVIK.Tests
     public class PagesCollection { }
 
     /// <summary>
-    /// Drives 009 pages as a user would: opens a page as FrmMain does, answers its Edit dialog, reads its grid and the database.
+    /// Drives JALVIVIK.WinForms pages as a user would: opens a page as FrmMain does, answers its Edit dialog, reads its grid and the database.
     /// </summary>
     public static class Pages
     {

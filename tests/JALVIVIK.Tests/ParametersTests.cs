@@ -14,7 +14,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// 009 FrmParameters against the host: each tab saves its group through ISystemConfigWcfService; setup cards go to the reader stand-in.
+    /// JALVIVIK.WinForms FrmParameters against the host: each tab saves its group through ISystemConfigWcfService; setup cards go to the reader stand-in.
     /// </summary>
     [Collection("Pages")]
     public class ParametersTests

@@ -16,7 +16,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// 006 Pay / 017 ObdeVo providers against the payment stand-in (stubs/PayServer on 8090, addresses
+    /// JALVIVIK.Pay / ObdeVo providers against the payment stand-in (stubs/PayServer on 8090, addresses
     /// from App.config): each pays or queries unpaid, then paid after the hook, and meets a wrong signature.
     /// </summary>
     public class PayTests

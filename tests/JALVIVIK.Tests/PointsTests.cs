@@ -9,7 +9,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// The points pages of 009 against the running host: recharge promotions, points, gifts and exchange.
+    /// The points pages of JALVIVIK.WinForms against the running host: recharge promotions, points, gifts and exchange.
     /// </summary>
     [Collection("Pages")]
     public class PointsTests

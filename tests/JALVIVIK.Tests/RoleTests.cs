@@ -9,7 +9,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// 009 FrmRole with FrmRoleEdit against the host: roles are added, edited and deleted; a role in use is kept;
+    /// JALVIVIK.WinForms FrmRole with FrmRoleEdit against the host: roles are added, edited and deleted; a role in use is kept;
     /// the menus FrmRoleAuthority grants a role are the menu FrmMain builds for an operator of that role.
     /// </summary>
     [Collection("Pages")]

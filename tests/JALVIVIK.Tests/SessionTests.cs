@@ -11,7 +11,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// 009 FrmMain after sign-in (CurrentUser set, Initialize run as FrmLogin does): the menu built from Menu_Info
+    /// JALVIVIK.WinForms FrmMain after sign-in (CurrentUser set, Initialize run as FrmLogin does): the menu built from Menu_Info
     /// opens pages by FormName, and the avatar menu switches account, changes the password and closes tabs.
     /// </summary>
     [Collection("Pages")]

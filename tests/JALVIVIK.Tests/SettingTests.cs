@@ -10,7 +10,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// 009 FrmSetting opened from the login screen: the four connection settings reach the program's config file,
+    /// JALVIVIK.WinForms FrmSetting opened from the login screen: the four connection settings reach the program's config file,
     /// and its WCF and API tests report what they reached.
     /// </summary>
     [Collection("Pages")]

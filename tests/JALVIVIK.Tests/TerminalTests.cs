@@ -15,7 +15,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// 009 FrmTerminal and the dialogs of its tool bar and "更多操作" menu against the host and the API stand-in.
+    /// JALVIVIK.WinForms FrmTerminal and the dialogs of its tool bar and "更多操作" menu against the host and the API stand-in.
     /// </summary>
     [Collection("Pages")]
     public class TerminalTests

@@ -12,7 +12,7 @@ using Xunit;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// 009 FrmTradingTimeAttribute/FrmTradingTimeAttributeEdit and FrmTradingTime/FrmTradingTimeEdit against the host.
+    /// JALVIVIK.WinForms FrmTradingTimeAttribute/FrmTradingTimeAttributeEdit and FrmTradingTime/FrmTradingTimeEdit against the host.
     /// </summary>
     [Collection("Pages")]
     public class TradingTimeTests

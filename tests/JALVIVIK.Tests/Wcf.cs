@@ -3,7 +3,7 @@ using JALVIVIK.WinUtils;
 namespace JALVIVIK.Tests
 {
     /// <summary>
-    /// Joins the client side to the running host as 012 Program does: one NetSocket.WcfClient over the 007 proxies.
+    /// Joins the client side to the running host as JALVIVIK.WinClient Program does: one NetSocket.WcfClient over the JALVIVIK.WcfClient proxies.
     /// </summary>
     public static class Wcf
     {
