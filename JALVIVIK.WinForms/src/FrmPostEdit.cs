@@ -74,8 +74,9 @@ namespace JALVIVIK.WinForms
             try
             {
                 bool flag_operateResult = false;
-                // A fresh object. On edit, the ID, Create fields, merchant and tree position are
-                // copied from editModel; for a new record the Create fields are filled here.
+                // A fresh object. On edit, the ID, Create fields, merchant and parent node are copied
+                // from editModel (its Node is put back after MyValidated); for a new record the Create
+                // fields are filled here.
                 Post_Info m = new Post_Info();
                 if (editModel == null)
                 {
@@ -90,7 +91,6 @@ namespace JALVIVIK.WinForms
                     m.CreateDate = editModel.CreateDate;
                     m.MerchantID = editModel.MerchantID;
                     m.ParentNode = editModel.ParentNode;
-                    m.Node = editModel.Node;
                 }
                 m.PostNo = txtNo.Text;
                 m.PostName = txtName.Text;
