@@ -7,6 +7,7 @@ using Sunny.UI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -116,8 +117,6 @@ namespace JALVIVIK.WinUtils
         protected string PrintFileType = "";
 
         private IContainer components = null;
-
-        private readonly List<CheckBox> headerCheckBoxes = new List<CheckBox>();
 
         public PageCountReport()
         {
@@ -419,12 +418,11 @@ namespace JALVIVIK.WinUtils
         /// </summary>
         protected virtual void IniGridColumn()
         {
-            foreach (var oldCheckBox in headerCheckBoxes)
+            foreach (CheckBox oldCheckbox in grid.Controls.OfType<CheckBox>().ToList())
             {
-                grid.Controls.Remove(oldCheckBox);
-                oldCheckBox.Dispose();
+                grid.Controls.Remove(oldCheckbox);
+                oldCheckbox.Dispose();
             }
-            headerCheckBoxes.Clear();
             grid.ClearColumns();
             int idx = 0;
             // Fill columns add 0 to the sum. With visible widths 120, 0 and 200 on an 800-wide
@@ -464,7 +462,6 @@ namespace JALVIVIK.WinUtils
                         grid.EndEdit();
                     };
                     grid.Controls.Add(ckBoxHeader);
-                    headerCheckBoxes.Add(ckBoxHeader);
                 }
                 else if (item.IsButtonCol)
                 {
