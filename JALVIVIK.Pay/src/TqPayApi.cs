@@ -814,10 +814,13 @@ namespace JALVIVIK.Pay
         /// <returns></returns>
         public bool CheckSign(PayData data)
         {
-            if (((data.IsSet("code") && data.GetValue("code").ToString() == "0000")
+            if ((data.IsSet("code") && data.GetValue("code").ToString() == "0000")
                 || (data.IsSet("bizCode") && data.GetValue("bizCode").ToString() == "0000"))
-                && data.IsSet("sign"))
             {
+                if (!data.IsSet("sign"))
+                {
+                    throw new Exception("签名验证失败!");
+                }
                 string currTradSign = data.GetValue("sign").ToString();
                 data.Remove("sign");
 
