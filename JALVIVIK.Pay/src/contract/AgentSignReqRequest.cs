@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using JALVIVIK.Pay.SOLMEREN.utils;
 
 namespace JALVIVIK.Pay.contract
 {
@@ -354,20 +355,20 @@ namespace JALVIVIK.Pay.contract
                     set { cVV2 = value; }
                 }
                 /// <summary>
-                /// Writes every field verbatim, including cardNo, cardDueDate and cVV2, so any log
-                /// or display of this string carries them.
+                /// Masks userName, certificateNo and cardNo, and writes cardDueDate and cVV2 only as
+                /// stars, so no log or display of this string carries them in clear.
                 /// </summary>
                 public override String ToString()
                 {
                     return "Info [epayCode=" + epayCode + ", merchantId="
                         + merchantId + ", input1=" + input1 + ", input2=" + input2
                         + ", input3=" + input3 + ", input4=" + input4 + ", input5="
-                        + input5 + ", orderNo=" + orderNo + ", userName=" + userName
-                        + ", certificateNo=" + certificateNo + ", certificateType="
-                        + certificateType + ", cardNo=" + cardNo + ", cardType="
+                        + input5 + ", orderNo=" + orderNo + ", userName=" + StringUtil.dataMasking(userName)
+                        + ", certificateNo=" + StringUtil.dataMasking(certificateNo) + ", certificateType="
+                        + certificateType + ", cardNo=" + StringUtil.replaceAccountNum(cardNo) + ", cardType="
                         + cardType + ", mobileNo=" + mobileNo + ", invaidDate="
-                        + invaidDate + ", cardDueDate=" + cardDueDate + ", cVV2="
-                        + cVV2 + "]";
+                        + invaidDate + ", cardDueDate=" + (String.IsNullOrEmpty(cardDueDate) ? cardDueDate : "****") + ", cVV2="
+                        + (String.IsNullOrEmpty(cVV2) ? cVV2 : "***") + "]";
                 }
             }
             /// <summary>
