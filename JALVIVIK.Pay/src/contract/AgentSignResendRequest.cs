@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using JALVIVIK.Pay.SOLMEREN.utils;
 
 namespace JALVIVIK.Pay.contract
 {
@@ -264,11 +265,11 @@ namespace JALVIVIK.Pay.contract
 
                 }
                 /// <summary>
-                /// Writes cardNo verbatim, so any log of this string contains the full card number.
+                /// Writes cardNo masked, so no log of this string contains the full card number.
                 /// </summary>
                 public override String ToString()
                 {
-                    return "Info [orderNo=" + orderNo + ", cardNo=" + cardNo
+                    return "Info [orderNo=" + orderNo + ", cardNo=" + StringUtil.replaceAccountNum(cardNo)
                         + ", epayCode=" + epayCode + ", merchantId=" + merchantId
                         + ", input1=" + input1 + ", input2=" + input2 + ", input3="
                         + input3 + ", input4=" + input4 + ", input5=" + input5 + "]";
