@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using JALVIVIK.Pay.SOLMEREN.utils;
 
 namespace JALVIVIK.Pay.contract
 {
@@ -394,15 +395,14 @@ namespace JALVIVIK.Pay.contract
                     set { invaidDate = value; }
                 }
                 /// <summary>
-                /// Includes certificateNo and every other field verbatim, so whatever receives this
-                /// string receives those values too.
+                /// Masks certificateNo and writes every other field verbatim.
                 /// </summary>
                 public override String ToString()
                 {
                     return "Info [orderNo=" + orderNo + ", agentSignNo="
                             + agentSignNo + ", signDate=" + signDate + ", unSignDate="
                             + unSignDate + ", agentSignStatus=" + agentSignStatus
-                            + ", certificateNo=" + certificateNo + ", certificateType="
+                            + ", certificateNo=" + StringUtil.dataMasking(certificateNo) + ", certificateType="
                             + certificateType + ", last4CardNo=" + last4CardNo
                             + ", cardType=" + cardType + ", merchantId=" + merchantId
                             + ", epayCode=" + epayCode + ", input1=" + input1
