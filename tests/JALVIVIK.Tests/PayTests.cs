@@ -166,6 +166,10 @@ namespace JALVIVIK.Tests
             notice.SetValue("ordNo", no + "X");
             Assert.Equal("签名验证失败!", S(new TqNotice(Http.Context(notice.ToJson())).Read(), "msg"));
             Assert.Equal("0001", S(new TqPayApi("org1", "mno1", SrvPriv, SrvPub).TradeQuery(ask, 10), "code"));
+
+            // A success answer that carries no sign is refused, not handed on unverified.
+            var unsigned = new PayData(); unsigned.SetValue("code", "0000"); unsigned.SetValue("ordNo", no);
+            Assert.Equal("签名验证失败!", Assert.Throws<Exception>(() => tq.CheckSign(unsigned)).Message);
         }
 
         [Fact]
