@@ -244,10 +244,12 @@ namespace EVRIREX.DriveLib
             string strDate=string.Format("{0:D4}-{1:D2}-{2:D2}",2000+year,month,day);
 
             FLogOutTime = Convert.ToDateTime(strDate);
-            // Both balances are 3-byte big-endian values in tenths; the sign flags in byte 14 are
-            // not applied here.
+            // Both balances are 3-byte big-endian values in tenths; the sign flags in byte 14
+            // (0x02 cash, 0x01 subsidy) make them negative.
             m_cash = m_DataArea[1, 0] * 256 * 256 + m_DataArea[1, 1] * 256 + m_DataArea[1, 2];
             m_subsidy = m_DataArea[1, 3] * 256 * 256 + m_DataArea[1, 4] * 256 + m_DataArea[1, 5];
+            if ((m_DataArea[1, 14] & 0x02) != 0) m_cash = 0 - m_cash;
+            if ((m_DataArea[1, 14] & 0x01) != 0) m_subsidy = 0 - m_subsidy;
             FCardLevel = (byte)(m_DataArea[2, 14] & 0x0F);
 
             _retValue = true;
@@ -336,30 +338,31 @@ namespace EVRIREX.DriveLib
 
             byte flag1 = 0x00, flag2 = 0x00;
 
-            // A negative balance is stored as its magnitude with a flag bit. This changes m_cash
-            // and m_subsidy themselves, so Cash and Subsidy read positive afterwards.
-            if (m_cash < 0)
+            // A negative balance is stored as its magnitude with a flag bit. The magnitudes are
+            // taken on copies, so Cash and Subsidy keep their sign for the next write.
+            int cash = m_cash, subsidy = m_subsidy;
+            if (cash < 0)
             {
                 flag1 = 0x02;
-                m_cash = 0 - m_cash;
+                cash = 0 - cash;
             }
 
-            if (m_subsidy < 0)
+            if (subsidy < 0)
             {
                 flag2 = 0x01;
-                m_subsidy = 0 - m_subsidy;
+                subsidy = 0 - subsidy;
             }
 
             FFlag = (byte)(flag1 | flag2);
 
             m_DataArea[1, 14] = FFlag;
-            m_DataArea[1, 0] = (byte)((m_cash & 0xFF0000) >> 16);
-            m_DataArea[1, 1] = (byte)((m_cash & 0xFF00) >> 8);
-            m_DataArea[1, 2] = (byte)(m_cash & 0xFF);
+            m_DataArea[1, 0] = (byte)((cash & 0xFF0000) >> 16);
+            m_DataArea[1, 1] = (byte)((cash & 0xFF00) >> 8);
+            m_DataArea[1, 2] = (byte)(cash & 0xFF);
 
-            m_DataArea[1, 3] = (byte)((m_subsidy & 0xFF0000) >> 16);
-            m_DataArea[1, 4] = (byte)((m_subsidy & 0xFF00) >> 8);
-            m_DataArea[1, 5] = (byte)(m_subsidy & 0xFF);
+            m_DataArea[1, 3] = (byte)((subsidy & 0xFF0000) >> 16);
+            m_DataArea[1, 4] = (byte)((subsidy & 0xFF00) >> 8);
+            m_DataArea[1, 5] = (byte)(subsidy & 0xFF);
 
             CNC1 = this.CheckNUM(1);
             m_DataArea[1, 15] = CNC1;
