@@ -210,12 +210,12 @@ namespace JALVIVIK.WinForms
                             }
                         }
                         //删除职务前，判断是否被使用
-                        if (base.Create<IMemberWcfService>().Exists(string.Format("OrgID in ({0})", sbIDs.ToString().TrimEnd(','))))
+                        if (base.Create<IMemberWcfService>().Exists(string.Format("PostID in ({0})", sbIDs.ToString().TrimEnd(','))))
                         {
                             ShowWarningTip("此职务在使用中，不可删除");
                             return;
                         }
-                        // Nothing is deleted if any member's OrgID matches any ID in the subtree.
+                        // Nothing is deleted if any member's PostID matches any ID in the subtree.
                         bool a = base.Create<IPostWcfService>().DeleteList(sbIDs.ToString().TrimEnd(','));
                         if (a)
                         {
