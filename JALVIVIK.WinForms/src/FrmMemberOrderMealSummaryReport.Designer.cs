@@ -108,7 +108,7 @@ namespace JALVIVIK.WinForms
                         else
                         {
                             cbKeyWord.SelectedValue = "MemberCardNo";
-                            txtKeyWord.Text = JALVIVIK.WinUtils.XFCardFactory.Instance.CardID;
+                            txtKeyWord.Text = JALVIVIK.WinUtils.XFCardFactory.Instance.CardNO;
                         }
                     }
                     else
