@@ -552,7 +552,7 @@ namespace JALVIVIK.Dal
             {
                 return null;
             }
-            DataTable dtResult = GetRecordList(queryTable, queryField, strWhere + queryDate, orderby, groupby, offset, limit, ref recordcount, bpage);
+            DataTable dtResult = GetRecordList(queryTable, queryField, (string.IsNullOrWhiteSpace(strWhere) ? "1=1" : strWhere) + queryDate, orderby, groupby, offset, limit, ref recordcount, bpage);
             return dtResult;
         }
 
