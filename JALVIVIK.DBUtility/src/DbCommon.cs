@@ -365,7 +365,7 @@ namespace JALVIVIK.DBUtility
 
             switch (Factory.Broker.DatabaseType)
             {
-                case DatabaseType.Data_SqlServer:
+                case DatabaseType.Data_Oracle:
                     strSql.AppendFormat(" select {0} from {1} start with ", queryField, tableName);
                     strSql.AppendFormat(" {0}=(select {0} from  {1} where ", nodeName, tableName);
                     if (strWhere.Trim() != "")
@@ -378,6 +378,7 @@ namespace JALVIVIK.DBUtility
                     }
                     strSql.AppendFormat(" )  connect by prior {0}={1} order by {0} ", nodeName, parentNodeName);
                     break;
+                case DatabaseType.Data_SqlServer:
                 case DatabaseType.Data_MsAccess:
                 case DatabaseType.Data_MySql:
                     strSql.AppendFormat(Factory.Broker.DatabaseType == DatabaseType.Data_MySql ? " WITH RECURSIVE ListTree({0}) AS ( " : " WITH ListTree({0}) AS ( ", queryField);
@@ -395,8 +396,6 @@ namespace JALVIVIK.DBUtility
                     strSql.AppendFormat(" JOIN {0} A on ListTree.{1} = A.{2} )", tableName, nodeName, parentNodeName);
                     //再次查询            
                     strSql.AppendFormat(" SELECT {0} FROM ListTree where 1=1  order by {1} ", queryField, nodeName);
-                    break;
-                case DatabaseType.Data_Oracle:
                     break;
             }
             DataTable dataTable = Factory.Broker.ExecuteDataTable(strSql.ToString());
