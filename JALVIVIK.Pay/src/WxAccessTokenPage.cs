@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using JALVIVIK.Common;
 
@@ -42,9 +43,9 @@ namespace JALVIVIK.Pay
         private const String m_cacheKey = "WxAccessTokenPage_";
         /// <summary>
         /// The per-openid token store lives only in process memory, not in the shared cache, and is
-        /// lost on restart. The dictionary is not guarded by lock_Object.
+        /// lost on restart. A ConcurrentDictionary, as concurrent requests read and write it.
         /// </summary>
-        private static Dictionary<string, AccessToken> m_Dic = new Dictionary<string, AccessToken>();
+        private static ConcurrentDictionary<string, AccessToken> m_Dic = new ConcurrentDictionary<string, AccessToken>();
         /// <summary>
         /// Returns a page token for openid, refreshing it with the stored refresh_token when the
         /// check fails. Returns an empty string for an unknown openid or a blank appid.
@@ -101,7 +102,7 @@ namespace JALVIVIK.Pay
             {
                 if (!m_Dic.ContainsKey(accessToken.openid))
                 {
-                    m_Dic.Add(accessToken.openid, accessToken);
+                    m_Dic.TryAdd(accessToken.openid, accessToken);
                 }
                 // This replaces any earlier entry for the same openid with the new reply.
                 m_Dic[accessToken.openid] = accessToken;
