@@ -92,6 +92,26 @@ namespace JALVIVIK.Tests
             Assert.False(XFCardFactory.Instance.MKSecret(Key, "B1B2B3B4B5B6", false, 10), "key change presenting the old key");
         }
 
+        [Fact]
+        public void NegativeBalancesKeepTheirSignWhenWrittenTwiceAndReadBack()
+        {
+            PutCard("01020304");
+            var card = XFCardFactory.Instance;
+            card.InitData();
+            card.UserName = "赵六";
+            card.CardNO = "8";
+            card.LogOutTime = new DateTime(2030, 1, 1);
+            card.Cash = -12.3m;
+            card.Subsidy = -4.5m;
+            Assert.True(card.WriteCard(), card.ErrMsg);
+            Assert.True(card.WriteCard(), card.ErrMsg);
+            Assert.Equal(-12.3m, card.Cash);
+
+            Assert.True(Read(), card.ErrMsg);
+            Assert.Equal(-12.3m, card.Cash);
+            Assert.Equal(-4.5m, card.Subsidy);
+        }
+
         static bool Open(string name)
         {
             var card = XFCardFactory.Instance;

@@ -225,6 +225,26 @@ namespace JALVIVIK.Tests
             Assert.True(Ui.SawText(tip), tip + " not shown: " + Pages.Seen());
         }
 
+        [Fact]
+        public void ReadCardOnTheMealSummaryFillsTheCardNumberItSwitchesTo()
+        {
+            Cards.Put();
+            var card = new EVRIREX.DriveLib.XFCard(1, 2, "FFFFFFFFFFFF");
+            card.InitData();
+            card.UserName = "读卡";
+            card.CardNO = "345678";
+            card.LogOutTime = new DateTime(2030, 1, 1);
+            Assert.True(card.WriteCard(), card.ErrMsg);
+            var page = Pages.Open<FrmMemberOrderMealSummaryReport>();
+            Pages.Run("read card", () =>
+            {
+                Ui.Field<UIComboBox>(page, "cbKeyWord").SelectedValue = "MemberNo";
+                Ui.Field<UIButton>(page, "btnReadCard").PerformClick();
+            });
+            Assert.Equal("MemberCardNo 345678", Ui.Field<UIComboBox>(page, "cbKeyWord").SelectedValue + " " + Ui.Field<UITextBox>(page, "txtKeyWord").Text);
+            Pages.Close(page);
+        }
+
         static Button Button(Form page, string text) => (Button)Ui.Field<Control>(page, "flPnlLeft").Controls.Cast<Control>().First(c => c.Text == text);
 
         /// <summary>A row with a new ID and the usual bookkeeping columns; returns the ID.</summary>

@@ -149,6 +149,24 @@ namespace JALVIVIK.Tests
         }
 
         [Fact]
+        public void PostHeldByAMemberIsNotDeleted()
+        {
+            string t = Tick(), post = "w11p" + t;
+            Pages.Sql("insert into Post_Info(ID,PostNo,PostName,Node,ParentNode,IsEnabled,MerchantID) values(@p0,@p0,@p0,@p1,0,1,'admin')", post, 800000 + int.Parse(t.Substring(5)));
+            Pages.Sql("insert into Member_Info(ID,MemberName,OrgID,PostID) values(@p0,@p0,'admin',@p1)", "w11m" + t, post);
+            var page = Pages.Open<FrmPost>();
+            try
+            {
+                Pages.Select<Post_Info>(page, p => p.ID == post);
+                Ui.WhenMessageBox(DialogResult.OK);
+                Pages.Click(page, "BtnDelete_Click");
+                Assert.True(Ui.SawText("此职务在使用中，不可删除"), Pages.Seen());
+                Assert.Equal("1", Pages.Sql("select count(*) from Post_Info where ID=@p0", post));
+            }
+            finally { Pages.Close(page); }
+        }
+
+        [Fact]
         public void PostAddEditDelete()
         {
             string t = Tick(), name = "W11职务" + t;

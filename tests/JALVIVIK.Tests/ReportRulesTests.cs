@@ -67,6 +67,15 @@ namespace JALVIVIK.Tests
         }
 
         [Fact]
+        public void ReadCardRechargeListWithoutAFilterCountsTheDaysRecharges()
+        {
+            Reports.Insert("Recharge_Info", new System.Collections.Generic.Dictionary<string, object> { { "Amount", 5m }, { "RechargeTime", DateTime.Now }, { "IsGreyRecord", 0 }, { "IsEnabled", 1 }, { "CreateDate", DateTime.Now } });
+            int count = 0;
+            DataTable dt = Wcf.Create<IReportWcfService>().GetReportByPage("cz", DateTime.Today, DateTime.Today.AddDays(1).AddSeconds(-1), "", "", "", "t.CreateDate desc", "", 1, 10, ref count, true);
+            Assert.True(count > 0 && dt.Rows.Count > 0);
+        }
+
+        [Fact]
         public void SummaryByTimeSlotSumsEachSlotPerDayWithOneGrandTotal()
         {
             string no = Reports.Member(out string id);
