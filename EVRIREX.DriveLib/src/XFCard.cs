@@ -236,14 +236,14 @@ namespace EVRIREX.DriveLib
             FuserName = System.Text.Encoding.GetEncoding(936).GetString(username);
            
             // Date bits are 7 for year, 4 for month (spanning bytes 13 and 14) and 5 for day. A
-            // blank card gives month 0, and Convert.ToDateTime then throws.
+            // blank card gives month 0, which is no date, so LogOutTime is then DateTime.MinValue.
             int year = ((int)m_DataArea[0, 13] & 0xFE) >> 1;
             int month = ((int)m_DataArea[0, 13] & 0x01) << 3 | ((int)m_DataArea[0, 14] & 0xE0) >> 5;
             int day = ((int)m_DataArea[0, 14] & 0x1F);
 
             string strDate=string.Format("{0:D4}-{1:D2}-{2:D2}",2000+year,month,day);
 
-            FLogOutTime = Convert.ToDateTime(strDate);
+            DateTime.TryParse(strDate, out FLogOutTime);
             // Both balances are 3-byte big-endian values in tenths; the sign flags in byte 14
             // (0x02 cash, 0x01 subsidy) make them negative.
             m_cash = m_DataArea[1, 0] * 256 * 256 + m_DataArea[1, 1] * 256 + m_DataArea[1, 2];
@@ -527,7 +527,7 @@ namespace EVRIREX.DriveLib
                 sb.AppendFormat("{0:X2}", block0[i]);
             }
             // Block 0 carries the command marker. Block 1 onward is written only if this succeeds,
-            // and the result reflects only the last block written.
+            // and the result fails if any block fails.
             ret = EVRIREXDrive.WCB(COMPort, 0, 1, pwd, sb.ToString());
             if (ret == true)
             {
@@ -539,7 +539,7 @@ namespace EVRIREX.DriveLib
                     {
                         sb.AppendFormat("{0:X2}", block1[j * 16 + i]);
                     }
-                    ret = EVRIREXDrive.WCB(COMPort, 1, j, pwd, sb.ToString());
+                    ret &= EVRIREXDrive.WCB(COMPort, 1, j, pwd, sb.ToString());
                 }
             }
             if (ret == true)
