@@ -119,7 +119,7 @@ namespace JALVIVIK.DBUtility
         public bool Delete<TModel>(List<Tuple<string, string, object>> where)
         {
             StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("delete from {0} ", typeof(TModel).Name);
+            sb.AppendFormat("delete from {0} ", Factory.Get(typeof(TModel)).Name);
             List<DbParameter> prmList = new List<DbParameter>();
             sb.Append(" where ");
             bool bAppend = false;
