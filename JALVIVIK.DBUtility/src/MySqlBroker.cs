@@ -207,15 +207,15 @@ namespace JALVIVIK.DBUtility
                 // The table name goes into a literal, so backslashes and single quotes are
                 // doubled.
                 string safeTableName = (tableName ?? string.Empty).Replace("\\", "\\\\").Replace("'", "''");
-                // The constraint joins match only on table name, so a table with several
-                // constraints repeats each column once per constraint row.
-                string commandText = string.Format(@"select tab.TABLE_NAME as TableName,tab.TABLE_COMMENT as TableComment,tab.TABLE_TYPE as TableType,col.COLUMN_NAME as ColumnName,col.DATA_TYPE as DataType,col.CHARACTER_MAXIMUM_LENGTH as DataSize,col.IS_NULLABLE as IsNullable,col.COLUMN_DEFAULT as DefaultValue,col.COLUMN_COMMENT as ColumnComment,con.CONSTRAINT_NAME as ConstraintName,con.CONSTRAINT_TYPE as ConstraintType,rc.UNIQUE_CONSTRAINT_NAME as ConstraintReference,rc.UPDATE_RULE as UpdateRule, rc.DELETE_RULE as DeleteRule from information_schema.TABLES tab LEFT OUTER JOIN information_schema.COLUMNS col on tab.TABLE_NAME=col.TABLE_NAME LEFT OUTER JOIN information_schema.TABLE_CONSTRAINTS con on col.TABLE_NAME=con.TABLE_NAME LEFT OUTER JOIN information_schema.REFERENTIAL_CONSTRAINTS rc on col.TABLE_NAME=rc.TABLE_NAME where tab.TABLE_NAME='{0}'", safeTableName);
+                // The joins match on schema as well as name, and constraints go through the
+                // key columns, so each column carries only its own constraints.
+                string commandText = string.Format(@"select tab.TABLE_NAME as TableName,tab.TABLE_COMMENT as TableComment,tab.TABLE_TYPE as TableType,col.COLUMN_NAME as ColumnName,col.DATA_TYPE as DataType,col.CHARACTER_MAXIMUM_LENGTH as DataSize,col.IS_NULLABLE as IsNullable,col.COLUMN_DEFAULT as DefaultValue,col.COLUMN_COMMENT as ColumnComment,con.CONSTRAINT_NAME as ConstraintName,con.CONSTRAINT_TYPE as ConstraintType,rc.UNIQUE_CONSTRAINT_NAME as ConstraintReference,rc.UPDATE_RULE as UpdateRule, rc.DELETE_RULE as DeleteRule from information_schema.TABLES tab LEFT OUTER JOIN information_schema.COLUMNS col on tab.TABLE_SCHEMA=col.TABLE_SCHEMA and tab.TABLE_NAME=col.TABLE_NAME LEFT OUTER JOIN information_schema.KEY_COLUMN_USAGE kcu on col.TABLE_SCHEMA=kcu.TABLE_SCHEMA and col.TABLE_NAME=kcu.TABLE_NAME and col.COLUMN_NAME=kcu.COLUMN_NAME LEFT OUTER JOIN information_schema.TABLE_CONSTRAINTS con on kcu.CONSTRAINT_SCHEMA=con.CONSTRAINT_SCHEMA and kcu.TABLE_NAME=con.TABLE_NAME and kcu.CONSTRAINT_NAME=con.CONSTRAINT_NAME LEFT OUTER JOIN information_schema.REFERENTIAL_CONSTRAINTS rc on con.CONSTRAINT_SCHEMA=rc.CONSTRAINT_SCHEMA and con.TABLE_NAME=rc.TABLE_NAME and con.CONSTRAINT_NAME=rc.CONSTRAINT_NAME where tab.TABLE_SCHEMA=database() and tab.TABLE_NAME='{0}'", safeTableName);
                 reader = ExecuteReader(commandText);
                 List<IDbFieldInfo> list = new List<IDbFieldInfo>();
                 while (reader.Read())
                 {
-                    // Each row becomes one field entry, so duplicate rows from the joins stay in
-                    // the result.
+                    // Each row becomes one field entry, so a column in several constraints
+                    // gives one entry per constraint.
                     list.Add(DbFieldInfo.ToModel(reader));
                 }
                 return list;
@@ -313,7 +313,7 @@ namespace JALVIVIK.DBUtility
 
         public override string ConvertNumberFormat(string fieldName)
         {
-            return string.Format("CAST({0} as int)", fieldName);
+            return string.Format("CAST({0} as signed)", fieldName);
         }
 
         public override string ConvertNullFormat(string fieldName, string defaultValue)
