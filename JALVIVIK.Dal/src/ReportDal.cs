@@ -123,8 +123,6 @@ namespace JALVIVIK.Dal
                     {
                         strSql.Append(" WHERE " + strWhere);
                     }
-                    strSql.Append(" ) ZRJ");
-                    strSql.AppendFormat(" WHERE ZRJ.ROWNUMBER between {0} and {1}", startIndex, endIndex);
                     if (!string.IsNullOrEmpty(groupby))
                     {
                         if (groupby.ToLower().Contains("group by"))
@@ -136,6 +134,8 @@ namespace JALVIVIK.Dal
                             strSql.Append(" group by " + groupby);
                         }
                     }
+                    strSql.Append(" ) ZRJ");
+                    strSql.AppendFormat(" WHERE ZRJ.ROWNUMBER between {0} and {1}", startIndex, endIndex);
                     break;
                 case DatabaseType.MySql:
                     int offsetStart = 0;
@@ -917,7 +917,8 @@ namespace JALVIVIK.Dal
         public DataTable GetSpecialConsumeRecord(List<string> queryDate, string queryDateField, string strWhereExt, string queryField, string strWhere, string orderby, string groupby, int offset, int limit, ref int recordcount, bool bpage)
         {
             if (string.IsNullOrEmpty(queryDateField)) queryDateField = "ConsumeTime";
-            if (string.IsNullOrEmpty(queryField)) queryField = "ID,MemberID,TerminalNo,TerminalCode,cast(case when IsGreyRecord=0 and IncDec=0 then -Amount when IsGreyRecord = 0 and IncDec = 1 then Amount else 0 end as decimal(10, 2)) as Amount,cast(case when IsGreyRecord=0 and IncDec=0 then -SubsidiesAmount when IsGreyRecord = 0 and IncDec = 1 then SubsidiesAmount else 0 end as decimal(10, 2)) as SubsidiesAmount,case when IsGreyRecord=0 and IncDec=0 then -Times when IsGreyRecord = 0 and IncDec = 1 then Times else 0 end as Times,cast(case when IsGreyRecord=0 and IncDec=0 then -GiftAmount when IsGreyRecord = 0 and IncDec = 1 then GiftAmount else 0 end as decimal(10, 2)) as GiftAmount,cast(GiftBalance as decimal(10, 2)) as GiftBalance,cast(Balance as decimal(10, 2)) as Balance,cast(Subsidies as decimal(10, 2)) as Subsidies,SurplusTimes,ConsumeTime,ConsumeModel,ChargingModel,IncDec,CardType,SerialNo,RequestTime,CollectionType,IsGreyRecord,PayType,TimeNo,TimeName,OSerialNo,ORequestTime,TerminalType,ReservedFieldsFri,ReservedFieldsSec,ReservedFieldsThri,IsEnabled,CreateBy,CreateDate,ModifyBy,ModifyDate,Remarks,cast(case when IsGreyRecord=0 and IncDec=0 then -(Amount+SubsidiesAmount+GiftAmount) when IsGreyRecord = 0 and IncDec = 1 then (Amount+SubsidiesAmount+GiftAmount) else 0 end as decimal(10, 2)) as ConsumeAmount,cast(left(CONVERT(varchar(100), ConsumeTime, 8),2) as int)*3600 + cast(substring(CONVERT(varchar(100), ConsumeTime, 8), charindex(':', CONVERT(varchar(100), ConsumeTime, 8), 0) + 1, 2) as int) * 60 + cast(right(CONVERT(varchar(100), ConsumeTime, 8),2) as int) as ConsumeTimeInt";
+            // x below already gives the signed amounts, so the default takes its columns as they are.
+            if (string.IsNullOrEmpty(queryField)) queryField = "*";
             var queryTable = new List<string>();
             foreach (var item in queryDate)
             {
