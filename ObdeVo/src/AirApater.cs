@@ -248,10 +248,10 @@ namespace ObdeVo
             {
                 if (item.Key.IndexOf('.')>0 || item.Key.IndexOf('[')>0)
                 {
-                    return true;
+                    return false;
                 }
             }
-            return false;
+            return true;
         }
     }
 }
