@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using JALVIVIK.Bll;
 using JALVIVIK.Dal;
+using JALVIVIK.DBUtility;
 using JALVIVIK.Models;
 using Xunit;
 
@@ -44,6 +46,17 @@ namespace JALVIVIK.Tests
             var read = bll.GetModel("Account='setwhere'");
             Assert.Equal("新名", read.AdminName);
             Assert.True(bll.Delete(read.ID));
+        }
+
+        [Fact]
+        public void AnalyzeListsEachColumnOnceWithItsOwnConstraint()
+        {
+            // CardLibrary_Info holds a primary key on ID and a unique key on CustomCardNo
+            var fields = DbCommon.Factory.Broker.Analyze("CardLibrary_Info").Cast<DbFieldInfo>().ToList();
+            Assert.Equal(fields.Select(f => f.ColumnName).Distinct().Count(), fields.Count);
+            Assert.Equal("PRIMARY KEY", fields.Single(f => f.ColumnName == "ID").ConstraintType);
+            Assert.Equal("UNIQUE", fields.Single(f => f.ColumnName == "CustomCardNo").ConstraintType);
+            Assert.Null(fields.Single(f => f.ColumnName == "Remarks").ConstraintType);
         }
     }
 }

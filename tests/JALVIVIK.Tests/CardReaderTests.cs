@@ -112,6 +112,20 @@ namespace JALVIVIK.Tests
             Assert.Equal(-4.5m, card.Subsidy);
         }
 
+        [Fact]
+        public void BlankCardReadsAsWritableWhenChecksumsAreNotChecked()
+        {
+            PutCard("05060708");
+            var card = XFCardFactory.Instance;
+            card.ReadCardIsCheckNUM = false;
+            try
+            {
+                Assert.True(Read(), card.ErrMsg);
+                Assert.True(card.IsCanWrite, "a blank card");
+            }
+            finally { card.ReadCardIsCheckNUM = true; }
+        }
+
         static bool Open(string name)
         {
             var card = XFCardFactory.Instance;

@@ -258,6 +258,9 @@ namespace JALVIVIK.Tests
             // The gateway's answer checked against the wrong certificate.
             var wrong = new SolmerenApi("abcapp", "abcsecret", Path.Combine(dir, "app.crt"), Path.Combine(dir, "app.pfx"), "pwd", aes);
             Assert.StartsWith("验签失败", Assert.ThrowsAny<Exception>(() => wrong.GetKetUserinfoV1(token)).Message);
+            // business data as sent, and split into dotted keys
+            Assert.True(ObdeVo.AirApater.IsOriginalAir("{\"user\":{\"id\":\"1\"}}"));
+            Assert.False(ObdeVo.AirApater.IsOriginalAir("{\"user.id\":\"1\"}"));
             Directory.Delete(dir, true);
         }
 

@@ -76,6 +76,17 @@ namespace JALVIVIK.Tests
         }
 
         [Fact]
+        public void SpecialConsumeRecordWithoutAFieldListSignsEachAmountOnce()
+        {
+            string no = Reports.Member(out string id);
+            Reports.Record(id, DateTime.Today.AddHours(8), 5m, 1m, "早餐");
+            int count = 0;
+            DataTable dt = Wcf.Create<IReportWcfService>().GetSpecialConsumeRecord(new System.Collections.Generic.List<string> { DateTime.Today.ToString("yyyy-MM-dd") }, "", "", "", $"MemberNo='{no}'", "", "", 0, 0, ref count, false);
+            DataRow row = dt.Rows.Cast<DataRow>().Single();
+            Assert.Equal("-5.00|-1.00|-6.00", string.Join("|", new[] { "Amount", "SubsidiesAmount", "ConsumeAmount" }.Select(c => Convert.ToDecimal(row[c]).ToString("0.00"))));
+        }
+
+        [Fact]
         public void SummaryByTimeSlotSumsEachSlotPerDayWithOneGrandTotal()
         {
             string no = Reports.Member(out string id);
